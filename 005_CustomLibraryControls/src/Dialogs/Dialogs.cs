@@ -1,0 +1,9 @@
+namespace CustomLibrary.Controls.Dialogs
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class Dialogs
+    {
+    }
+}

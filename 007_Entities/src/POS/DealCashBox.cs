@@ -1,0 +1,13 @@
+using System;
+using T = System.String;
+
+namespace Entities.POS
+{
+    /// <summary>
+    /// Holds only the id of an offer.
+    /// </summary>
+    public class DealCashBox
+    {
+        public int OfferID { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using T = System.String;
+
+
+namespace Entities.POS
+{
+    /// <summary>
+    /// Decimal counterpart of an expense amount and its balancing sequence.
+    /// </summary>
+    public class ExpenseAmount
+    {
+
+        public decimal CashboxBalancingSequence { get; set; }
+
+        public decimal Amount { get; set; }
+    }
+}
