@@ -21,7 +21,14 @@ namespace Entities
             Console,
             File,
             Mail,
-            FileAndMail
+            FileAndMail,
+            /// <summary>
+            /// Error, Fatal and DataBaseLog name the kind of failure (an error, an unrecoverable
+            /// one, a failed database call); each is written to the file and sent by mail.
+            /// </summary>
+            Error,
+            Fatal,
+            DataBaseLog
         }
 
         // 📁 Archivo local
@@ -36,6 +43,10 @@ namespace Entities
         /// </summary>
         public static string LogFromPassword;
         public static string LogToMail;
+        // The SMTP server the log mail goes through.
+        public static string SmtpHost;
+        public static int SmtpPort;
+        public static bool SmtpEnableSsl;
 
         private readonly string message;
 
@@ -47,6 +58,16 @@ namespace Entities
             // This overload always hits all three targets. Each target still returns early if its
             // settings are blank.
             this.message = message;
+            this.ConsoleLog();
+            this.FileLog();
+            this.MailLog();
+        }
+
+        public LogHelper(string message, Exception exception)
+        {
+            this.message = message;
+            if (exception != null)
+                this.message += "\n\n" + BuildExceptionDetail(exception);
             this.ConsoleLog();
             this.FileLog();
             this.MailLog();
@@ -75,6 +96,17 @@ namespace Entities
                 this.Create(logType);
         }
 
+        /// <summary>
+        /// Logs the exception detail to the console, the file and mail, like LogHelper(string).
+        /// </summary>
+        public LogHelper(Exception exception)
+        {
+            this.message = BuildExceptionDetail(exception);
+            this.ConsoleLog();
+            this.FileLog();
+            this.MailLog();
+        }
+
         // Constructor que toma una Exception directamente
         public LogHelper(Exception exception, LogType logType)
         {
@@ -101,6 +133,9 @@ namespace Entities
                 // Writes the file before the mail, so a slow or failing mail send never delays or
                 // blocks the file entry.
                 case LogType.FileAndMail:
+                case LogType.Error:
+                case LogType.Fatal:
+                case LogType.DataBaseLog:
                     this.FileLog();
                     this.MailLog();
                     break;
@@ -179,10 +214,10 @@ namespace Entities
                 };
                 mail.To.Add(LogToMail);
 
-                SmtpClient smtp = new SmtpClient("smtp.gmail.com", 587)
+                SmtpClient smtp = new SmtpClient(SmtpHost, SmtpPort)
                 {
                     Credentials = new NetworkCredential(LogFromMail, LogFromPassword),
-                    EnableSsl = true
+                    EnableSsl = SmtpEnableSsl
                 };
 
                 using (smtp) { smtp.Send(mail); }

@@ -8,6 +8,15 @@ namespace Entities
         Success,
         Error,
         Alert,
-        Info
+        Info,
+        Warning,
+        /// <summary>
+        /// An exception was caught (set by the data layer on a failed query).
+        /// </summary>
+        Fatal,
+        /// <summary>
+        /// A successful result that still carries a message to show as is.
+        /// </summary>
+        PlainText
     }
 }

@@ -30,7 +30,7 @@ namespace Entities.POS
             Details = new BindingList<InvoiceReturnDetail>();
             PaymentDocuments = new List<PaymentDocument>();
             PaymentDetails = new List<PaymentDetail>();
-            Vouchers = new List<Entities.Vouchers>();
+            Vouchers = new List<Entities.POS.Vouchers>();
             Currencies = new List<Currency>();
         }
 
@@ -445,7 +445,7 @@ namespace Entities.POS
 
         public List<PaymentDetail> PaymentDetails { get; set; }
 
-        public List<Entities.Vouchers> Vouchers { get; set; }
+        public List<Entities.POS.Vouchers> Vouchers { get; set; }
 
         public List<Currency> Currencies { get; set; }
 

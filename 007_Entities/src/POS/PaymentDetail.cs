@@ -1,4 +1,3 @@
-using Entities.Utility;
 
 namespace Entities.POS
 {

@@ -4,6 +4,14 @@ namespace Entities.POS
 {
     public class Product
     {
+        /// <summary>
+        /// Format values: BonificationTwo is sold only through an active offer or bonification.
+        /// </summary>
+        public enum ProductFormat
+        {
+            BonificationTwo = 3
+        }
+
         public string CompanyCode { get; set; }
         public int ProductId { get; set; }
         public string ProductCode { get; set; }
