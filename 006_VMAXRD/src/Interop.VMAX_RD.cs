@@ -51,9 +51,22 @@ namespace VMAX_RD
             m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
+        ~__VMAXRD_EventProvider()
+        {
+            Release();
+        }
+
+        /// <summary>Gives back the connection point Init took; no event sinks are advised.</summary>
+        private void Release()
+        {
+            if (m_ConnectionPoint != null)
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+            m_ConnectionPoint = null;
+        }
+
         public void Dispose()
         {
-            Finalize();
+            Release();
             // Stops the finalizer repeating cleanup already done here.
             GC.SuppressFinalize(this);
         }

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
-using Entities.Helpers;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
@@ -201,7 +200,7 @@ namespace Devices
                         try { sp.Write(requestBuffer, 0, requestBuffer.Length); } catch (TimeoutException EX) { throw new Exception(CardNetHelper.Messages.Warnings.TimeoutPOS(this.ComReadWriteTimeout), EX); }
                         try { response = Convert.ToChar(sp.ReadByte()); } catch (TimeoutException EX) { throw new Exception(CardNetHelper.Messages.Warnings.TimeoutPOS(this.ComReadWriteTimeout), EX); }
 
-                        if (response != CardNetHelper.Field.ACK)
+                        if (response != CardNetHelper.ControlCharacters.ACK)
                             continue;
                     }
 
@@ -214,13 +213,13 @@ namespace Devices
                             response = Convert.ToChar(sp.ReadByte());
                             stringBuilder.Append(response);
                         }
-                        while (!response.Equals('\u0003') && !response.Equals(CardNetHelper.Field.EOT));
+                        while (!response.Equals('\u0003') && !response.Equals(CardNetHelper.ControlCharacters.EOT));
                     }
                     catch (TimeoutException EX) { throw new Exception(CardNetHelper.Messages.Warnings.TimeoutPOS(this.ComReadWriteTimeout), EX); }
 
                     // The terminal gets an ACK after every received reply, including read-only
                     // reads, before the reply is parsed.
-                    var buffer = FrameToBytes(CardNetHelper.Field.ACK.ToString());
+                    var buffer = FrameToBytes(CardNetHelper.ControlCharacters.ACK.ToString());
 
                     try { sp.Write(buffer, 0, buffer.Length); } catch (TimeoutException EX) { throw new Exception(CardNetHelper.Messages.Warnings.TimeoutPOS(this.ComReadWriteTimeout), EX); }
 
@@ -231,7 +230,7 @@ namespace Devices
                         stringBuilder.Length.Equals(1)
                         ? stringBuilder.ToString()
                         : stringBuilder.Remove(0, 1).Remove(stringBuilder.Length - 1, 1).ToString()
-                    ).Split(CardNetHelper.Field.FS);
+                    ).Split(CardNetHelper.ControlCharacters.FS);
                 }
 
                 throw new Exception(CardNetHelper.Messages.Warnings.NegativeAcknowledgement());
@@ -265,7 +264,7 @@ namespace Devices
                 case CardNetHelper.TransactionTypes.VentaNormal:
                     return string.Format(
                         CardNetHelper.Frames.Retail,
-                        CardNetHelper.Field.STX,
+                        CardNetHelper.ControlCharacters.STX,
                         Monto * 100,
                         Itbis * 100,
                         OtrosImpuestos * 100,
@@ -276,7 +275,7 @@ namespace Devices
                 case CardNetHelper.TransactionTypes.DevoluciónVentaNormal:
                     return string.Format(
                         CardNetHelper.Frames.Return,
-                        CardNetHelper.Field.STX,
+                        CardNetHelper.ControlCharacters.STX,
                         Monto * 100,
                         Itbis * 100,
                         OtrosImpuestos * 100,
@@ -287,7 +286,7 @@ namespace Devices
                 case CardNetHelper.TransactionTypes.VentaCuotas:
                     return string.Format(
                         CardNetHelper.Frames.RetailDeferred,
-                        CardNetHelper.Field.STX,
+                        CardNetHelper.ControlCharacters.STX,
                         Monto * 100,
                         Itbis * 100,
                         OtrosImpuestos * 100,
@@ -299,7 +298,7 @@ namespace Devices
                 case CardNetHelper.TransactionTypes.VentaPuntos:
                     return string.Format(
                         CardNetHelper.Frames.RetailLoyalty,
-                        CardNetHelper.Field.STX,
+                        CardNetHelper.ControlCharacters.STX,
                         Monto * 100,
                         Itbis * 100,
                         OtrosImpuestos * 100,
@@ -310,7 +309,7 @@ namespace Devices
                 case CardNetHelper.TransactionTypes.VentaTPago:
                     return string.Format(
                         CardNetHelper.Frames.RetailTPago,
-                        CardNetHelper.Field.STX,
+                        CardNetHelper.ControlCharacters.STX,
                         Monto * 100,
                         Itbis * 100,
                         OtrosImpuestos * 100,
@@ -323,7 +322,7 @@ namespace Devices
                 case CardNetHelper.TransactionTypes.AnulaciónVentaNormal:
                     return string.Format(
                         CardNetHelper.Frames.RetailAbort,
-                        CardNetHelper.Field.STX,
+                        CardNetHelper.ControlCharacters.STX,
                         (int)Host,
                         String.Empty,
                         NumeroReferencia.ToString("000")
@@ -541,7 +540,7 @@ namespace Devices
                                 count++;
                                 fields = WriteReadPOS(frame, ClosureTimeout, true);
                                 string str = fields[0];
-                                char endtag = CardNetHelper.Field.EOT;
+                                char endtag = CardNetHelper.ControlCharacters.EOT;
                                 if (str == endtag.ToString())
                                 {
                                     respXml.Root.Add(new XElement("Cantidad_Registros", count));
@@ -1004,7 +1003,7 @@ namespace Devices
             this.Operacion = CardNetHelper.OperacionArchivo.GuardarDatosCobro;
             this.ReferenceNumber = "0";
             this.IdentificadorAleatorio = "";
-            this.Host = Entities.Helpers.CardNetHelper.Hosts.Undefined;
+            this.Host = CardNetHelper.Hosts.Undefined;
 
             if (Installments > 1)
             {

@@ -201,6 +201,7 @@ namespace Devices
 
         public static class ControlCharacters
         {
+            public const char STX = (char)0x02;
             public const char EOT = (char)0x04;
             public const char ETX = (char)0x03;
             public const char FS = (char)0x1C;

@@ -26,7 +26,7 @@ public class Epsonfiscal
     [DllImport(@"EpsonFiscalProtocol.dll")]
     public static extern int ResendSerialMessage();
     [DllImport(@"EpsonFiscalProtocol.dll")]
-    public static extern int AddMessageField(string szField, int lFieldLength);
+    public static extern int AddMessageField(byte[] szField, int lFieldLength);
     [DllImport(@"EpsonFiscalProtocol.dll")]
     public static extern int AddMessageFieldEx(string szField, long lFieldLength, long lFieldType, bool bSeparator);
     [DllImport(@"EpsonFiscalProtocol.dll")]
@@ -1330,7 +1330,9 @@ public class Epsonfiscal
     /// </summary>
     public long AgregaCampo(string sMessage)
     {
-        long num = Epsonfiscal.AddMessageField(sMessage ?? "", sMessage != null ? sMessage.Length : 0);
+        // Sent as ANSI bytes rather than a marshalled string, so that fields with embedded NULs
+        // (the h0 command bytes) reach the library whole on every runtime.
+        long num = Epsonfiscal.AddMessageField(Encoding.Default.GetBytes((sMessage ?? "") + "\0"), sMessage != null ? sMessage.Length : 0);
         if (num > 0L)
             this.Error = this.arrayerroresdll[num, 1];
         return num;

@@ -274,7 +274,7 @@ namespace Devices
             }
             catch (Exception ex)
             {
-                LogHelper exLog = new LogHelper("Error al guardar la respuesta quaberix", ex, LogHelper.LogType.ERROR);
+                LogHelper exLog = new LogHelper("Error al guardar la respuesta quaberix", ex, LogHelper.LogType.Error);
                 ResponseCode = "Error al guardar la respuesta quaberix";
                 ResponseMessage = ex.Message;
                 CreateLog("Error al guardar la respuesta: " + ex.Message);

@@ -8,7 +8,7 @@ namespace Devices
 {
     public class vMaxFiscal
     {
-        public VMAXRD impresorafiscal;
+        public VMAXRD impresorafiscal = new VMAXRD();
         public readonly int version = 1;
         private int intentos_apertura = 5;
         private int valor_incorrecto = -999999;
@@ -667,11 +667,11 @@ namespace Devices
             nif_en_curso = impresorafiscal.infComprobante_nif;
             tipo_nif_encurso = impresorafiscal.infComprobante_TipoDoc;
             // The printer reports amounts in cents, and this divides them back to units.
-            total_bruto_encurso = impresorafiscal.infComprobante_TotalBruto / 100;
+            total_bruto_encurso = impresorafiscal.infComprobante_TotalBruto / 100m;
             // For receipt types 4 and above, the tax is taken as zero and the net total is used as
             // it is. For lower types, tax is added to the net total to get the amount due.
-            total_itbis_encurso = (tipo_comprobante >= 4) ? 0 : impresorafiscal.infComprobante_TotalITBIS / 100;
-            total_neto_encurso = (tipo_comprobante >= 4) ? impresorafiscal.infComprobante_TotalNeto / 100 : impresorafiscal.infComprobante_TotalNeto / 100 + impresorafiscal.infComprobante_TotalITBIS / 100;
+            total_itbis_encurso = (tipo_comprobante >= 4) ? 0 : impresorafiscal.infComprobante_TotalITBIS / 100m;
+            total_neto_encurso = (tipo_comprobante >= 4) ? impresorafiscal.infComprobante_TotalNeto / 100m : impresorafiscal.infComprobante_TotalNeto / 100m + impresorafiscal.infComprobante_TotalITBIS / 100m;
             total_item_encurso = impresorafiscal.infComprobante_CantItemConITBIS + impresorafiscal.infComprobante_CantItemExentos;
             cantidad_items_exentos = impresorafiscal.infComprobante_CantItemExentos;
             cantidad_max_items_encurso = 999;

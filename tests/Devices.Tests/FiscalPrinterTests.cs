@@ -1,0 +1,54 @@
+using System.IO;
+using Xunit;
+
+namespace Devices.Tests
+{
+    public class FiscalPrinterTests
+    {
+        [Fact]
+        public void EpsonReceiptIsPrintedWithItemsPaymentsAndTheChangeComesBack()
+        {
+            var printer = new EpsonFiscalPrinter();
+            var journal = new Journal(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "EpsonFiscalProtocol.journal"));
+            Assert.Equal(0, printer.inicializa(1));
+
+            Assert.Equal(0, printer.abredocfiscal(1, 0, "1", "1", "B0100000001", "CLIENTE", "101000000", "", false, 0));
+            Assert.Equal(0, printer.agregaitem("ARROZ 5 LB", 2, 59m, 5m, 18));
+            printer.agrega_pagos(printer.tp_efectivo, 200m);
+            Assert.Equal(0, printer.cierradocfiscal(0, 0, "", "Cargo", false));
+            printer.cierrapuerto();
+
+            string written = journal.Written();
+            Assert.Contains("AbrirCF tipo=1 copias=1 sucursal=0001 caja=0001 ncf=00000000B0100000001", written);
+            Assert.Contains("ItemCF tipo=0 descripcion=ARROZ 5 LB cantidad=2000 precio=5900 tasa=1800 importe=11800", written);
+            Assert.Contains("ItemCF tipo=2 descripcion=Descuento cantidad=1000 precio=590 tasa=1800 importe=-590", written);
+            Assert.Contains("PagoCF tipo=1 monto=20000", written);
+            Assert.Contains("CerrarCF ncf=00000000B0100000001 total=11210", written);
+            Assert.Equal(112.10m, printer.ultimonif_monto);
+            Assert.Equal(87, printer.ultimonif_devuelta);
+            Assert.Equal("MODO RETAIL", printer.__lsModo);
+        }
+
+        [Fact]
+        public void VmaxReceiptIsPrintedAndItsNumberAndTotalAreKept()
+        {
+            var printer = new vMaxFiscal();
+            var journal = new Journal(VMAX_RD.Printer.FiscalPrinter.JournalPath);
+            Assert.Equal(0, printer.inicializa(1));
+
+            Assert.Equal(0, printer.abredocfiscal(1, 0, "1", "1", "B0200000007", "CLIENTE", "", "", false, 18));
+            Assert.Equal(0, printer.agregaitem("ARROZ 5 LB", 2, 59m, 5m, 18));
+            printer.agrega_pagos(printer.tp_efectivo, 200m);
+            Assert.Equal(0, printer.cierradocfiscal(0, 0, "", "Cargo", false));
+            printer.cierrapuerto();
+
+            string written = journal.Written();
+            Assert.Contains("AbrirCFC tipo=0 copias=1 logo=0 sucursal=0001 caja=0001 ncf=00000000B0200000007", written);
+            Assert.Contains("ItemCF tipo=0 descripcion=ARROZ 5 LB cantidad=200 precio=5900 itbis=1800 importe=11800", written);
+            Assert.Contains("ItemCF tipo=2 descripcion=Descuento cantidad=100 precio=500 itbis=1800 importe=-500", written);
+            Assert.Contains("CerrarCF ncf=00000000B0200000007 total=11300", written);
+            Assert.Equal("00000000B0200000007", printer.ultimonif_no);
+            Assert.Equal(113m, printer.ultimonif_monto);
+        }
+    }
+}
