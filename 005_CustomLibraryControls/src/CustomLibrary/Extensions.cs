@@ -60,14 +60,10 @@ namespace CustomLibrary
 
     public static class Tools
     {
-        /// <summary>
-        /// This flag is static, so its value carries over between calls and is shared by the nested
-        /// calls for child containers.
-        /// </summary>
-        private static bool vError;
-
         public static bool Validar_Objetos(Control pObjeto, ErrorProvider pErrorProvider)
         {
+            bool vError = false;
+
             foreach (Control vObjeto in pObjeto.Controls)
             {
                 // A hidden control is skipped, and so are all the children of a hidden container.
@@ -99,16 +95,17 @@ namespace CustomLibrary
                             }
                             break;
                         case "panel":
-                            vError = !Validar_Objetos(vObjeto, pErrorProvider);
+                        case "cpanel":
+                            vError = !Validar_Objetos(vObjeto, pErrorProvider) || vError;
                             break;
                         case "tablelayoutpanel":
-                            vError = !Validar_Objetos(vObjeto, pErrorProvider);
+                            vError = !Validar_Objetos(vObjeto, pErrorProvider) || vError;
                             break;
                         case "tabcontrol":
-                            vError = !Validar_Objetos(vObjeto, pErrorProvider);
+                            vError = !Validar_Objetos(vObjeto, pErrorProvider) || vError;
                             break;
                         case "tabpage":
-                            vError = !Validar_Objetos(vObjeto, pErrorProvider);
+                            vError = !Validar_Objetos(vObjeto, pErrorProvider) || vError;
                             break;
                         default:
                             break;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace CustomLibrary.Controls.Dialogs
 {
-    public partial class MessageDialogV2 : Form
+    public partial class MessageDialogV2 : Form, IMessageDialog
     {
         readonly Bitmap icon;
         readonly bool sound;
@@ -29,7 +29,7 @@ namespace CustomLibrary.Controls.Dialogs
         /// button colour change with the type. exception is used only when the error dialog is
         /// logged.
         /// </summary>
-        public MessageDialogV2(string tittle, string message, DialogType dialogType, Exception exception = null, Bitmap icon = null, bool sound = false )
+        public MessageDialogV2(string tittle, string message, DialogType dialogType = DialogType.Info, Exception exception = null, Bitmap icon = null, bool sound = false )
         {
             InitializeComponent();
 

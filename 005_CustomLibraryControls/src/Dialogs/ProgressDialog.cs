@@ -72,11 +72,17 @@ namespace CustomLibrary.Controls.Dialogs
 
         public void Show(Form parent)
         {
+            loadthread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(LoadingProcessEx));
+            loadthread.Start(parent);
+            System.Threading.Thread.Sleep(500);
         }
 
+        /// <summary>
+        /// The overlay belongs to the thread that shows it, so it is closed on that thread.
+        /// </summary>
         public void Close()
         {
-       
+            loadingForm?.Invoke(new Action(loadingForm.CloseLoadingForm));
         }
 
         void LoadingProcessEx()

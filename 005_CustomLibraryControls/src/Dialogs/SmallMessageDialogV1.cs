@@ -26,7 +26,7 @@ namespace CustomLibrary.Controls.Dialogs
         /// There is no custom icon parameter; every type uses a fixed resource icon. A dialogType
         /// not in the switch keeps the blue-grey header and button set by the designer.
         /// </summary>
-        public SmallMessageDialogV1(string tittle, string message, DialogType dialogType, bool sound = false)
+        public SmallMessageDialogV1(string tittle, string message, DialogType dialogType = DialogType.Info, bool sound = false)
         {
             InitializeComponent();
 

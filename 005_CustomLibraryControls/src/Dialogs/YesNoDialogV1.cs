@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace CustomLibrary.Controls.Dialogs
 {
-    public partial class YesNoDialogV1 : Form
+    public partial class YesNoDialogV1 : Form, IDialog
     {
         /// <summary>
         /// The class style is fixed once the window exists, so the shadow has to be set here before

@@ -1,6 +1,5 @@
 using CustomLibrary.Controls.Custom;
 using Entities.POS;
-using CustomLibrary.Controls.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CustomLibrary.Properties;
-using CustomLibrary.Models;
 
 namespace CustomLibrary.Controls.User
 {

@@ -810,11 +810,11 @@ namespace CustomLibrary.Controls.User
             cantidad_max_donaciones_encurso = 0;
             nif_en_curso = impresorafiscal.infComprobante_nif;
             tipo_nif_encurso = impresorafiscal.infComprobante_TipoDoc;
-            total_bruto_encurso = impresorafiscal.infComprobante_TotalBruto / 100;
-            total_itbis_encurso = ((tipo_comprobante >= 4) ? 0 : (impresorafiscal.infComprobante_TotalITBIS / 100));
+            total_bruto_encurso = impresorafiscal.infComprobante_TotalBruto / 100.0;
+            total_itbis_encurso = ((tipo_comprobante >= 4) ? 0 : (impresorafiscal.infComprobante_TotalITBIS / 100.0));
             // Types 4 and up report no ITBIS and take the net as given. Lower types add ITBIS to
             // the net, so 100 net with 18 ITBIS gives 118.
-            total_neto_encurso = ((tipo_comprobante >= 4) ? (impresorafiscal.infComprobante_TotalNeto / 100) : (impresorafiscal.infComprobante_TotalNeto / 100 + impresorafiscal.infComprobante_TotalITBIS / 100));
+            total_neto_encurso = ((tipo_comprobante >= 4) ? (impresorafiscal.infComprobante_TotalNeto / 100.0) : (impresorafiscal.infComprobante_TotalNeto / 100.0 + impresorafiscal.infComprobante_TotalITBIS / 100.0));
             total_item_encurso = impresorafiscal.infComprobante_CantItemConITBIS + impresorafiscal.infComprobante_CantItemExentos;
             cantidad_items_exentos = impresorafiscal.infComprobante_CantItemExentos;
             cantidad_max_items_encurso = 999;
