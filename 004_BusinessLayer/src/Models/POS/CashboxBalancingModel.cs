@@ -107,7 +107,7 @@ namespace BusinessLayer.Models.POS
             {
                 response.Error = true;
                 response.ResponseError.Message = ex.Message;
-                response.MessageType = MessageType.ERROR;
+                response.MessageType = MessageType.Error;
             }
             return response;
         }

@@ -1,7 +1,5 @@
 using System;
 using System.Globalization;
-using Entities = Entities;
-using DataLayer = DataLayer;
 using BusinessLayer.Repositories.POS;
 using Newtonsoft.Json;
 using System.Threading.Tasks;

@@ -1,5 +1,3 @@
-using DataLayer = DataLayer;
-using Entities = Entities;
 using BusinessLayer.Repositories.POS;
 using System.Threading.Tasks;
 

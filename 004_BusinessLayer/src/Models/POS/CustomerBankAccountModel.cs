@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using BusinessLayer.Repositories.POS;
-using DataLayer = DataLayer;
-using Entities = Entities;
 
 namespace BusinessLayer.Models.POS
 {

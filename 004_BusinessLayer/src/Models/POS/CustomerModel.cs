@@ -1,5 +1,4 @@
 using DataLayer;
-using DataLayer.Paging;
 using Entities;
 using Entities.POS;
 using static BusinessLayer.Repositories.POS.AppRepository;

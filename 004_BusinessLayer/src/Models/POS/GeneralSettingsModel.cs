@@ -3,7 +3,6 @@ using Entities.POS;
 using Entities;
 using DataLayer;
 using System;
-using Entities.POS.dto;
 using static DataLayer.BaseModel;
 using BusinessLayer.Repositories.POS;
 using static BusinessLayer.Repositories.POS.AppRepository;

@@ -60,7 +60,7 @@ namespace BusinessLayer.Repositories.POS
             }
             catch (Exception e)
             {
-                new LogHelper(e, LogHelper.LogType.LOCAL_AND_SERVER);
+                new LogHelper(e, LogHelper.LogType.FileAndMail);
                 response.Error = true;
                 response.ResponseError.Message = "Error al obtener la secuencia de adelantos:\n\n" + e.Message;
                 response.ResponseError.Exception = e;
@@ -95,7 +95,7 @@ namespace BusinessLayer.Repositories.POS
                     if(responseSequence.ReturnedObject == null)
                     {
                         response.Error = true;
-                        response.MessageType = MessageType.ERROR;
+                        response.MessageType = MessageType.Error;
                         response.ResponseError.Message = "No se pudo obtener la secuencia de recibo de adelanto.";
                         return response;
                     }
@@ -117,7 +117,7 @@ namespace BusinessLayer.Repositories.POS
                         if (sequenceCounter == 0)
                         {
                             response.Error = true;
-                            response.MessageType = MessageType.WARNING;
+                            response.MessageType = MessageType.Warning;
                             response.ResponseError.Message = $"Ya existe un recibo de adelanto con el código generado [{responseSequence.ReturnedObject.DocumentCode}].";
                             return response;
                         }
@@ -199,9 +199,9 @@ namespace BusinessLayer.Repositories.POS
             }
             catch (Exception e)
             {
-                new LogHelper(e, LogHelper.LogType.LOCAL_AND_SERVER);
+                new LogHelper(e, LogHelper.LogType.FileAndMail);
                 response.Error = true;
-                response.MessageType = MessageType.ERROR;
+                response.MessageType = MessageType.Error;
                 response.ResponseError.Message = "\n\n" + e.Message + "\n\nSource: " + e.Source + "\n\nStackTrace: " + e.StackTrace;
                 response.ResponseError.Exception = e;
             }
@@ -235,7 +235,7 @@ namespace BusinessLayer.Repositories.POS
                     if (responseSequence.ReturnedObject == null)
                     {
                         response.Error = true;
-                        response.MessageType = MessageType.ERROR;
+                        response.MessageType = MessageType.Error;
                         response.ResponseError.Message = "No se pudo obtener la secuencia de recibo de adelanto.";
                         return response;
                     }
@@ -258,7 +258,7 @@ namespace BusinessLayer.Repositories.POS
                         if (sequenceCounter == 0)
                         {
                             response.Error = true;
-                            response.MessageType = MessageType.WARNING;
+                            response.MessageType = MessageType.Warning;
                             response.ResponseError.Message = $"Ya existe un recibo de adelanto con el código generado [{responseSequence.ReturnedObject.DocumentCode}].";
                             return response;
                         }
@@ -350,9 +350,9 @@ namespace BusinessLayer.Repositories.POS
             }
             catch (Exception e)
             {
-                new LogHelper(e, LogHelper.LogType.LOCAL_AND_SERVER);
+                new LogHelper(e, LogHelper.LogType.FileAndMail);
                 response.Error = true;
-                response.MessageType = MessageType.ERROR;
+                response.MessageType = MessageType.Error;
                 response.ResponseError.Message = "Error finalizando el adelanto:\n\n" + e.Message + "\n\nSource: " + e.Source + "\n\nStackTrace: " + e.StackTrace;
                 response.ResponseError.Exception = e;
             }

@@ -38,7 +38,12 @@ namespace BusinessLayer.Repositories.POS
             EditInvoice,
             SalesReturn,
             CreditInvoice,
-            None
+            None,
+            EditQuantityPassword,
+            EditOrderSpecifications,
+            PromotionCode,
+            Insert,
+            Weight
         }
         public enum DocumentType
         {

@@ -16,7 +16,7 @@ namespace BusinessLayer.Repositories.POS
 
         public static async Task<Response<CashboxBalancing>> GetActive(string cashierCode) => await new CashboxBalancingModel().GetActive(company.CompanyCatalogCode, cashierCode);
 
-        public static async Task<Response<CashboxBalancing>> GetAll(string cashierCode = "", string cashboxcode = "") => await new CashboxBalancingModel().GetAll(company.CompanyCatalogCode, cashierCode, cashboxcode);
+        public static async Task<Response<CashboxBalancing>> GetAll(string cashierCode = "", string cashboxCode = "") => await new CashboxBalancingModel().GetAll(company.CompanyCatalogCode, cashierCode, cashboxCode);
 
         /// <summary>
         /// Returns the list of all shifts but also replaces the shared cashboxBalancing with a new

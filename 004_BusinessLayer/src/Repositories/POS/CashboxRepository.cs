@@ -31,7 +31,7 @@ namespace BusinessLayer.Repositories.POS
             {
                 response = new Response<Cashbox>();
                 response.Error = true;
-                response.MessageType = MessageType.Information;
+                response.MessageType = MessageType.Info;
                 response.ResponseError.Message = "Error al obtener la caja.";
                 return response;
             }
@@ -76,7 +76,7 @@ namespace BusinessLayer.Repositories.POS
             {
                 response = new Response<Cashbox>();
                 response.Error = true;
-                response.MessageType = MessageType.Information;
+                response.MessageType = MessageType.Info;
                 response.ResponseError.Message = "Error al obtener la caja.";
                 return response;
             }
@@ -114,7 +114,7 @@ namespace BusinessLayer.Repositories.POS
             {
                 response = new Response<Cashbox>();
                 response.Error = true;
-                response.MessageType = MessageType.Information;
+                response.MessageType = MessageType.Info;
                 response.ResponseError.Message = "Error al obtener las cajas.";
                 return response;
             }
@@ -156,7 +156,7 @@ namespace BusinessLayer.Repositories.POS
             {
                 response = new Response<Cashbox>();
                 response.Error = true;
-                response.MessageType = MessageType.Information;
+                response.MessageType = MessageType.Info;
                 response.ResponseError.Message = "Error al obtener las cajas.";
                 return response;
             }

@@ -9,8 +9,6 @@ using BellaDex;
 using CustomLibrary.Controls.Dialogs;
 using Entities;
 using System.Globalization;
-using BellaDex.ENCF;
-using MiroVia.DGII.ENcF;
 using System.Text.Json;
 using Entities.POS;
 using CustomLibrary.Controls;
@@ -168,7 +166,7 @@ namespace BusinessLayer.Repositories.POS
             // An alert from generation is passed on as Information with Error left false, so the
             // sequence is still signed and returned.
             if (response.ReturnedObject.Alert)
-            { response.Error = false; response.MessageType = MessageType.Information; response.ResponseError.Message = response.ReturnedObject.Message; }
+            { response.Error = false; response.MessageType = MessageType.Info; response.ResponseError.Message = response.ReturnedObject.Message; }
 
             /// _________________FIRMADO__________________
             Entities.POS.InvoiceReturn? localReturn = System.Text.Json.JsonSerializer.Deserialize<Entities.POS.InvoiceReturn>(System.Text.Json.JsonSerializer.Serialize(returnInProcess));
@@ -192,7 +190,7 @@ namespace BusinessLayer.Repositories.POS
             // The null-forgiving operators assume the shared object for the chosen path was set;
             // if it serialized to null, the builder receives null and fails when it reads its
             // fields.
-            Invoice invoice = isInvoiceReturn ? GetEncfInvoiceReturn(response.ReturnedObject, localReturn!)
+            MiroVia.Invoice invoice = isInvoiceReturn ? GetEncfInvoiceReturn(response.ReturnedObject, localReturn!)
                 : GetEncfInvoice(response.ReturnedObject, localInvoice!);
 
             // The signing result is stored on the returned Encf, so callers can read it even when
@@ -215,7 +213,7 @@ namespace BusinessLayer.Repositories.POS
             if (response.ReturnedObject.EcfSignResult.Data.statusCode > 0 && response.ReturnedObject.EcfSignResult.Data.statusCode != 200 && response.ReturnedObject.EcfSignResult.Data.statusCode != 201)
             {
                 response.Error = response.ReturnedObject.EcfSignResult.Data.statusCode == 400;
-                response.MessageType = response.ReturnedObject.EcfSignResult.Data.statusCode == 400 ? MessageType.Error : MessageType.Information;
+                response.MessageType = response.ReturnedObject.EcfSignResult.Data.statusCode == 400 ? MessageType.Error : MessageType.Info;
                 response.ResponseError.Message = $"Error al firmar el e-NCF:\n{response.ReturnedObject.EcfSignResult.Data.error}: {response.ReturnedObject.EcfSignResult.Data.message}";
             }
 

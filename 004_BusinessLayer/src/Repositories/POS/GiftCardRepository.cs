@@ -121,7 +121,7 @@ namespace BusinessLayer.Repositories.POS
             {
                 LogHelper logHelper = new LogHelper(e);
                 response.Error = true;
-                response.MessageType = MessageType.ERROR;
+                response.MessageType = MessageType.Error;
                 response.ResponseError.Message = "\n\n" + e.Message + "\n\nSource: " + e.Source + "\n\nStackTrace: " + e.StackTrace;
             }
             return response;
@@ -184,7 +184,7 @@ namespace BusinessLayer.Repositories.POS
             {
                 LogHelper logHelper = new LogHelper(e);
                 response.Error = true;
-                response.MessageType = MessageType.ERROR;
+                response.MessageType = MessageType.Error;
                 response.ResponseError.Message = "Error al generar la giftcard:\n\n" + e.Message + "\n\nSource: " + e.Source + "\n\nStackTrace: " + e.StackTrace;
             }
             return response;
@@ -235,11 +235,11 @@ namespace BusinessLayer.Repositories.POS
                     if (resGiftCardCodeExist.ReturnedObject != null)
                     {
                         // Three collisions in a row end with a warning rather than an exception,
-                        // so the caller sees MessageType.WARNING.
+                        // so the caller sees MessageType.Warning.
                         if (--sequenceCounter == 0)
                         {
                             response.Error = true;
-                            response.MessageType = MessageType.WARNING;
+                            response.MessageType = MessageType.Warning;
                             response.ResponseError.Message = "Ya existe un Certificado de regalo con el código generado [" + response.ReturnedObject.GiftCardCode + "].";
                             return response;
                         }

@@ -20,7 +20,7 @@ namespace BusinessLayer.Repositories.POS
         /// </summary>
         public static async Task<Response<InvoiceHeaderTemporary>> Get(string invoiceOnHoldCode)
         {
-            Response<InvoiceHeaderTemporary> response = await new InvoiceOnHoldModel().Get(company.CompanyCatalogCode, invoiceOnHoldCode, "", "");
+            Response<InvoiceHeaderTemporary> response = await new InvoiceOnHoldModel().Get(company.CompanyCatalogCode, invoiceOnHoldCode);
             if(response.Error)
             {
                 return response;
@@ -33,8 +33,7 @@ namespace BusinessLayer.Repositories.POS
                 response.ResponseError = details.ResponseError;
                 return response;
             }
-            // This assumes the header lookup filled ReturnedObject; the list overload of Get is
-            // reused with empty dates.
+            // This assumes the header lookup filled ReturnedObject.
             response.ReturnedObject.Details = new BindingList<InvoiceDetailTemporary>(details.ReturnedObjectList);
             return response;
         }
@@ -99,7 +98,7 @@ namespace BusinessLayer.Repositories.POS
                 if (responseinvoiceonhold != null && !responseinvoiceonhold.Error && responseinvoiceonhold.AffectedRows > 0 && responseinvoiceonhold.ReturnedObjectList.Count >= cashbox.MaxSalesOnHold && cashbox.MaxSalesOnHold != 0 && responseinvoiceonhold.ReturnedObjectList.Count(x => x.InvoiceOnHoldCode.Equals(invoiceonhold.InvoiceOnHoldCode)) == 0)
                 {
                     responseinvoiceonhold.Error = true;
-                    responseinvoiceonhold.MessageType = MessageType.WARNING;
+                    responseinvoiceonhold.MessageType = MessageType.Warning;
                     responseinvoiceonhold.ResponseError.Message = string.Format("Ha agotado el maximo de ventas para esta caja.\nMaximo permitido {0}", cashbox.MaxSalesOnHold);
                     return responseinvoiceonhold;
                 }
@@ -124,7 +123,7 @@ namespace BusinessLayer.Repositories.POS
                         BaseModel.RollBack();
                         responseinvoiceonhold = responseinvoiceonhold ?? new Response<InvoiceHeaderTemporary>();
                         responseinvoiceonhold.Error = true;
-                        responseinvoiceonhold.MessageType = MessageType.ERROR;
+                        responseinvoiceonhold.MessageType = MessageType.Error;
                         responseinvoiceonhold.ResponseError.Message = "Se produjo un error al insertar la factura en espera";
                         return responseinvoiceonhold;
                     }
@@ -137,7 +136,7 @@ namespace BusinessLayer.Repositories.POS
                         BaseModel.RollBack();
                         responseinvoiceonhold = responseinvoiceonhold ?? new Response<InvoiceHeaderTemporary>();
                         responseinvoiceonhold.Error = true;
-                        responseinvoiceonhold.MessageType = MessageType.ERROR;
+                        responseinvoiceonhold.MessageType = MessageType.Error;
                         responseinvoiceonhold.ResponseError.Message = "Se produjo un error al actualizar la factura en espera";
                         return responseinvoiceonhold;
                     }
@@ -149,7 +148,7 @@ namespace BusinessLayer.Repositories.POS
                 {
                     BaseModel.RollBack();
                     responseinvoiceonhold.Error = true;
-                    responseinvoiceonhold.MessageType = MessageType.ERROR;
+                    responseinvoiceonhold.MessageType = MessageType.Error;
                     responseinvoiceonhold.ResponseError.Message = "Se produjo un error al insertar los items";
                     return responseinvoiceonhold;
                 }
@@ -161,7 +160,7 @@ namespace BusinessLayer.Repositories.POS
                 {
                     BaseModel.RollBack();
                     responseinvoiceonhold.Error = true;
-                    responseinvoiceonhold.MessageType = MessageType.ERROR;
+                    responseinvoiceonhold.MessageType = MessageType.Error;
                     responseinvoiceonhold.ResponseError.Message = "Ocurrio un error al poner la factura en espera";
                     return responseinvoiceonhold;
                 }

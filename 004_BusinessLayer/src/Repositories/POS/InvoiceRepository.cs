@@ -4,7 +4,6 @@ using Entities;
 using Entities.POS;
 using BusinessLayer.Models.POS;
 using DataLayer;
-using BusinessLayer.Repositories.Inventory;
 
 namespace BusinessLayer.Repositories.POS
 {
@@ -261,7 +260,7 @@ namespace BusinessLayer.Repositories.POS
 
             // Non-credit invoices stop here. A failed header insert also stops here, so no credit
             // record is written without a header.
-            if (response.Error || !invoiceHeaderTemporary.InvoiceType.Equals((int)InvoiceType.CreditInvoice))
+            if (response.Error || !invoiceHeaderTemporary.InvoiceType.Equals((int)Constants.InvoiceType.Credit))
             {
                 return response;
             }

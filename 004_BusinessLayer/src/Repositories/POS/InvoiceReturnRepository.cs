@@ -136,7 +136,7 @@ namespace BusinessLayer.Repositories.POS
                 }
                 else
                 {
-                    if (returnInProcess.InvoiceType == (int)Entities.POS.InvoiceType.CreditInvoice)
+                    if (returnInProcess.InvoiceType == (int)Constants.InvoiceType.Credit)
                     {
                         Response<CreditNote> creditNoteResponse = await CreditNoteRepository.Generate();
 

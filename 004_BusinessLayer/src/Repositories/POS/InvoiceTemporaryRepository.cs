@@ -1,8 +1,6 @@
-using CYVINIX_Library.Classes;
 using BusinessLayer.Models.POS;
 using DataLayer;
 using Entities;
-using Entities.Accounting;
 using Entities.POS;
 using Newtonsoft.Json;
 using System;

@@ -139,7 +139,7 @@ namespace BusinessLayer.Repositories.POS
 
                             if (permanentDiscountPercent > 0)
                             {
-                                invoiceHeaderTemporary.SetGlobalDiscount(permanentDiscountPercent);
+                                invoiceHeaderTemporary.SetGlobalDiscount(permanentDiscountPercent, false);
                                 // Totals are recalculated after the discount, so the points below
                                 // are based on discounted amounts.
                                 invoiceHeaderTemporary.Recalculate();

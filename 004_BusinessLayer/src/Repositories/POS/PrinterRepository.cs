@@ -69,7 +69,7 @@ namespace BusinessLayer.Repositories.POS
                 if (resultado != 0)
                     result = new YesNoDialogV1("Error de comunicacion con la impresora", "No se ha podido establecer la comunicacion con " +
                                 "la impresora fiscal." + Environment.NewLine + epsonFiscal.impresorafiscal.Error + Environment.NewLine +
-                                " ¿Desea intentar nuevamente?", DialogColor.red, "Cancelar", "Activar").ShowDialog();
+                                " ¿Desea intentar nuevamente?", DialogColor.Red, "Cancelar", "Activar").ShowDialog();
 
             } while (resultado != 0 && result == DialogResult.Yes);
 
@@ -97,7 +97,7 @@ namespace BusinessLayer.Repositories.POS
 
                 if (resultado != 0)
                     result = new YesNoDialogV1("Error de comunicacion con la impresora", "No se ha podido establecer la comunicacion con " +
-                                "la impresora fiscal." + Environment.NewLine + " ¿Desea intentar nuevamente?", DialogColor.red, "Cancelar", "Activar").ShowDialog();
+                                "la impresora fiscal." + Environment.NewLine + " ¿Desea intentar nuevamente?", DialogColor.Red, "Cancelar", "Activar").ShowDialog();
 
             } while (resultado != 0 && result == DialogResult.Yes);
 
@@ -132,7 +132,7 @@ namespace BusinessLayer.Repositories.POS
                     if (resultado != 0)
                         result = new YesNoDialogV1("Error de comunicacion con la impresora", "No se ha podido establecer la comunicacion con " +
                                     "la impresora fiscal." + Environment.NewLine + epsonFiscal.impresorafiscal.Error + Environment.NewLine +
-                                    " ¿Desea intentar nuevamente?", DialogColor.red, "No", "Sí").ShowDialog();
+                                    " ¿Desea intentar nuevamente?", DialogColor.Red, "No", "Sí").ShowDialog();
 
                 } while (resultado != 0 && result == DialogResult.Yes);
 
@@ -269,7 +269,7 @@ namespace BusinessLayer.Repositories.POS
             }
             catch (Exception ex)
             {
-                new LogHelper(ex, LogHelper.LogType.Local);
+                new LogHelper(ex, LogHelper.LogType.File);
                 return false;
             }
         }
