@@ -1,0 +1,108 @@
+using System;
+using System.Threading.Tasks;
+using BellaDex;
+using BusinessLayer.Repositories.POS;
+using Entities.POS;
+using Npgsql;
+using Xunit;
+
+namespace Database.Tests
+{
+    /// <summary>
+    /// Runs against the database that database/setup.sh loads (schema.sql + seed.sql), reached
+    /// through the program's default connection settings. Each test leaves the rows as it found them.
+    /// </summary>
+    public class DatabaseTests
+    {
+        const string ConnectionString = "Host=localhost;Port=5432;Username=postgres;Password=postgres;Database=dornero";
+
+        static object Scalar(string sql)
+        {
+            using var connection = new NpgsqlConnection(ConnectionString);
+            connection.Open();
+            using var command = new NpgsqlCommand(sql, connection);
+            return command.ExecuteScalar();
+        }
+
+        static async Task LogIn()
+        {
+            SettingsRepository.SetSettings();
+            AppRepository.user = (await UserRepository.Get("admin", "1234")).ReturnedObject;
+            AppRepository.company = (await CompanyRepository.GetDefault()).ReturnedObject;
+            AppRepository.generalSettings = (await GeneralSettingsRepository.Get()).ReturnedObject;
+            AppRepository.companySettings = (await CompanySettingsRepository.Get()).ReturnedObject;
+        }
+
+        [Fact]
+        public async Task Login_FindsTheSeededUserAndCompany_AndRefusesAWrongPassword()
+        {
+            await LogIn();
+
+            Assert.Equal("01", AppRepository.user.CashierCode);
+            Assert.Equal("0001", AppRepository.company.CompanyCatalogCode);
+            Assert.NotNull(AppRepository.generalSettings);
+            var wrong = await UserRepository.Get("admin", "4321");
+            Assert.False(wrong.Error);
+            Assert.Null(wrong.ReturnedObject);
+        }
+
+        [Fact]
+        public async Task OpenCashboxBalancing_OpensAShift_AndRefusesASecondOneForTheSameCashbox()
+        {
+            await LogIn();
+            try
+            {
+                var first = await CashboxBalancingRepository.OpenCashboxBalancing(
+                    new CashboxBalancing("01", "001", "CAJERO PRINCIPAL", DateTime.Today, 500m, "PC1", "tester", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "01"));
+                Assert.False(first.Error, first.ResponseError?.Message);
+                Assert.Equal(1L, Scalar("SELECT count(*) FROM inv_cuadres WHERE caja_cod = '001' AND cuad_cierre = 'A'"));
+
+                var second = await CashboxBalancingRepository.OpenCashboxBalancing(
+                    new CashboxBalancing("01", "001", "CAJERO PRINCIPAL", DateTime.Today, 500m, "PC2", "tester", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "01"));
+                Assert.True(second.Error);
+                Assert.Contains("tiene un turno activo", second.ResponseError.Message);
+            }
+            finally
+            {
+                Scalar("DELETE FROM bitacora_cuadres WHERE terminal = 'PC1'; DELETE FROM inv_cuadres WHERE cuad_pc_apertura = 'PC1'");
+            }
+        }
+
+        [Fact]
+        public async Task NcfGenerate_GivesTheNextNcfOfTheType()
+        {
+            var core = new Core("localhost", "5432", "postgres", "postgres", "dornero");
+            core.Initialize();
+            try
+            {
+                var first = await core.NcfUtils.Generate("0001", "001", "02", DateTime.Today, true);
+                var second = await core.NcfUtils.Generate("0001", "001", "02", DateTime.Today, true);
+
+                Assert.True(first.IsSuccess, first.ErrorMessage);
+                Assert.Equal("B0200000001", first.Data.NcfNumber);
+                Assert.Equal("B0200000002", second.Data.NcfNumber);
+            }
+            finally
+            {
+                Scalar("UPDATE dgii.d_secuenciancf_02 SET secuencia_actual = 1");
+            }
+        }
+
+        [Fact]
+        public void FnEditar_UpdatesTheRowThatExists_AndInsertsOneThatDoesNot()
+        {
+            try
+            {
+                Scalar("SELECT FN_EDITAR('inv_cajeros',' caje_nombre = ''CAJERO UNO''','','',' cia_codigo = ''0001'' AND caje_codigo = ''01''','cia_codigo, caje_codigo, caje_nombre','''0001'', ''01'', ''OTRO''','','')");
+                Scalar("SELECT FN_EDITAR('inv_cajeros',' caje_nombre = ''CAJERO DOS''','','',' cia_codigo = ''0001'' AND caje_codigo = ''02''','cia_codigo, caje_codigo, caje_nombre','''0001'', ''02'', ''CAJERO DOS''','','')");
+
+                Assert.Equal("CAJERO UNO", Scalar("SELECT string_agg(caje_nombre, ',') FROM inv_cajeros WHERE caje_codigo = '01'"));
+                Assert.Equal("CAJERO DOS", Scalar("SELECT string_agg(caje_nombre, ',') FROM inv_cajeros WHERE caje_codigo = '02'"));
+            }
+            finally
+            {
+                Scalar("DELETE FROM inv_cajeros WHERE caje_codigo = '02'; UPDATE inv_cajeros SET caje_nombre = 'CAJERO PRINCIPAL' WHERE caje_codigo = '01'");
+            }
+        }
+    }
+}
