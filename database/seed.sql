@@ -1,7 +1,7 @@
 -- Rows a first start needs, standing in for the back office that fills them in a shop.
 -- Company 0001 (its catalog code cia_rdatos is also 0001; the invoice code takes characters 3-4 of
 -- the catalog code, so it has 4 characters), cost centre 01, cashbox 001, cashier 01.
--- Login: user "admin" (or cashier code "01"), password "1234"; supervisor password "9999".
+-- Login: user "ADMIN" (or cashier code "01"), password "1234"; supervisor password "9999".
 -- The user's password is stored the way Utilities.Encrypt (004) makes it: each character c becomes
 -- the character |c - 250|, so "1234" is stored as 'ÉÈÇÆ'. The supervisor password is compared as
 -- typed (SupervisorModel), so it is stored as it is.
@@ -12,7 +12,7 @@ VALUES ('0001', 'DORNERO DEMO SRL', 'C/ Principal #1', 'Santo Domingo', '809-555
         'S', 'ventas@dornero.example', 'Su tienda de confianza', 'Dornero Demo', true, 1, true, 1, 1, 2, '2099-12-31');
 
 INSERT INTO sis_usuarios (usua_item, usua_tipo, usua_cajero, usua_login, usua_clave, usua_nombre, vend_codigo, usua_venta, usu_caja, usua_precio_predet, usua_cambiar_itbis, set_desc_producto)
-VALUES (1, 1, '01', 'admin', 'ÉÈÇÆ', 'ADMINISTRADOR', 'V01', 1, '001', '1', 0, false);
+VALUES (1, 1, '01', 'ADMIN', 'ÉÈÇÆ', 'ADMINISTRADOR', 'V01', 1, '001', '1', 0, false);
 INSERT INTO sis_mov_cia (cia_codigo, usua_item, predeterminada, set_factura_consolidada_puntoventa) VALUES ('0001', 1, true, false);
 
 -- general (inv_setgeneral + cab_setup), company (cia_setup) and orders settings

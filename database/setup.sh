@@ -24,7 +24,7 @@ until as_postgres psql -q -c 'SELECT 1' >/dev/null 2>&1; do
 done
 
 as_postgres psql -q -v ON_ERROR_STOP=1 -c "ALTER USER postgres PASSWORD 'postgres'"
-as_postgres psql -q -v ON_ERROR_STOP=1 -c 'DROP DATABASE IF EXISTS dornero'
+as_postgres psql -q -v ON_ERROR_STOP=1 -c 'DROP DATABASE IF EXISTS dornero WITH (FORCE)'
 as_postgres psql -q -v ON_ERROR_STOP=1 -c "CREATE DATABASE dornero ENCODING 'UTF8' TEMPLATE template0"
 
 export PGPASSWORD=postgres

@@ -27,7 +27,7 @@ namespace Database.Tests
         static async Task LogIn()
         {
             SettingsRepository.SetSettings();
-            AppRepository.user = (await UserRepository.Get("admin", "1234")).ReturnedObject;
+            AppRepository.user = (await UserRepository.Get("ADMIN", "1234")).ReturnedObject;
             AppRepository.company = (await CompanyRepository.GetDefault()).ReturnedObject;
             AppRepository.generalSettings = (await GeneralSettingsRepository.Get()).ReturnedObject;
             AppRepository.companySettings = (await CompanySettingsRepository.Get()).ReturnedObject;
@@ -41,7 +41,7 @@ namespace Database.Tests
             Assert.Equal("01", AppRepository.user.CashierCode);
             Assert.Equal("0001", AppRepository.company.CompanyCatalogCode);
             Assert.NotNull(AppRepository.generalSettings);
-            var wrong = await UserRepository.Get("admin", "4321");
+            var wrong = await UserRepository.Get("ADMIN", "4321");
             Assert.False(wrong.Error);
             Assert.Null(wrong.ReturnedObject);
         }
