@@ -2036,6 +2036,7 @@ $$;
 CREATE FUNCTION revisa_oferta_descuento(pcia varchar, pcaja varchar, preferencia varchar, pcliente varchar, pfecha date,
                                         pcatalogo varchar, pcantidad numeric, punidad integer)
 RETURNS TABLE (xdescuento numeric, xcodigo integer, xsolosegundoproducto boolean) LANGUAGE sql AS $$
+    WITH best AS (
     SELECT o.descuento, o.codigo, o.solo_segundo_producto
     FROM inv_ofertas o
     INNER JOIN inv_det_ofertas d ON (d.cia_codigo = o.cia_codigo AND d.codigo = o.codigo)
@@ -2046,7 +2047,10 @@ RETURNS TABLE (xdescuento numeric, xcodigo integer, xsolosegundoproducto boolean
            OR EXISTS (SELECT 1 FROM inv_ofertas_cajas oc INNER JOIN inv_cajas c ON c.codigo = oc.codigo_caja
                       WHERE oc.codigo_oferta = o.codigo AND c.caja_cod = pcaja))
     ORDER BY o.descuento DESC
-    LIMIT 1;
+    LIMIT 1)
+    -- With no deal the caller still reads one row: no discount.
+    SELECT * FROM best
+    UNION ALL SELECT 0::numeric, 0, false WHERE NOT EXISTS (SELECT 1 FROM best);
 $$;
 
 -- Points balance of a loyalty card on a date: available points, and points not yet available.
