@@ -373,7 +373,7 @@ namespace DorneRo.Dialogos
         {
             if (this.card_amount <= 0)
             {
-                var dialog = new MessageDialogV1(Strings.repository.InvalidAmountTittle, "Especifique el monto a pagar.", DialogType.Warning);
+                var dialog = new MessageDialogV1(Strings.repository.InvalidAmountTittle, "Especifique el monto a pagar.", DialogType.Alert);
                 dialog.ShowDialog();
                 this.requiredFieldsErrorProvider.SetError(this.countryCardAmountTxt, Strings.repository.InvalidAmount);
                 return;
@@ -385,7 +385,7 @@ namespace DorneRo.Dialogos
             // make a full-balance payment look like an overpayment.
             if (Math.Round(this.card_amount, 2) > Math.Round(this.pending_amount, 2))
             {
-                var dialog = new MessageDialogV1(Strings.repository.InvalidAmountTittle, Strings.repository.InvalidCardAmount, DialogType.Warning);
+                var dialog = new MessageDialogV1(Strings.repository.InvalidAmountTittle, Strings.repository.InvalidCardAmount, DialogType.Alert);
                 dialog.ShowDialog();
                 this.requiredFieldsErrorProvider.SetError(this.countryCardAmountTxt, Strings.repository.InvalidAmount);
                 succes = false;
@@ -418,7 +418,7 @@ namespace DorneRo.Dialogos
         {
             if (amountToApply <= 0)
             {
-                var dialog = new MessageDialogV1(Strings.repository.InvalidAmountTittle, "Especifique el monto a pagar.", DialogType.Warning);
+                var dialog = new MessageDialogV1(Strings.repository.InvalidAmountTittle, "Especifique el monto a pagar.", DialogType.Alert);
                 dialog.ShowDialog();
                 this.requiredFieldsErrorProvider.SetError(this.countryCardAmountTxt, Strings.repository.InvalidAmount);
                 return;
@@ -428,7 +428,7 @@ namespace DorneRo.Dialogos
             // terminal is contacted, so nothing is charged when the amount is too large.
             if (Math.Round(amountToApply, 2) > Math.Round(this.pending_amount, 2))
             {
-                var dialog = new MessageDialogV1(Strings.repository.InvalidAmountTittle, Strings.repository.InvalidCardAmount, DialogType.Warning);
+                var dialog = new MessageDialogV1(Strings.repository.InvalidAmountTittle, Strings.repository.InvalidCardAmount, DialogType.Alert);
                 dialog.ShowDialog();
                 this.requiredFieldsErrorProvider.SetError(this.countryCardAmountTxt, Strings.repository.InvalidAmount);
                 return;
@@ -463,7 +463,7 @@ namespace DorneRo.Dialogos
             {
                 // On failure nothing is recorded and pending_amount is left unchanged. The
                 // terminal's message is shown as is.
-                var dialog = new MessageDialogV1("Error en pago con tarjeta", VerifoneRepository.returnMessage, DialogType.Warning);
+                var dialog = new MessageDialogV1("Error en pago con tarjeta", VerifoneRepository.returnMessage, DialogType.Alert);
                 dialog.ShowDialog();
                 return;
             }

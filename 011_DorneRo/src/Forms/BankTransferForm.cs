@@ -128,7 +128,7 @@ namespace DorneRo.Forms
                 // Accept cannot pass the bank account check.
                 if (response.Error)
                 {
-                    new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                    new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.Error, response.ResponseError.Exception).ShowDialog();
                     return;
                 }
 
@@ -141,7 +141,7 @@ namespace DorneRo.Forms
             }
             catch (Exception ex)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, ex.Message ?? "", DialogType.ERROR, ex, Resources.ic_error_white_96).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, ex.Message ?? "", DialogType.Error, ex, Resources.ic_error_white_96).ShowDialog();
             }
         }
 
@@ -185,7 +185,7 @@ namespace DorneRo.Forms
             }
             catch (Exception ex)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, ex.Message ?? "", DialogType.ERROR, ex, Resources.ic_error_white_96).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, ex.Message ?? "", DialogType.Error, ex, Resources.ic_error_white_96).ShowDialog();
             }
         }
 
@@ -276,7 +276,7 @@ namespace DorneRo.Forms
             // equal to the pending amount is accepted; only going over it is rejected.
             if (transfer_total <= 0)
             {
-                new MessageDialogV2("Monto inválido", "Debe especificar el monto de la transferencia.", DialogType.WARNING).ShowDialog();
+                new MessageDialogV2("Monto inválido", "Debe especificar el monto de la transferencia.", DialogType.Alert).ShowDialog();
                 amountTxt.Focus();
                 amountTxt.SelectAll();
                 return;
@@ -284,7 +284,7 @@ namespace DorneRo.Forms
 
             if (transfer_total > pending_amount)
             {
-                new MessageDialogV2("Monto inválido", "Monto a pagar mayor al monto pendiente.", DialogType.WARNING).ShowDialog();
+                new MessageDialogV2("Monto inválido", "Monto a pagar mayor al monto pendiente.", DialogType.Alert).ShowDialog();
                 amountTxt.Focus();
                 amountTxt.SelectAll();
                 return;
@@ -292,7 +292,7 @@ namespace DorneRo.Forms
 
             if (string.IsNullOrEmpty(reference))
             {
-                new MessageDialogV2("Referencia", "Debe especificar la referencia de la transferencia.", DialogType.WARNING).ShowDialog();
+                new MessageDialogV2("Referencia", "Debe especificar la referencia de la transferencia.", DialogType.Alert).ShowDialog();
                 referenceTxt.Focus();
                 referenceTxt.SelectAll();
                 return;
@@ -300,7 +300,7 @@ namespace DorneRo.Forms
 
             if (bankAccount == null)
             {
-                new MessageDialogV2("Cuenta bancaria", "Seleccione una cuenta bancaria para la transferencia.", DialogType.WARNING).ShowDialog();
+                new MessageDialogV2("Cuenta bancaria", "Seleccione una cuenta bancaria para la transferencia.", DialogType.Alert).ShowDialog();
                 bankAccountDropDown.Focus();
                 return;
             }

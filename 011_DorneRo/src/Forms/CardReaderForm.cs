@@ -517,7 +517,7 @@ namespace DorneRo.Forms
             // The spinner is not shown yet, so only the flag needs resetting on this early return.
             if (!validFromDate || !validtoDate)
             {
-                _ = new SmallMessageDialogV1("Fecha incorrecta", "Una de las fechas no tiene el formato correcto.", DialogType.Warning).ShowDialog();
+                _ = new SmallMessageDialogV1("Fecha incorrecta", "Una de las fechas no tiene el formato correcto.", DialogType.Alert).ShowDialog();
                 searching = false;
                 return;
             }

@@ -113,7 +113,7 @@ namespace DorneRo.Forms {
             {
                 Response<VoucherSupplier> response = await VoucherSupplierRepository.Get();
                 if (response.Error) {
-                    new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                    new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                     return;
                 }
                 this.voucherSuppliers =new List<VoucherSupplier>(1 + response.ReturnedObjectList.Count) { new VoucherSupplier(0, "(TODOS)") };
@@ -121,7 +121,7 @@ namespace DorneRo.Forms {
             }
             catch (Exception e)
             {
-                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, e.Message ?? "", DialogType.ERROR, e, Resources.ic_error_white_96).ShowDialog();
+                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, e.Message ?? "", DialogType.Error, e, Resources.ic_error_white_96).ShowDialog();
             }
         }
 
@@ -130,7 +130,7 @@ namespace DorneRo.Forms {
             {
                 Response<PrintFormat> response = await PrintFormatRepository.GetPrintFormats(providerId, GetPrintFormatType());
                 if (response.Error) {
-                    new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                    new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.Error, response.ResponseError.Exception).ShowDialog();
                     return;
                 }
                 printFormats = response.ReturnedObjectList;
@@ -142,7 +142,7 @@ namespace DorneRo.Forms {
             }
             catch (Exception e)
             {
-                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, e.Message ?? "", DialogType.ERROR, e, Resources.ic_error_white_96).ShowDialog();
+                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, e.Message ?? "", DialogType.Error, e, Resources.ic_error_white_96).ShowDialog();
             }
         }
 
@@ -167,12 +167,12 @@ namespace DorneRo.Forms {
             if (response && VerifoneRepository.refundVoucher !=null) PrintUtils.PrintVoucher(VerifoneRepository.refundVoucher);
             progressDialog.Close();
             if (!response) {
-                new MessageDialogV1("Error en devolución", VerifoneRepository.returnMessage, DialogType.ERROR).ShowDialog();
+                new MessageDialogV1("Error en devolución", VerifoneRepository.returnMessage, DialogType.Error).ShowDialog();
                 return;
             }
             // An alert still counts as success: the message is shown and the dialog then closes
             // with OK.
-            if (VerifoneRepository.alert) new MessageDialogV1("Alerta", VerifoneRepository.returnMessage, DialogType.ERROR).ShowDialog();
+            if (VerifoneRepository.alert) new MessageDialogV1("Alerta", VerifoneRepository.returnMessage, DialogType.Error).ShowDialog();
             DialogResult = DialogResult.OK;
         }
 
@@ -184,10 +184,10 @@ namespace DorneRo.Forms {
             if (response && VerifoneRepository.annulmentVoucher != null) PrintUtils.PrintVoucher(VerifoneRepository.annulmentVoucher);
             progressDialog.Close();
             if (!response) {
-                new MessageDialogV1("Error en anulación", VerifoneRepository.returnMessage, DialogType.ERROR).ShowDialog();
+                new MessageDialogV1("Error en anulación", VerifoneRepository.returnMessage, DialogType.Error).ShowDialog();
                 return;
             }
-            if (VerifoneRepository.alert) new MessageDialogV1("Alerta", VerifoneRepository.returnMessage, DialogType.ERROR).ShowDialog();
+            if (VerifoneRepository.alert) new MessageDialogV1("Alerta", VerifoneRepository.returnMessage, DialogType.Error).ShowDialog();
             DialogResult = DialogResult.OK;
         }
 
@@ -202,10 +202,10 @@ namespace DorneRo.Forms {
             if (response && VerifoneRepository.closureVoucher != null) PrintUtils.PrintVoucher(VerifoneRepository.closureVoucher);
             progressDialog.Close();
             if (!response) {
-                new MessageDialogV1("Error en cierre de transacciones", VerifoneRepository.returnMessage, DialogType.ERROR).ShowDialog();
+                new MessageDialogV1("Error en cierre de transacciones", VerifoneRepository.returnMessage, DialogType.Error).ShowDialog();
                 return;
             }
-            if (VerifoneRepository.alert) new MessageDialogV1("Alerta", VerifoneRepository.returnMessage, DialogType.ERROR).ShowDialog();
+            if (VerifoneRepository.alert) new MessageDialogV1("Alerta", VerifoneRepository.returnMessage, DialogType.Error).ShowDialog();
             DialogResult = DialogResult.OK;
         }
 

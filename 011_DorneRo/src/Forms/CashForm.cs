@@ -1,6 +1,5 @@
 using BusinessLayer;
 using BusinessLayer.Repositories.POS;
-using BusinessLayer.Repositories.Sys;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CustomLibrary.Controls.Custom;
@@ -8,7 +7,6 @@ using CustomLibrary.Controls.Dialogs;
 using CustomLibrary.Controls.Forms;
 using Entities;
 using Entities.POS;
-using DorneRo.AppClasses;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -332,7 +330,7 @@ namespace DorneRo.Forms
                 if (response.Error)
                 {
                     new MessageDialogV2(
-                        Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.Warning,
+                        Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.Alert,
                         response.ResponseError.Exception, null, true).ShowDialog();
                     return;
                 }
@@ -341,7 +339,7 @@ namespace DorneRo.Forms
             catch (Exception ex)
             {
                 new MessageDialogV2(
-                   Strings.repository.UnexpectedErrorTittle, ex.Message ?? "", DialogType.Warning,
+                   Strings.repository.UnexpectedErrorTittle, ex.Message ?? "", DialogType.Alert,
                    ex, Properties.Resources.ic_error_white_96, true).ShowDialog();
                 return;
             }

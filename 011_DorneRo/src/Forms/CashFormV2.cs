@@ -116,7 +116,7 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
         catch (Exception exc)
         {
             // If setup fails, any currency buttons already added stay on the panel.
-            new MessageDialogV2(repository.UnexpectedErrorTittle, exc.Message, DialogType.Problem, exc, Resources.ic_error_white_96, true).ShowDialog();
+            new MessageDialogV2(repository.UnexpectedErrorTittle, exc.Message, DialogType.Error, exc, Resources.ic_error_white_96, true).ShowDialog();
         }
     }
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using BusinessLayer.Repositories.POS;
 using CustomLibrary.Controls.Dialogs;
-using CustomLibrary.Helpers;
 using Entities;
 using Entities.POS;
 using Padding = System.Windows.Forms.Padding;
@@ -92,7 +91,7 @@ namespace DorneRo.Forms
             Response<Customer> res = await CustomerRepository.Get(codeTxt.Text.Trim());
 
             if (res.Error) {
-                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, res.ResponseError.Message, CustomLibrary.Controls.Dialogs.DialogType.ERROR, res.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, res.ResponseError.Message, CustomLibrary.Controls.Dialogs.DialogType.Error, res.ResponseError.Exception).ShowDialog();
                 searchProgressbar.Visible = false;
                 return;
             }
@@ -148,7 +147,7 @@ namespace DorneRo.Forms
 
             // A Cancel result keeps this form open; any other result closes it with OK and an
             // empty customerName.
-            DialogResult dr = new YesNoDialogV1("Omitir cliente", "¿Está seguro que desea omitir el cliente?", DialogColor.red, "No", "Omitir").ShowDialog();
+            DialogResult dr = new YesNoDialogV1("Omitir cliente", "¿Está seguro que desea omitir el cliente?", DialogColor.Red, "No", "Omitir").ShowDialog();
             if (dr == DialogResult.Cancel)
                 return;
 

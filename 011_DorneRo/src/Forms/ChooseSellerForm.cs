@@ -3,7 +3,6 @@ using CustomLibrary;
 using CustomLibrary.Controls.Dialogs;
 using CustomLibrary.Controls.Forms;
 using Entities.POS;
-using Entities.POS.Enum;
 using DorneRo.Strings;
 using System;
 using System.Linq;
@@ -123,7 +122,7 @@ namespace DorneRo.Forms
             else
             {
                 sellerNameTxt.Text = "";
-                new MessageDialogV2("No encontrado!", "Vendedor no encontrado!", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("No encontrado!", "Vendedor no encontrado!", DialogType.Alert).ShowDialog();
             }
 
             searchProgressbar.Visible = false;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DorneRo.Tools.Class;
 using CustomLibrary.Controls.Dialogs;
 using CustomLibrary;
 using Entities.POS;
@@ -37,7 +36,7 @@ namespace DorneRo.Forms
 
                 if (_get.Error)
                 {
-                    new CustomLibrary.Controls.Dialogs.MessageDialogV2(Strings.repository.UnexpectedErrorTittle, _get.ResponseError.Message, CustomLibrary.Controls.Dialogs.DialogType.ERROR, _get.ResponseError.Exception).ShowDialog(); 
+                    new CustomLibrary.Controls.Dialogs.MessageDialogV2(Strings.repository.UnexpectedErrorTittle, _get.ResponseError.Message, CustomLibrary.Controls.Dialogs.DialogType.Error, _get.ResponseError.Exception).ShowDialog(); 
                 }              
                 else if (_get.AffectedRows > 0)
                 {
@@ -65,7 +64,7 @@ namespace DorneRo.Forms
 
                 if (_get1.Error)
                 {
-                    new CustomLibrary.Controls.Dialogs.MessageDialogV2(Strings.repository.UnexpectedErrorTittle, _get1.ResponseError.Message, CustomLibrary.Controls.Dialogs.DialogType.ERROR, _get1.ResponseError.Exception).ShowDialog();
+                    new CustomLibrary.Controls.Dialogs.MessageDialogV2(Strings.repository.UnexpectedErrorTittle, _get1.ResponseError.Message, CustomLibrary.Controls.Dialogs.DialogType.Error, _get1.ResponseError.Exception).ShowDialog();
                 }
                 else
                 {
@@ -91,11 +90,11 @@ namespace DorneRo.Forms
 
             if (_get1.Error)
             {
-                new CustomLibrary.Controls.Dialogs.MessageDialogV2(Strings.repository.UnexpectedErrorTittle, _get1.ResponseError.Message, CustomLibrary.Controls.Dialogs.DialogType.ERROR, _get1.ResponseError.Exception).ShowDialog();
+                new CustomLibrary.Controls.Dialogs.MessageDialogV2(Strings.repository.UnexpectedErrorTittle, _get1.ResponseError.Message, CustomLibrary.Controls.Dialogs.DialogType.Error, _get1.ResponseError.Exception).ShowDialog();
             }
             else if (_get1 == null || _get1.AffectedRows <= 0)
             {
-                new CustomLibrary.Controls.Dialogs.SmallMessageDialogV2(Strings.repository.GenericAlertMessageTitle, "El cajero " + this.txtIdCashier.Text + " no tiene ningun turno activo.", CustomLibrary.Controls.Dialogs.DialogType.WARNING).ShowDialog();
+                new CustomLibrary.Controls.Dialogs.SmallMessageDialogV2(Strings.repository.GenericAlertMessageTitle, "El cajero " + this.txtIdCashier.Text + " no tiene ningun turno activo.", CustomLibrary.Controls.Dialogs.DialogType.Alert).ShowDialog();
             }
             else
             {
@@ -116,7 +115,7 @@ namespace DorneRo.Forms
             Response<Entities.POS.Cashbox> _get = await CashboxRepository.GetAll(AppRepository.company.CompanyCatalogCode);
             if (_get.Error)
             {
-                new CustomLibrary.Controls.Dialogs.MessageDialogV2(Strings.repository.UnexpectedErrorTittle, _get.ResponseError.Message, CustomLibrary.Controls.Dialogs.DialogType.ERROR, _get.ResponseError.Exception).ShowDialog();
+                new CustomLibrary.Controls.Dialogs.MessageDialogV2(Strings.repository.UnexpectedErrorTittle, _get.ResponseError.Message, CustomLibrary.Controls.Dialogs.DialogType.Error, _get.ResponseError.Exception).ShowDialog();
             }
             else
             {
@@ -161,7 +160,7 @@ namespace DorneRo.Forms
             Response<Entities.POS.Cashier> _get = await CashierRepository.GetAll();
             if (_get.Error)
             {
-                new CustomLibrary.Controls.Dialogs.MessageDialogV2(Strings.repository.UnexpectedErrorTittle, _get.ResponseError.Message, CustomLibrary.Controls.Dialogs.DialogType.ERROR, _get.ResponseError.Exception).ShowDialog();
+                new CustomLibrary.Controls.Dialogs.MessageDialogV2(Strings.repository.UnexpectedErrorTittle, _get.ResponseError.Message, CustomLibrary.Controls.Dialogs.DialogType.Error, _get.ResponseError.Exception).ShowDialog();
             }
             else
             {
@@ -218,15 +217,15 @@ namespace DorneRo.Forms
 
 
             // A null response is not shown here; any other failure is shown only when its
-            // MessageType is WARNING, and other errors close nothing and show nothing.
+            // MessageType is Warning, and other errors close nothing and show nothing.
             if (response != null && !response.Error)
             {
-                new CustomLibrary.Controls.Dialogs.SmallMessageDialogV1(Strings.repository.GenericAlertMessageTitle, "Cierre de caja con exito", CustomLibrary.Controls.Dialogs.DialogType.INFO).ShowDialog();
+                new CustomLibrary.Controls.Dialogs.SmallMessageDialogV1(Strings.repository.GenericAlertMessageTitle, "Cierre de caja con exito", CustomLibrary.Controls.Dialogs.DialogType.Info).ShowDialog();
                 this.DialogResult = DialogResult.OK;
             }
-            else if (response.MessageType.Equals(MessageType.WARNING))
+            else if (response.MessageType.Equals(MessageType.Warning))
             {
-                new CustomLibrary.Controls.Dialogs.SmallMessageDialogV2(Strings.repository.GenericAlertMessageTitle, response.ResponseError.Message ?? "", CustomLibrary.Controls.Dialogs.DialogType.WARNING).ShowDialog();
+                new CustomLibrary.Controls.Dialogs.SmallMessageDialogV2(Strings.repository.GenericAlertMessageTitle, response.ResponseError.Message ?? "", CustomLibrary.Controls.Dialogs.DialogType.Alert).ShowDialog();
             }
         }
     }

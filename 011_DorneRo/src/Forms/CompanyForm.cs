@@ -50,7 +50,7 @@ namespace DorneRo.Forms
             if (AppRepository.user != null)
                 SetCompanies();
             else
-                new MessageDialogV2(repository.RequiredUser, repository.RequiredUser ?? "", DialogType.WARNING, null, Resources.ic_error_white_96).ShowDialog();
+                new MessageDialogV2(repository.RequiredUser, repository.RequiredUser ?? "", DialogType.Alert, null, Resources.ic_error_white_96).ShowDialog();
         }
 
         /// <summary> 
@@ -80,7 +80,7 @@ namespace DorneRo.Forms
                 {
                     // On error the shared company list is left unchanged and the combo stays
                     // unfilled.
-                    new MessageDialogV2(repository.UnexpectedErrorTittle, _response.ResponseError.Message, DialogType.ERROR, _response.ResponseError.Exception).ShowDialog();
+                    new MessageDialogV2(repository.UnexpectedErrorTittle, _response.ResponseError.Message, DialogType.Error, _response.ResponseError.Exception).ShowDialog();
                     return;
                 }
 
@@ -91,7 +91,7 @@ namespace DorneRo.Forms
             }
             catch (Exception ex)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, ex.Message, DialogType.ERROR, ex, Resources.ic_error_white_96).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, ex.Message, DialogType.Error, ex, Resources.ic_error_white_96).ShowDialog();
             }
         }
 

@@ -123,7 +123,7 @@ namespace DorneRo.Forms
 
                 if (response.Error)
                 {
-                    new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", CDialogs.DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                    new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", CDialogs.DialogType.Error, response.ResponseError.Exception).ShowDialog();
                     return;
                 }
 
@@ -136,7 +136,7 @@ namespace DorneRo.Forms
             }
             catch (Exception exception)
             {
-                new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, exception.Message ?? "", CDialogs.DialogType.ERROR, exception, Resources.ic_error_white_96).ShowDialog();
+                new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, exception.Message ?? "", CDialogs.DialogType.Error, exception, Resources.ic_error_white_96).ShowDialog();
             }
         }
 
@@ -148,7 +148,7 @@ namespace DorneRo.Forms
 
                 if (response.Error)
                 {
-                    new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", CDialogs.DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                    new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", CDialogs.DialogType.Error, response.ResponseError.Exception).ShowDialog();
                     return;
                 }
 
@@ -159,7 +159,7 @@ namespace DorneRo.Forms
             }
             catch (Exception exception)
             {
-                new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, exception.Message ?? "", CDialogs.DialogType.ERROR, exception, Resources.ic_error_white_96).ShowDialog();
+                new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, exception.Message ?? "", CDialogs.DialogType.Error, exception, Resources.ic_error_white_96).ShowDialog();
             }
         }
 
@@ -171,7 +171,7 @@ namespace DorneRo.Forms
 
                 if (response.Error)
                 {
-                    new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", CDialogs.DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                    new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", CDialogs.DialogType.Error, response.ResponseError.Exception).ShowDialog();
                     return;
                 }
 
@@ -182,7 +182,7 @@ namespace DorneRo.Forms
             }
             catch (Exception exception)
             {
-                new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, exception.Message ?? "", CDialogs.DialogType.ERROR, exception, Resources.ic_error_white_96).ShowDialog();
+                new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, exception.Message ?? "", CDialogs.DialogType.Error, exception, Resources.ic_error_white_96).ShowDialog();
             }
         }
 
@@ -209,7 +209,7 @@ namespace DorneRo.Forms
             }
             catch (Exception exception)
             {
-                new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, exception.Message ?? "", CDialogs.DialogType.ERROR, exception, Resources.ic_error_white_96).ShowDialog();
+                new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, exception.Message ?? "", CDialogs.DialogType.Error, exception, Resources.ic_error_white_96).ShowDialog();
             }
         }
 
@@ -226,7 +226,7 @@ namespace DorneRo.Forms
 
             if (response.Error)
             {
-                new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message, CDialogs.DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                new CDialogs.MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message, CDialogs.DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -335,7 +335,7 @@ namespace DorneRo.Forms
 
             if (!HasAppliedAmount)
             {
-                new CDialogs.MessageDialogV2("Monto inválido", "Para totalizar debes especificar el monto a cobrar.", CDialogs.DialogType.WARNING).ShowDialog();
+                new CDialogs.MessageDialogV2("Monto inválido", "Para totalizar debes especificar el monto a cobrar.", CDialogs.DialogType.Alert).ShowDialog();
                 return;
             }
 
@@ -344,7 +344,7 @@ namespace DorneRo.Forms
             // against a return of 100.00, while 99.99 is rejected.
             if (appliedAmount != AppRepository.returnInProcess.Amount)
             {
-                new CDialogs.MessageDialogV2("Monto inválido", "Monto aplicado no cuadra con el monto del documento, favor de revisar.", CDialogs.DialogType.WARNING).ShowDialog();
+                new CDialogs.MessageDialogV2("Monto inválido", "Monto aplicado no cuadra con el monto del documento, favor de revisar.", CDialogs.DialogType.Alert).ShowDialog();
                 return;
             }
 
@@ -352,7 +352,7 @@ namespace DorneRo.Forms
             AppRepository.returnInProcess.Collector = (Collector)collectorCb.SelectedItem;
             if (AppRepository.returnInProcess.Collector == null)
             {
-                new CDialogs.MessageDialogV2("Cobrador", "Debe especificar el cobrador para la nota de crédito.", CDialogs.DialogType.WARNING).ShowDialog();
+                new CDialogs.MessageDialogV2("Cobrador", "Debe especificar el cobrador para la nota de crédito.", CDialogs.DialogType.Alert).ShowDialog();
                 return;
             }
 
@@ -360,7 +360,7 @@ namespace DorneRo.Forms
             AppRepository.returnInProcess.CreditNoteType = (CreditNoteType)creditNoteTypeCb.SelectedItem;
             if (AppRepository.returnInProcess.CreditNoteType == null)
             {
-                new CDialogs.MessageDialogV2("Tipo Nota de Crédito", "Debe especificar el tipo de nota de crédito.", CDialogs.DialogType.WARNING).ShowDialog();
+                new CDialogs.MessageDialogV2("Tipo Nota de Crédito", "Debe especificar el tipo de nota de crédito.", CDialogs.DialogType.Alert).ShowDialog();
                 return;
             }
 

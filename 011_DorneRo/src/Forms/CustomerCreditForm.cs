@@ -132,7 +132,7 @@ namespace DorneRo.Forms
             Response<Customer> customerResponse = await CustomerRepository.Get(customerCodeTxt.Text.Trim());
             if (customerResponse.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, customerResponse.ResponseError.Message, DialogType.ERROR, customerResponse.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, customerResponse.ResponseError.Message, DialogType.Error, customerResponse.ResponseError.Exception).ShowDialog();
                 searchProgressbar.Visible = false;
                 return;
             }
@@ -232,7 +232,7 @@ namespace DorneRo.Forms
 
             if (customerRncResponse.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, customerRncResponse.ResponseError.Message, DialogType.ERROR, customerRncResponse.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, customerRncResponse.ResponseError.Message, DialogType.Error, customerRncResponse.ResponseError.Exception).ShowDialog();
                 return null;
             }
 
@@ -268,7 +268,7 @@ namespace DorneRo.Forms
             // Nothing is written to the invoice until every check passes.
             if (selectedCustomer.ClosedCredit.Equals("S"))
             {
-                new SmallMessageDialogV2("Crédito cerrado", "Cliente posee el crédito cerrado, favor de comunicarse con el departamento de CXC.", DialogType.WARNING).ShowDialog();
+                new SmallMessageDialogV2("Crédito cerrado", "Cliente posee el crédito cerrado, favor de comunicarse con el departamento de CXC.", DialogType.Alert).ShowDialog();
                 return;
             }
 
@@ -276,7 +276,7 @@ namespace DorneRo.Forms
             // It is compared with the cash box balancing date, not the system clock.
             if (selectedCustomer.AuthorizationType.Equals(2) && !selectedCustomer.AuthorizationDate.Date.Equals(AppRepository.cashboxBalancing.Date.Date))
             {
-                new SmallMessageDialogV2("Sin autorización", "Cliente especificado debe ser autorizado para realizar esta factura, favor dirigirse al departamento de crédito.", DialogType.WARNING).ShowDialog();
+                new SmallMessageDialogV2("Sin autorización", "Cliente especificado debe ser autorizado para realizar esta factura, favor dirigirse al departamento de crédito.", DialogType.Alert).ShowDialog();
                 return;
             }
 
@@ -291,7 +291,7 @@ namespace DorneRo.Forms
                 new MessageDialogV2("Crédito sobrepasado", $"Cliente especificado sobrepasa su limite de credito, favor dirigirse al departamento de credito.\n\n" +
                     $"Límite de crédito: {selectedCustomer.CreditLimit.ToString(repository.AmountDecimalFormat)}\n" +
                     $"Balance pendiente: {selectedCustomer.Balance.ToString(repository.AmountDecimalFormat)}\n" +
-                    $"Crédito disponible: {availableCredit.ToString(repository.AmountDecimalFormat)}\n", DialogType.WARNING, null).ShowDialog();
+                    $"Crédito disponible: {availableCredit.ToString(repository.AmountDecimalFormat)}\n", DialogType.Alert, null).ShowDialog();
                 return;
             }
 
@@ -303,7 +303,7 @@ namespace DorneRo.Forms
 
             if(overdueResponse.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, overdueResponse.ResponseError.Message, DialogType.ERROR, overdueResponse.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, overdueResponse.ResponseError.Message, DialogType.Error, overdueResponse.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -311,7 +311,7 @@ namespace DorneRo.Forms
             // lookup succeeded but the customer has overdue bills; an empty string means none.
             if (overdueResponse != null && !overdueResponse.ReturnedObject.ValidationMessage.Equals(""))
             {
-                new MessageDialogV2("Facturas vencidas", overdueResponse.ReturnedObject.ValidationMessage, DialogType.WARNING, overdueResponse.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2("Facturas vencidas", overdueResponse.ReturnedObject.ValidationMessage, DialogType.Alert, overdueResponse.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -321,7 +321,7 @@ namespace DorneRo.Forms
             // one.
             if (ncfType != null && ncfType.Id == 1 && string.IsNullOrWhiteSpace(selectedCustomer.Rnc))
             {
-                new MessageDialogV2("RNC inválido", $"RNC del cliente inválido para este tipo de comprobante [{ncfType.Name}].", DialogType.WARNING, null).ShowDialog();
+                new MessageDialogV2("RNC inválido", $"RNC del cliente inválido para este tipo de comprobante [{ncfType.Name}].", DialogType.Alert, null).ShowDialog();
                 return;
             }
 

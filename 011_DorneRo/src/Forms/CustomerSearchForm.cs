@@ -70,7 +70,7 @@ namespace DorneRo.Forms
             var AccountRecivableSettingsRequest = await AccountRecivableSettingsRepository.Get();
             if (AccountRecivableSettingsRequest.Error)
             {
-                new MessageDialogV2(DorneRo.Strings.repository.UnexpectedErrorTittle, AccountRecivableSettingsRequest.ResponseError.Message, DialogType.ERROR, AccountRecivableSettingsRequest.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(DorneRo.Strings.repository.UnexpectedErrorTittle, AccountRecivableSettingsRequest.ResponseError.Message, DialogType.Error, AccountRecivableSettingsRequest.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -83,7 +83,7 @@ namespace DorneRo.Forms
             var CostCenterCenterRequest = await CostCenterRepository.GetAll();
             if (CostCenterCenterRequest.Error)
             {
-                new MessageDialogV2(DorneRo.Strings.repository.UnexpectedErrorTittle, CostCenterCenterRequest.ResponseError.Message, DialogType.ERROR, CostCenterCenterRequest.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(DorneRo.Strings.repository.UnexpectedErrorTittle, CostCenterCenterRequest.ResponseError.Message, DialogType.Error, CostCenterCenterRequest.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -170,7 +170,7 @@ namespace DorneRo.Forms
             var request = await CustomerRepository.GetAll(searchByCriteria - 1, searchTerms - 1, txtSearchField.Text.Trim(), costCenter.CostCenterCode);
             if (request.Error)
             {
-                new MessageDialogV2("Error al cargar los clientes", request.ResponseError.Message, DialogType.ERROR, request.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2("Error al cargar los clientes", request.ResponseError.Message, DialogType.Error, request.ResponseError.Exception).ShowDialog();
 
                 FillData(new List<Customer>());
 

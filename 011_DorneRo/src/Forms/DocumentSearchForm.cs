@@ -105,32 +105,32 @@ namespace DorneRo.Forms
             selectedDocumentType = documentType;
             switch (selectedDocumentType)
             {
-                case AppRepository.DocumentType.RETURN_BONUS:
+                case AppRepository.DocumentType.ReturnBonuses:
                     documentTypeCode = "4";
                     Text = "Consulta de Bonos Por Devolución";
                     dgData.Columns["documentType"].Visible = false;
                     dgData.Columns["giftCard"].Visible = false;
                     break;
-                case AppRepository.DocumentType.ACCOUNT_ADVANCE:
+                case AppRepository.DocumentType.PaymentAdvances:
                     documentTypeCode = "RA";
                     Text = "Consulta de Avances";
 
                     dgData.Columns["giftCard"].Visible = false;
                     break;
-                case AppRepository.DocumentType.CREDIT_NOTE:
+                case AppRepository.DocumentType.CreditNotes:
                     documentTypeCode = "NC";
                     Text = "Notas de crédito de CXC";
 
                     dgData.Columns["documentType"].Visible = false;
                     dgData.Columns["balance"].Visible = false;
                     break;
-                case AppRepository.DocumentType.LOYALTY_CARD_BONUS:
+                case AppRepository.DocumentType.LoyaltyCardBonuses:
                     documentTypeCode = "BN";
                     Text = "Bonos de Tarjetas Preferenciales";
 
                     dgData.Columns["documentType"].Visible = false;
                     break;
-                case AppRepository.DocumentType.GIFTCARD:
+                case AppRepository.DocumentType.GiftCard:
                     // Gift cards send the same transaction code as account advances. GetDocuments
                     // tells them apart by the selectedDocumentType argument.
                     documentTypeCode = "RA";
@@ -251,7 +251,7 @@ namespace DorneRo.Forms
 
             if (!(isParsed && isParsed2))
             {
-                new SmallMessageDialogV1("Fecha incorrecta", "Una de las fechas no tiene el formato correcto.", DialogType.WARNING).ShowDialog();
+                new SmallMessageDialogV1("Fecha incorrecta", "Una de las fechas no tiene el formato correcto.", DialogType.Alert).ShowDialog();
                 searching = false;
                 return;
             }
@@ -266,17 +266,17 @@ namespace DorneRo.Forms
             filter.CustomerName = customerNameTxt.Text.Trim();
 
             Response<PaymentDocument> response = null;
-            if (selectedDocumentType.Equals(AppRepository.DocumentType.RETURN_BONUS))
+            if (selectedDocumentType.Equals(AppRepository.DocumentType.ReturnBonuses))
             {
                 response = await PaymentDocumentsRepository.GetReturnBonuses(filter);
             }
-            else if (selectedDocumentType.Equals(AppRepository.DocumentType.ACCOUNT_ADVANCE)
-                || selectedDocumentType.Equals(AppRepository.DocumentType.CREDIT_NOTE)
-                || selectedDocumentType.Equals(AppRepository.DocumentType.GIFTCARD))
+            else if (selectedDocumentType.Equals(AppRepository.DocumentType.PaymentAdvances)
+                || selectedDocumentType.Equals(AppRepository.DocumentType.CreditNotes)
+                || selectedDocumentType.Equals(AppRepository.DocumentType.GiftCard))
             {
                 response = await PaymentDocumentsRepository.GetDocuments(filter, selectedDocumentType);
             }
-            else if (selectedDocumentType.Equals(AppRepository.DocumentType.LOYALTY_CARD_BONUS))
+            else if (selectedDocumentType.Equals(AppRepository.DocumentType.LoyaltyCardBonuses))
             {
                 response = await PaymentDocumentsRepository.GetLoyaltyCardBonuses(filter);
             }
@@ -294,7 +294,7 @@ namespace DorneRo.Forms
                 new MessageDialogV2(
                         "Error al cargar los documentos",
                         response.ResponseError.Message,
-                        DialogType.ERROR,
+                        DialogType.Error,
                         response.ResponseError.Exception
                     ).ShowDialog();
 
@@ -498,7 +498,7 @@ namespace DorneRo.Forms
                 new MessageDialogV2(
                         repository.UnexpectedErrorTittle,
                         response.ResponseError.Message,
-                        DialogType.ERROR,
+                        DialogType.Error,
                         response.ResponseError.Exception
                     ).ShowDialog();
 

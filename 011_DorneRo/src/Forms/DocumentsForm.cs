@@ -319,7 +319,7 @@ namespace DorneRo.Forms
             if (paymentDocument.TransactionType.Equals("4") && AppRepository.generalSettings.AuthorizeReturnBonuses && !paymentDocument.Authorized.Equals("A"))
             {
                 documentNumberTxt.Text = paymentDocument.DocumentCode;
-                _ = new SmallMessageDialogV1("Autorización", "Debe autorizar este bono por devolución para poder aplicarlo.", DialogType.Warning, true).ShowDialog();
+                _ = new SmallMessageDialogV1("Autorización", "Debe autorizar este bono por devolución para poder aplicarlo.", DialogType.Alert, true).ShowDialog();
                 return;
             }
 
@@ -387,7 +387,7 @@ namespace DorneRo.Forms
             // here too.
             if (selectedPaymentDocument.AmountToApply <= decimal.Zero || selectedPaymentDocument.AmountToApply > selectedPaymentDocument.BalanceConverted)
             {
-                _ = new SmallMessageDialogV1("Monto inválido", "El monto a aplicar no puede ser menor o igual a cero ni mayor al balance del documento.", DialogType.Warning, true).ShowDialog();
+                _ = new SmallMessageDialogV1("Monto inválido", "El monto a aplicar no puede ser menor o igual a cero ni mayor al balance del documento.", DialogType.Alert, true).ShowDialog();
                 return;
             }
 
@@ -477,7 +477,7 @@ namespace DorneRo.Forms
             // can settle the whole balance.
             if (totalAmountToApply > pending_amount)
             {
-                _ = new SmallMessageDialogV1("Monto inválido", "El monto total a aplicar es mayor al monto pendiente de pago.", DialogType.Warning, true).ShowDialog();
+                _ = new SmallMessageDialogV1("Monto inválido", "El monto total a aplicar es mayor al monto pendiente de pago.", DialogType.Alert, true).ShowDialog();
                 return;
             }
 

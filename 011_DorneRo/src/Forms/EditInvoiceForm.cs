@@ -99,7 +99,7 @@ namespace DorneRo.Forms
             Response<Invoice> response = await InvoiceRepository.Get(documentCodeTxt.Text.Trim());
             if (response.Error)
             {
-                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 searchPb.Visible = false;
                 return;
             }
@@ -162,7 +162,7 @@ namespace DorneRo.Forms
 
             // Nothing is changed unless the clerk picks "Modificar"; closing the dialog or
             // answering "No" leaves the form open.
-            if (new YesNoDialogV1("Modificar factura", "¿Desea modificar la factura?", DialogColor.GREEN, "No", "Modificar").ShowDialog() != DialogResult.Yes)
+            if (new YesNoDialogV1("Modificar factura", "¿Desea modificar la factura?", DialogColor.Green, "No", "Modificar").ShowDialog() != DialogResult.Yes)
                 return;
 
             // The header is built and stored globally before the currencies are fetched, so if
@@ -173,7 +173,7 @@ namespace DorneRo.Forms
 
             if (response.Error)
             {
-                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
 

@@ -1,17 +1,14 @@
 using Entities;
 using Entities.POS;
 using CustomLibrary;
-using CustomLibrary.Classes;
 using CustomLibrary.Controls.Forms;
 using System;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using CustomLibrary.Controls.Dialogs;
-using BusinessLayer.Managers;
 using BusinessLayer.Repositories.POS;
 using System.ComponentModel;
-using Entities.ADG;
 namespace DorneRo.Forms
 {
     public partial class FiscalCommentsForm :CustomLibrary.Controls.Forms.ToolbarForm
@@ -73,7 +70,7 @@ namespace DorneRo.Forms
 
             if(response.Error)
             {
-                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.OK, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.Error, response.ResponseError.Exception).ShowDialog();
 
                 return;
             }
@@ -122,7 +119,7 @@ namespace DorneRo.Forms
 
             if (response.Error)
             {
-                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.OK, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.Error, response.ResponseError.Exception).ShowDialog();
 
                 return;
             }
@@ -158,7 +155,7 @@ namespace DorneRo.Forms
 
             if (response.Error)
             {
-                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.OK, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message, DialogType.Error, response.ResponseError.Exception).ShowDialog();
 
                 return;
             }
@@ -345,7 +342,7 @@ namespace DorneRo.Forms
 
             if (response.Error)
             {
-                new MessageDialogV2("Error al eliminar los comentarios fiscales", response.ResponseError.Message, DialogType.OK, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2("Error al eliminar los comentarios fiscales", response.ResponseError.Message, DialogType.Error, response.ResponseError.Exception).ShowDialog();
 
                 return;
             }
@@ -362,7 +359,7 @@ namespace DorneRo.Forms
 
             if (response.Error)
             {
-                new MessageDialogV2("Error al insertar los comentarios fiscales", response.ResponseError.Message, DialogType.OK, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2("Error al insertar los comentarios fiscales", response.ResponseError.Message, DialogType.Error, response.ResponseError.Exception).ShowDialog();
 
                 return;
             }

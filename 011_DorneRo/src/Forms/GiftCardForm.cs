@@ -140,7 +140,7 @@ namespace DorneRo.Forms
 
             if (quantity <= 0)
             {
-                new MessageDialogV2("Cantidad inválida", "La cantidad a agregar debe ser mayor a cero.", DialogType.Warning, null, null, true).ShowDialog();
+                new MessageDialogV2("Cantidad inválida", "La cantidad a agregar debe ser mayor a cero.", DialogType.Alert, null, null, true).ShowDialog();
                 quantityTxt.Focus();
                 quantityTxt.SelectAll();
                 return;
@@ -148,7 +148,7 @@ namespace DorneRo.Forms
 
             if (amount <= 0m)
             {
-                new MessageDialogV2("Monto inválido", "El monto debe ser mayor a cero.", DialogType.Warning, null, null, true).ShowDialog();
+                new MessageDialogV2("Monto inválido", "El monto debe ser mayor a cero.", DialogType.Alert, null, null, true).ShowDialog();
                 amountTxt.Focus();
                 amountTxt.SelectAll();
                 return;
@@ -248,7 +248,7 @@ namespace DorneRo.Forms
                 return;
             }
 
-            YesNoDialogV1 yesNoDialogV = new YesNoDialogV1("Eliminar", "¿Desea eliminar este certificado?", DialogColor.red, "Cancelar", "Eliminar");
+            YesNoDialogV1 yesNoDialogV = new YesNoDialogV1("Eliminar", "¿Desea eliminar este certificado?", DialogColor.Red, "Cancelar", "Eliminar");
             if (yesNoDialogV.ShowDialog() != DialogResult.Yes)
             {
                 return;

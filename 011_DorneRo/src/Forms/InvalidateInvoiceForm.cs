@@ -119,7 +119,7 @@ namespace DorneRo.Forms
             if (response.Error)
             {
                 IMessageDialog dialog = new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message,
-                DialogType.ERROR, response.ResponseError.Exception, null, true);
+                DialogType.Error, response.ResponseError.Exception, null, true);
 
                 dialog.ShowDialog();
                 pbSearch.Visible = false;
@@ -140,7 +140,7 @@ namespace DorneRo.Forms
             if (response.Error)
             {
                 IMessageDialog dialog = new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message,
-                DialogType.ERROR, response.ResponseError.Exception, null, true);
+                DialogType.Error, response.ResponseError.Exception, null, true);
 
                 dialog.ShowDialog();
                 pbSearch.Visible = false;
@@ -207,7 +207,7 @@ namespace DorneRo.Forms
                 return;
 
             IDialog dialog = new YesNoDialogV1("Anular factura", $"¿Desea anular la factura?",
-                DialogColor.red, "No", "Anular");
+                DialogColor.Red, "No", "Anular");
 
             if (dialog.ShowDialog() != DialogResult.Yes)
                 return;
@@ -217,7 +217,7 @@ namespace DorneRo.Forms
             if (response.Error)
             {
                 IMessageDialog msgDialog = new MessageDialogV2("Error anulando venta", response.ResponseError.Message,
-                    DialogType.ERROR, response.ResponseError.Exception, null, true);
+                    DialogType.Error, response.ResponseError.Exception, null, true);
 
                 msgDialog.ShowDialog();
                 return;

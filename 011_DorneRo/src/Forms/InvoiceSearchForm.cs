@@ -314,7 +314,7 @@ namespace DorneRo.Forms
 
             if (result.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, result.ResponseError.Message, DialogType.Warning, result.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, result.ResponseError.Message, DialogType.Alert, result.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -359,7 +359,7 @@ namespace DorneRo.Forms
 
             if (!isValidFromDate || !isValidToDate)
             {
-                new SmallMessageDialogV1("Fecha incorrecta", "Una de las fechas no tiene el formato correcto.", DialogType.Information).ShowDialog();
+                new SmallMessageDialogV1("Fecha incorrecta", "Una de las fechas no tiene el formato correcto.", DialogType.Info).ShowDialog();
                 searching = false;
                 return;
             }
@@ -401,7 +401,7 @@ namespace DorneRo.Forms
             else
             {
                 var msg = "Error al intentar cargar las facturas:\n\n" + response.ResponseError.Message;
-                new MessageDialogV2(repository.UnexpectedErrorTittle, msg, DialogType.Warning, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, msg, DialogType.Alert, response.ResponseError.Exception).ShowDialog();
                 FillData(new List<Invoice>());
             }
 
@@ -472,7 +472,7 @@ namespace DorneRo.Forms
             if (response.Error)
             {
                 new MessageDialogV2(repository.UnexpectedErrorTittle,response.ResponseError.Message, 
-                    DialogType.Warning, response.ResponseError.Exception).ShowDialog();
+                    DialogType.Alert, response.ResponseError.Exception).ShowDialog();
                 return;
             }
 

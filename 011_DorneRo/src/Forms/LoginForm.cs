@@ -337,7 +337,7 @@ namespace DorneRo.Forms
             }
             catch (Exception ex)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, ex.Message ?? "", DialogType.error, ex, Properties.Resources.ic_error_white_96).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, ex.Message ?? "", DialogType.Error, ex, Properties.Resources.ic_error_white_96).ShowDialog();
             }
         }
 
@@ -351,7 +351,7 @@ namespace DorneRo.Forms
             var response = await UserRepository.Get(user, password);
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             // A successful response with a null user means the credentials did not match. That
@@ -397,7 +397,7 @@ namespace DorneRo.Forms
             var response = await CompanyRepository.GetDefault();
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             // Only companies whose Visible flag equals "S" count. An empty list and a list with no
@@ -405,7 +405,7 @@ namespace DorneRo.Forms
             if (response.ReturnedObjectList.Count == 0 || !response.ReturnedObjectList.Any(x => x.Visible == "S"))
             {
                 ShowProgress(false);
-                new MessageDialogV2(repository.UnexpectedErrorTittle, "El usuario [" + (AppRepository.user.Name) + "] no tiene compañías asignadas.", DialogType.warning).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, "El usuario [" + (AppRepository.user.Name) + "] no tiene compañías asignadas.", DialogType.Alert).ShowDialog();
                 return;
             }
             // With more than one visible company the user must choose one. The chain then
@@ -424,7 +424,7 @@ namespace DorneRo.Forms
                 return;
             }
             ShowProgress(false);
-            new MessageDialogV2(repository.UnexpectedErrorTittle, "El usuario [" + (AppRepository.user.Name) + "] no tiene una compañía predeterminada asignada.", DialogType.warning).ShowDialog();
+            new MessageDialogV2(repository.UnexpectedErrorTittle, "El usuario [" + (AppRepository.user.Name) + "] no tiene una compañía predeterminada asignada.", DialogType.Alert).ShowDialog();
         }
 
         private async Task GetGeneralSettings()
@@ -432,7 +432,7 @@ namespace DorneRo.Forms
             var response = await GeneralSettingsRepository.Get();
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             AppRepository.generalSettings = response.ReturnedObject;
@@ -443,7 +443,7 @@ namespace DorneRo.Forms
                 return;
             }
             ShowProgress(false);
-            new MessageDialogV2("Configuración general", "Configuración general no encontrada!", DialogType.warning).ShowDialog();
+            new MessageDialogV2("Configuración general", "Configuración general no encontrada!", DialogType.Alert).ShowDialog();
         }
 
         private async Task GetCompanySettings()
@@ -451,7 +451,7 @@ namespace DorneRo.Forms
             var response = await CompanySettingsRepository.Get();
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             AppRepository.companySettings = response.ReturnedObject;
@@ -462,7 +462,7 @@ namespace DorneRo.Forms
                 return;
             }
             ShowProgress(false);
-            new MessageDialogV2("Configuración de compañía", "Configuración de compañía no encontrada!", DialogType.warning).ShowDialog();
+            new MessageDialogV2("Configuración de compañía", "Configuración de compañía no encontrada!", DialogType.Alert).ShowDialog();
         }
 
         /// <summary>
@@ -474,7 +474,7 @@ namespace DorneRo.Forms
             var response = await CashboxBalancingRepository.GetByUser();
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             AppRepository.cashboxBalancing = response.ReturnedObject;
@@ -494,7 +494,7 @@ namespace DorneRo.Forms
         private async Task CreateCashboxBalancing()
         {
             var message = "El cajero asociado a este usuario [" + (AppRepository.user.CashierCode) + "] no tiene ningún turno activo " + (AppRepository.settings.SingleCashboxMode.Active && !string.IsNullOrEmpty(AppRepository.settings.SingleCashboxMode.CashboxCode) ? "en la caja [" + AppRepository.settings.SingleCashboxMode.CashboxCode + "]." : ".") + " ¿Desea abrir un turno para este usuario?";
-            var dialogResult = new YesNoDialogV1("Ningún turno abierto", message, DialogColor.info, "No", "Si").ShowDialog();
+            var dialogResult = new YesNoDialogV1("Ningún turno abierto", message, DialogColor.Gray, "No", "Si").ShowDialog();
             if (dialogResult != DialogResult.Yes)
             {
                 ShowProgress(false);
@@ -525,7 +525,7 @@ namespace DorneRo.Forms
             var response = await CashierRepository.Get();
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             AppRepository.cashier = response.ReturnedObject;
@@ -536,7 +536,7 @@ namespace DorneRo.Forms
                 return;
             }
             ShowProgress(false);
-            new MessageDialogV2("Cajero no asociado", "El usuario [" + (AppRepository.user.Name) + "] no tiene un cajero asociado!", DialogType.warning).ShowDialog();
+            new MessageDialogV2("Cajero no asociado", "El usuario [" + (AppRepository.user.Name) + "] no tiene un cajero asociado!", DialogType.Alert).ShowDialog();
         }
 
         private async Task GetTicketsSettings()
@@ -544,7 +544,7 @@ namespace DorneRo.Forms
             var response = await TicketsSettingsRepository.Get();
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             AppRepository.ticketsSettings = response.ReturnedObject;
@@ -557,7 +557,7 @@ namespace DorneRo.Forms
             var response = await OrdersSettingsRepository.Get();
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             AppRepository.ordersSettings = response.ReturnedObject;
@@ -568,7 +568,7 @@ namespace DorneRo.Forms
                 return;
             }
             ShowProgress(false);
-            new MessageDialogV2("Configuración de pedidos", "Configuración de pedidos no encontrada!", DialogType.warning).ShowDialog();
+            new MessageDialogV2("Configuración de pedidos", "Configuración de pedidos no encontrada!", DialogType.Alert).ShowDialog();
         }
 
         private async Task GetUserCashboxes()
@@ -576,7 +576,7 @@ namespace DorneRo.Forms
             var response = await UserCashboxRepository.Get(AppRepository.user.UserId);
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             AppRepository.user.UserCashboxes = response.ReturnedObjectList;
@@ -587,7 +587,7 @@ namespace DorneRo.Forms
                 return;
             }
             ShowProgress(false);
-            new MessageDialogV2("Ninguna caja asociada", "El usuario [" + (AppRepository.user.Name) + "] no tiene ninguna caja asociada!", DialogType.warning).ShowDialog();
+            new MessageDialogV2("Ninguna caja asociada", "El usuario [" + (AppRepository.user.Name) + "] no tiene ninguna caja asociada!", DialogType.Alert).ShowDialog();
         }
 
         private async Task GetCashierCashboxes()
@@ -595,7 +595,7 @@ namespace DorneRo.Forms
             var response = await CashierCashboxRepository.Get(AppRepository.cashier.CashierCode);
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             AppRepository.cashier.CashierCashboxes = response.ReturnedObjectList;
@@ -606,7 +606,7 @@ namespace DorneRo.Forms
                 return;
             }
             ShowProgress(false);
-            new MessageDialogV2("Ninguna caja asociada", "El cajero [" + AppRepository.cashier.CashierCode + "] no tiene ninguna caja asociada!", DialogType.warning).ShowDialog();
+            new MessageDialogV2("Ninguna caja asociada", "El cajero [" + AppRepository.cashier.CashierCode + "] no tiene ninguna caja asociada!", DialogType.Alert).ShowDialog();
         }
 
         private async Task GetCashboxSettings()
@@ -614,7 +614,7 @@ namespace DorneRo.Forms
             var response = await CashboxRepository.Get();
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             AppRepository.cashbox = response.ReturnedObject;
@@ -624,7 +624,7 @@ namespace DorneRo.Forms
                 var responseComents = await CashboxRepository.GetFiscalCommentsForInvoice();
                 if (responseComents.Error)
                 {
-                    new MessageDialogV2(repository.UnexpectedErrorTittle, responseComents.ResponseError.Message ?? "", DialogType.error, responseComents.ResponseError.Exception).ShowDialog();
+                    new MessageDialogV2(repository.UnexpectedErrorTittle, responseComents.ResponseError.Message ?? "", DialogType.Error, responseComents.ResponseError.Exception).ShowDialog();
                     return;
                 }
                 // The fiscal comments are wrapped in a BindingList so that bound controls see
@@ -634,7 +634,7 @@ namespace DorneRo.Forms
                 var responseQuaberix = await CashboxRepository.GetQuaberixSettings();
                 if (responseQuaberix.Error)
                 {
-                    new MessageDialogV2(repository.UnexpectedErrorTittle, responseQuaberix.ResponseError.Message ?? "", DialogType.error, responseQuaberix.ResponseError.Exception).ShowDialog();
+                    new MessageDialogV2(repository.UnexpectedErrorTittle, responseQuaberix.ResponseError.Message ?? "", DialogType.Error, responseQuaberix.ResponseError.Exception).ShowDialog();
                     return;
                 }
                 AppRepository.cashbox.QuaberixSettings = responseQuaberix.ReturnedObject;
@@ -642,7 +642,7 @@ namespace DorneRo.Forms
                 var responsePF = await PrintFormatRepository.GetPrintFormats();
                 if (responsePF.Error)
                 {
-                    new MessageDialogV2(repository.UnexpectedErrorTittle, responsePF.ResponseError.Message ?? "", DialogType.error, responsePF.ResponseError.Exception).ShowDialog();
+                    new MessageDialogV2(repository.UnexpectedErrorTittle, responsePF.ResponseError.Message ?? "", DialogType.Error, responsePF.ResponseError.Exception).ShowDialog();
                     return;
                 }
                 AppRepository.cashbox.PrintFormats = responsePF.ReturnedObjectList;
@@ -656,7 +656,7 @@ namespace DorneRo.Forms
                 }
                 else
                 {
-                    new MessageDialogV2(repository.UnexpectedErrorTittle, responseCPOSO.ResponseError.Message ?? "", DialogType.error, responseCPOSO.ResponseError.Exception).ShowDialog();
+                    new MessageDialogV2(repository.UnexpectedErrorTittle, responseCPOSO.ResponseError.Message ?? "", DialogType.Error, responseCPOSO.ResponseError.Exception).ShowDialog();
                 }
                 await GetCostCenter();
                 return;
@@ -669,7 +669,7 @@ namespace DorneRo.Forms
 
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             AppRepository.costCenter = response.ReturnedObject;
@@ -680,7 +680,7 @@ namespace DorneRo.Forms
                 return;
             }
             ShowProgress(false);
-            new MessageDialogV2("Centro de costo", "La caja [" + AppRepository.cashbox.CashboxCode + "] no tiene ningún centro de costo asociado!", DialogType.warning).ShowDialog();
+            new MessageDialogV2("Centro de costo", "La caja [" + AppRepository.cashbox.CashboxCode + "] no tiene ningún centro de costo asociado!", DialogType.Alert).ShowDialog();
         }
 
         private async Task GetSequenceSettings()
@@ -688,7 +688,7 @@ namespace DorneRo.Forms
             var response = await SequenceSettingsRepository.Get();
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -699,7 +699,7 @@ namespace DorneRo.Forms
                 return;
             }
             ShowProgress(false);
-            new MessageDialogV2("Configuración de secuencias", "Configuración de secuencias no encontrada!", DialogType.warning).ShowDialog();
+            new MessageDialogV2("Configuración de secuencias", "Configuración de secuencias no encontrada!", DialogType.Alert).ShowDialog();
         }
 
         /// <summary>
@@ -713,7 +713,7 @@ namespace DorneRo.Forms
             {
                 if (AppRepository.generalSettings == null)
                 {
-                    new MessageDialogV2(repository.UnexpectedErrorTittle, "565: AppRepository.generalSettings", DialogType.error).ShowDialog();
+                    new MessageDialogV2(repository.UnexpectedErrorTittle, "565: AppRepository.generalSettings", DialogType.Error).ShowDialog();
                     return;
                 }
                 if (AppRepository.generalSettings.ServerDate)
@@ -721,7 +721,7 @@ namespace DorneRo.Forms
                     var serverDateTime = await AppRepository.GetServerDateTime();
                     if (serverDateTime == null)
                     {
-                        new MessageDialogV2(repository.UnexpectedErrorTittle, "571: serverDateTime", DialogType.error).ShowDialog();
+                        new MessageDialogV2(repository.UnexpectedErrorTittle, "571: serverDateTime", DialogType.Error).ShowDialog();
                         return;
                     }
                     AppRepository.invoiceDate = serverDateTime.DateAndTime;
@@ -734,7 +734,7 @@ namespace DorneRo.Forms
             }
             catch (Exception ex)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, ex.Message, DialogType.error, ex).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, ex.Message, DialogType.Error, ex).ShowDialog();
             }
         }
 
@@ -745,7 +745,7 @@ namespace DorneRo.Forms
             var response = await TaxClassificationRepository.GetAll(AppRepository.invoiceDate.ToString("yyyy-MM-dd"));
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             AppRepository.taxClassifications = response.ReturnedObjectList;
@@ -756,7 +756,7 @@ namespace DorneRo.Forms
                 return;
             }
             ShowProgress(false);
-            new MessageDialogV2("Clasificación de impuestos", "Clasificación de impuestos no encontrada!", DialogType.warning).ShowDialog();
+            new MessageDialogV2("Clasificación de impuestos", "Clasificación de impuestos no encontrada!", DialogType.Alert).ShowDialog();
         }
 
         private async Task GetCurrencies()
@@ -764,7 +764,7 @@ namespace DorneRo.Forms
             var response = await CurrencyRepository.GetCurrencies();
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             // A null list is replaced with an empty one, so an empty currency table still lets the
@@ -777,7 +777,7 @@ namespace DorneRo.Forms
                 return;
             }
             ShowProgress(false);
-            new MessageDialogV2("Monedas", "Monedas no encontradas!", DialogType.warning).ShowDialog();
+            new MessageDialogV2("Monedas", "Monedas no encontradas!", DialogType.Alert).ShowDialog();
         }
 
         private async Task GetProductProgramSettings()
@@ -785,7 +785,7 @@ namespace DorneRo.Forms
             var response = await ProductProgramSettingRepository.GetAll();
             if (response.Error)
             {
-                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.error, response.ResponseError.Exception).ShowDialog();
+                new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
             // A null list becomes empty here as well, so the following null check always lets the
@@ -798,7 +798,7 @@ namespace DorneRo.Forms
                 return;
             }
             ShowProgress(false);
-            new MessageDialogV2("Programas", "Programas de productos no encontrados!", DialogType.warning).ShowDialog();
+            new MessageDialogV2("Programas", "Programas de productos no encontrados!", DialogType.Alert).ShowDialog();
         }
 
         private void OpenPos()
@@ -827,7 +827,7 @@ namespace DorneRo.Forms
         /// </summary>
         private void ShowSettingsForm()
         {
-            using (var frmRestricted = new AuthorizationForm($"ACCESO PARA CAMBIAR LA CONFIGURACION"))
+            using (var frmRestricted = new SupervisorAuthorizationForm($"ACCESO PARA CAMBIAR LA CONFIGURACION"))
             {
                 if (frmRestricted.ShowDialog() == DialogResult.OK)
                 {

@@ -309,7 +309,7 @@ namespace DorneRo.Forms
                 {
                     // The criteria go into the URL path as typed. The name route returns a list
                     // for the user to pick from, and the RNC route returns a single record.
-                    var uri = bySocialReason ? $"https://rnc-lookup.example/rnc/api/nombres/{criteria}" : $"https://rnc-lookup.example/rnc/api/rncs/{criteria}";
+                    var uri = bySocialReason ? $"{CustomLibrary.Properties.Settings.Default.RncServiceUrl}/rnc/api/nombres/{criteria}" : $"{CustomLibrary.Properties.Settings.Default.RncServiceUrl}/rnc/api/rncs/{criteria}";
 
                     var respons = await httpClient.GetAsync(uri);
                     var result = await respons.Content.ReadAsStringAsync();
@@ -476,9 +476,8 @@ namespace DorneRo.Forms
                 }
             }
 
-            // If no button is checked, the type comes from the repository's parameterless
-            // GetNcfType.
-            return NcfRepository.GetNcfType();
+            // If no button is checked, the cashbox's default type is used.
+            return NcfRepository.GetNcfType(AppRepository.cashbox.DefaultNcfTypeId);
         }
 
         private async void SearchRnc(string rnc = "", string socialReason = "", string phone = "")

@@ -208,18 +208,18 @@ namespace DorneRo.Forms
             // into the opening record.
             if (selectedCashbox == null)
             {
-                new SmallMessageDialogV1("Caja", "Seleccione la caja.", DialogType.Warning).ShowDialog();
+                new SmallMessageDialogV1("Caja", "Seleccione la caja.", DialogType.Alert).ShowDialog();
                 return;
             }
 
             if (txtIdCashbox.Text.Trim().Length == 0)
             {
-                new SmallMessageDialogV1("Caja", "Seleccione la caja.", DialogType.Warning).ShowDialog();
+                new SmallMessageDialogV1("Caja", "Seleccione la caja.", DialogType.Alert).ShowDialog();
                 return;
             }
             if (txtIdCashier.Text.Trim().Length == 0)
             {
-                new SmallMessageDialogV1("Cajero", "Seleccione el cajero.", DialogType.Warning).ShowDialog();
+                new SmallMessageDialogV1("Cajero", "Seleccione el cajero.", DialogType.Alert).ShowDialog();
                 return;
             }
             #endregion
@@ -253,7 +253,7 @@ namespace DorneRo.Forms
                     }
                     else
                     {
-                        if (result.MessageType == MessageType.EXCEPTION_ERROR)
+                        if (result.MessageType == MessageType.Fatal)
                         {
                             // Only an exception error clears the flag so that the user can try
                             // again. Other failures keep further submits blocked.

@@ -1,7 +1,6 @@
 using BusinessLayer.Repositories.POS;
 using CustomLibrary.Controls.Dialogs;
 using CustomLibrary.Controls.Forms;
-using CustomLibrary.Entities;
 using Entities;
 using Entities.POS;
 using DorneRo.Properties;
@@ -12,7 +11,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CustomLibrary.Properties;
 using System.Drawing;
-using Entities.POS.Settings;
 
 namespace DorneRo.Forms
 {
@@ -381,7 +379,7 @@ namespace DorneRo.Forms
             if (!fromDateValid || !toDateValid)
             {
                 new SmallMessageDialogV1("Fecha incorrecta", $"Una de las fechas no tiene el formato correcto.",
-                   DialogType.Warning).ShowDialog();
+                   DialogType.Alert).ShowDialog();
 
                 searching = false;
                 return;

@@ -1,17 +1,11 @@
-using BusinessLayer.Repositories.Parameters;
 using BusinessLayer.Repositories.POS;
 using Entities;
-using Entities.Currency;
 using Entities.POS;
-using Entities.Support;
-using DorneRo.Core.Managers;
 using DorneRo.UserControls;
-using MetroFramework.Forms;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using static Entities.Implementations;
 
 namespace DorneRo.Forms
 {

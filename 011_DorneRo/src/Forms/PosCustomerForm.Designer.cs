@@ -344,7 +344,7 @@ namespace DorneRo.Forms
             // logoPictureBox
             // 
             resources.ApplyResources(this.logoPictureBox, "logoPictureBox");
-            this.logoPictureBox.Image = global::DorneRo.Properties.Resources.adg_logo_new;
+            this.logoPictureBox.Image = global::DorneRo.Properties.Resources.cyvinix_logo_new;
             this.logoPictureBox.Name = "logoPictureBox";
             this.logoPictureBox.TabStop = false;
             // 

@@ -1,10 +1,7 @@
-using BusinessLayer.Enums.POS;
 using BusinessLayer.Repositories.POS;
 using CustomLibrary.Controls.Custom;
-using CustomLibrary.Extensions;
 using Entities;
 using Entities.POS;
-using DorneRo.Controllers.Administration;
 using DorneRo.Properties;
 using DorneRo.UserControls;
 using System;

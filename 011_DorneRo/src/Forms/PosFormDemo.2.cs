@@ -6,29 +6,23 @@ namespace DorneRo.Forms
     using System.Windows.Forms;
     using System.Windows.Forms.VisualStyles;
     using Bunifu.Framework.UI;
-    using BusinessLayer.Facades.POSPrinter;
     using BusinessLayer.Repositories.POS;
     using CustomLibrary.Controls.Custom;
     using CustomLibrary.Controls.Dialogs;
     using CustomLibrary.Controls.Forms;
-    using Devices.PinPad;
     using Entities;
     using Entities.POS;
     using DorneRo.UserControls;
     using CrystalDecisions.Shared;
     using CustomLibrary.Controls.User;
     using CustomLibrary;
-    using BusinessLayer.RESTApi.Custom;
     using Newtonsoft.Json;
     using SysIo = System.IO;
-    using BusinessLayer.Repositories.Misc;
-    using BusinessLayer.Facades;
     using DorneRo.Strings;
 
     using SD = System.Drawing;
     using SWF = System.Windows.Forms;
     using SviBaseForm = CustomLibrary.Controls.Forms.BaseForm;
-    using MiroVia = MiroVia.Entities.System;
 
     public partial class PosFormDemo : BaseForm
     {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CustomLibrary.Controls.Forms;
 using CustomLibrary.Controls.Dialogs;
-using BusinessLayer.Exceptions.POS;
 using BusinessLayer.Repositories.POS;
 using DorneRo.UserControls;
 using DorneRo.Dialogos;
@@ -34,13 +33,12 @@ namespace DorneRo.Forms {
                 SetPaymentDifference();
 
                 // When the balance reaches exactly zero the sale is finalized straight away; a
-                // positive balance goes back to the payment panel with the grid selection cleared
-                // so another method can be chosen.
+                // positive balance goes back to the payment panel so another method can be chosen.
                 if (AppRepository.invoiceHeaderTemporary.DifferenceAmount == decimal.Zero) {
                     FinalizeSale();
                 }
                 else {
-                    ShowPaymentDetailsPanelControl(refreshGrid: true, clearGridSelection: true);
+                    ShowPaymentDetailsPanelControl(true, true);
                 }
             }
 
@@ -59,7 +57,7 @@ namespace DorneRo.Forms {
             cardRowBtn.Click += BtnCard_Click;
         }
         private void BtnCard_Click(object sender, EventArgs e) {
-            var yesNoDialog = new YesNoDialogV1("Eliminar método de pago", "¿Desea eliminar este método de pago?", DialogColor.red, "Cancelar", "Eliminar");
+            var yesNoDialog = new YesNoDialogV1("Eliminar método de pago", "¿Desea eliminar este método de pago?", DialogColor.Red, "Cancelar", "Eliminar");
             if (yesNoDialog.ShowDialog() != DialogResult.Yes)
                 return;
 
@@ -104,7 +102,7 @@ namespace DorneRo.Forms {
                     FinalizeSale();
                 }
                 else {
-                    ShowPaymentDetailsPanelControl(refreshGrid: true, clearGridSelection: true);
+                    ShowPaymentDetailsPanelControl(true, true);
                 }
             }
 
@@ -128,7 +126,7 @@ namespace DorneRo.Forms {
         }
 
         private void BtnBankTransfer_Click(object sender, EventArgs e) {
-            var yesNoDialog = new YesNoDialogV1("Eliminar método de pago", "¿Desea eliminar este método de pago?", DialogColor.red, "Cancelar", "Eliminar");
+            var yesNoDialog = new YesNoDialogV1("Eliminar método de pago", "¿Desea eliminar este método de pago?", DialogColor.Red, "Cancelar", "Eliminar");
             if (yesNoDialog.ShowDialog() != DialogResult.Yes)
                 return;
 
@@ -161,7 +159,7 @@ namespace DorneRo.Forms {
                     FinalizeSale();
                 }
                 else {
-                    ShowPaymentDetailsPanelControl(refreshGrid: true, clearGridSelection: true);
+                    ShowPaymentDetailsPanelControl(true, true);
                 }
             }
         }
@@ -179,7 +177,7 @@ namespace DorneRo.Forms {
             bonusRowBtn.Click += BtnBonus_Click;
         }
         private void BtnBonus_Click(object sender, EventArgs e) {
-            var yesNoDialog = new YesNoDialogV1("Eliminar método de pago", "¿Desea eliminar este método de pago?", DialogColor.red, "Cancelar", "Eliminar");
+            var yesNoDialog = new YesNoDialogV1("Eliminar método de pago", "¿Desea eliminar este método de pago?", DialogColor.Red, "Cancelar", "Eliminar");
             if (yesNoDialog.ShowDialog() != DialogResult.Yes)
                 return;
 
@@ -212,7 +210,7 @@ namespace DorneRo.Forms {
                         FinalizeSale();
                     }
                     else {
-                        ShowPaymentDetailsPanelControl(refreshGrid: true, clearGridSelection: true);
+                        ShowPaymentDetailsPanelControl(true, true);
                     }
                 }
             }
@@ -250,7 +248,7 @@ namespace DorneRo.Forms {
             }
         }
         private void BtnDocument_Click(object sender, EventArgs e) {
-            var yesNoDialog = new YesNoDialogV1("Eliminar método de pago", "¿Desea eliminar este método de pago?", DialogColor.red, "Cancelar", "Eliminar");
+            var yesNoDialog = new YesNoDialogV1("Eliminar método de pago", "¿Desea eliminar este método de pago?", DialogColor.Red, "Cancelar", "Eliminar");
             if (yesNoDialog.ShowDialog() != DialogResult.Yes)
                 return;
 
@@ -358,7 +356,7 @@ namespace DorneRo.Forms {
 
             // With ask false the cancellation runs without confirmation, as if Yes had been
             // chosen.
-            DialogResult result = ask ? new YesNoDialogV1("Cancelar pago", "¿Desea cancelar el pago?", DialogColor.red, "No", "Sí").ShowDialog() : DialogResult.Yes;
+            DialogResult result = ask ? new YesNoDialogV1("Cancelar pago", "¿Desea cancelar el pago?", DialogColor.Red, "No", "Sí").ShowDialog() : DialogResult.Yes;
             if (result != DialogResult.Yes)
                 return;
 
@@ -440,8 +438,8 @@ namespace DorneRo.Forms {
                 switch (e.KeyCode) {
                     case Keys.C:
                         e.SuppressKeyPress = true;
-                        if (actionType != AppRepository.ActionType.SearchCustomer) {
-                            ShowAction(AppRepository.ActionType.SearchCustomer);
+                        if (actionType != AppRepository.ActionType.PreferentialCustomer) {
+                            ShowAction(AppRepository.ActionType.PreferentialCustomer);
                         }
                         else {
                             HideAction();
@@ -521,7 +519,7 @@ namespace DorneRo.Forms {
                         // Apostrophes are stripped before the text is used for a customer or
                         // product search.
                         searchTxt.Text = searchTxt.Text.Trim().Replace("'", string.Empty); //Evitar inyección SQL
-                        if (actionType.Equals(AppRepository.ActionType.SearchCustomer)) {
+                        if (actionType.Equals(AppRepository.ActionType.PreferentialCustomer)) {
                             SearchPreferencialCustomer(searchTxt.Text.Trim());
                         }
                         else
@@ -587,7 +585,7 @@ namespace DorneRo.Forms {
                     break;
                 case Keys.F10:
                     e.SuppressKeyPress = true;
-                    SetEditingAction(AppRepository.ActionType.SetCustomerDiscount);
+                    SetEditingAction(AppRepository.ActionType.GlobalDiscount);
                     break;
                 case Keys.F11:
                     e.SuppressKeyPress = true;
@@ -598,17 +596,17 @@ namespace DorneRo.Forms {
                     SetItemList();
                     break;
                 case Keys.Delete:
-                    if (actionType.Equals(AppRepository.ActionType.RemoveFromList)) {
+                    if (actionType.Equals(AppRepository.ActionType.DeleteItems)) {
                         e.SuppressKeyPress = true;
                         DeleteDetail();
                     }
                     break;
                 case Keys.End:
                     e.SuppressKeyPress = true;
-                    // The payment panel opens only for a positive total; the product selection is
-                    // kept, unlike the path taken after a partial payment.
+                    // The payment panel opens only for a positive total; pressing End again while it is
+                    // shown closes it.
                     if (AppRepository.invoiceHeaderTemporary.Amount > 0) {
-                        ShowPaymentDetailsPanelControl(refreshGrid: true, clearGridSelection: false);
+                        ShowPaymentDetailsPanelControl(true, false);
                     }
                     break;
             }
@@ -632,7 +630,7 @@ namespace DorneRo.Forms {
         private void HideAction() {
             // Resetting to Null returns Enter to product search, and focus goes back to the search
             // box for the next scan.
-            this.actionType = AppRepository.ActionType.Null;
+            this.actionType = AppRepository.ActionType.None;
             actionLabel.Text = "";
             this.actionLabel.Visible = false;
             this.searchTxt.Focus();

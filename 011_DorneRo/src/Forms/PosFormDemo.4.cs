@@ -3,13 +3,11 @@ using System.Windows.Forms;
 using CustomLibrary.Controls.Forms;
 using BusinessLayer.Repositories.POS;
 using DorneRo.Repository;
-using DorneRo.Forms.POS;
 using CustomLibrary.Controls.Dialogs;
 using Entities.POS;
 using CustomLibrary.Controls.User;
 using CustomLibrary;
 using System.Collections.Generic;
-using DorneRo.Forms.POS.Search;
 using System.Linq;
 
 namespace DorneRo.Forms
@@ -101,13 +99,13 @@ namespace DorneRo.Forms
             }
             else if (sender == btnQuantity)
             {
-                SetEditingAction(AppRepository.ActionType.Quantity);
+                SetEditingAction(AppRepository.ActionType.EditQuantity);
             }
             else if (sender == btnDiscount)
             {
                 // With the item list active the discount button edits a line amount; otherwise it
                 // asks for a promotion code.
-                SetEditingAction(AppRepository.ActivateItemList ? AppRepository.ActionType.DiscountAmount : AppRepository.ActionType.PromotionCode);
+                SetEditingAction(AppRepository.ActivateItemList ? AppRepository.ActionType.EditDiscount : AppRepository.ActionType.PromotionCode);
             }
             else if (sender == btnNcfType)
             {
@@ -195,7 +193,7 @@ namespace DorneRo.Forms
             }
             else if (sender == btnPrice)
             {
-                SetEditingAction(AppRepository.ActionType.Price);
+                SetEditingAction(AppRepository.ActionType.EditPrice);
             }
             else if (sender == addPreferentialCustomerBtn)
             {
@@ -566,7 +564,7 @@ namespace DorneRo.Forms
                 if (response.Error)
                 {
                     isSearching = false;
-                    new MessageDialogV2(DorneRo.Strings.repository.UnexpectedErrorTittle, "Error al intentar cargar el producto:\n\n" + response.ResponseError.Message, DialogType.Affirmation, response.ResponseError.Exception, null, true).ShowDialog();
+                    new MessageDialogV2(DorneRo.Strings.repository.UnexpectedErrorTittle, "Error al intentar cargar el producto:\n\n" + response.ResponseError.Message, DialogType.Error, response.ResponseError.Exception, null, true).ShowDialog();
                     ShowProgress(false);
                 }
                 else if (response.ReturnedObjectList != null && response.ReturnedObjectList.Count > 0)
@@ -602,7 +600,7 @@ namespace DorneRo.Forms
                                 founded = true;
                             }
                         }
-                        else if (AppRepository.companySettings.UseElectronicWeight == (int)YesNoEnum.Yes && !founded)
+                        else if (AppRepository.companySettings.UseElectronicWeight == (int)YesNo.Yes && !founded)
                         {
                             // The identifier is trimmed and must be non-empty; an empty prefix
                             // would match every long code.
@@ -618,7 +616,7 @@ namespace DorneRo.Forms
                     // weighed-barcode path took the code.
                     if (!founded)
                     {
-                        new MessageDialogV1(Strings.repository.ProductNotFoundTittle, Strings.repository.ProductNotFoundMessage + " [" + criteria + "]", DialogType.Exclamation, Properties.Resources.ic_nothing_found_white_96, true).ShowDialog();
+                        new MessageDialogV1(Strings.repository.ProductNotFoundTittle, Strings.repository.ProductNotFoundMessage + " [" + criteria + "]", DialogType.Alert, Properties.Resources.ic_nothing_found_white_96, true).ShowDialog();
                     }
                     isSearching = false;
                     ShowProgress(false);
@@ -629,7 +627,7 @@ namespace DorneRo.Forms
                 // On an exception the progress bar is not hidden here, unlike the other exit
                 // paths; isSearching is still cleared so further searches are not blocked.
                 isSearching = false;
-                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, e.Message ?? "", DialogType.Affirmation, e, null, true).ShowDialog();
+                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, e.Message ?? "", DialogType.Error, e, null, true).ShowDialog();
             }
         }
         private async System.Threading.Tasks.Task AddProducts(List<Product> products)
@@ -694,7 +692,7 @@ namespace DorneRo.Forms
             var response = await ProductUnitRepository.Get(product.Reference, salePrice);
             if (response.Error)
             {
-                new MessageDialogV2(DorneRo.Strings.repository.UnexpectedErrorTittle, "Error al intentar cargar las unidades:\n\n" + response.ResponseError.Message, DialogType.Affirmation, response.ResponseError.Exception, null, true).ShowDialog();
+                new MessageDialogV2(DorneRo.Strings.repository.UnexpectedErrorTittle, "Error al intentar cargar las unidades:\n\n" + response.ResponseError.Message, DialogType.Error, response.ResponseError.Exception, null, true).ShowDialog();
             }
             else if (response.ReturnedObjectList != null)
             {

@@ -10,14 +10,9 @@ using BusinessLayer.Repositories.POS;
 using CustomLibrary.Controls.Custom;
 using CustomLibrary.Controls.Dialogs;
 using CustomLibrary.Controls.Forms;
-using Entities.POS.Reports;
-using DorneRo.Controls.Custom.Others;
 using DorneRo.Properties;
 using DorneRo.Repository;
 using DorneRo.UserControls;
-using DorneRo.UserControls.Dashboard.POS;
-using DorneRo.UserControls.PointOfSale;
-using DorneRo.UserControls.Utility;
 using static BusinessLayer.Repositories.POS.AppRepository;
 
 namespace DorneRo.Forms
@@ -40,19 +35,19 @@ namespace DorneRo.Forms
             {
                 new MessageDialogV2(Strings.repository.UnexpectedErrorTittle,
                     $"Error al intentar cargar el producto:\n\n{productReponse.ResponseError.Message}",
-                    DialogType.ERROR, productReponse.ResponseError.Exception).ShowDialog();
+                    DialogType.Error, productReponse.ResponseError.Exception).ShowDialog();
                 return;
             }
             else if (productReponse.ReturnedObject == null)
             {
                 new MessageDialogV1(Strings.repository.ProductNotFoundTittle,
-                    $"{Strings.repository.ProductNotFoundMessage} [{reference}]", DialogType.WARNING,
+                    $"{Strings.repository.ProductNotFoundMessage} [{reference}]", DialogType.Alert,
                     Resources.ic_nothing_found_white_96).ShowDialog();
                 return;
             }
 
             // In removal mode the scan deletes the matching line and nothing is added.
-            if (actionType.Equals(ActionType.REMOVE_ITEM))
+            if (actionType.Equals(ActionType.DeleteItems))
             {
                 await DeleteDetail(productReponse.ReturnedObject);
             }
@@ -68,7 +63,7 @@ namespace DorneRo.Forms
             else
             {
                 weightyProduct = productReponse.ReturnedObject;
-                actionType = ActionType.EDIT_QUANTITY;
+                actionType = ActionType.InsertingWeightyProduct;
                 ShowNumpadPanel(true, true);
                 numpadPanelDemo.ucQuantityChange1.SetEditingProduct(productReponse.ReturnedObject, "0");
                 // The first row of the payment panel is collapsed so only the quantity entry
@@ -94,14 +89,14 @@ namespace DorneRo.Forms
             {
                 new MessageDialogV2(Strings.repository.UnexpectedErrorTittle,
                     $"Error al intentar cargar el producto:\n\n{productReponse.ResponseError.Message}",
-                    DialogType.ERROR,
+                    DialogType.Error,
                     productReponse.ResponseError.Exception).ShowDialog();
                 return;
             }
             else if (productReponse.ReturnedObject == null)
             {
                 new MessageDialogV1(Strings.repository.ProductNotFoundTittle,
-                    $"{Strings.repository.ProductNotFoundMessage} [{reference}]", DialogType.WARNING,
+                    $"{Strings.repository.ProductNotFoundMessage} [{reference}]", DialogType.Alert,
                     Resources.ic_nothing_found_white_96).ShowDialog();
                 return;
             }
@@ -117,7 +112,7 @@ namespace DorneRo.Forms
             else
             {
                 weightyProduct = productReponse.ReturnedObject;
-                actionType = ActionType.EDIT_QUANTITY;
+                actionType = ActionType.InsertingWeightyProduct;
                 ShowNumpadPanel(true, true);
                 numpadPanelDemo.ucQuantityChange1.SetEditingProduct(productReponse.ReturnedObject, "0");
                 numpadPanelDemo.paymentPanel.RowStyles[0].Height = 0;
@@ -130,13 +125,13 @@ namespace DorneRo.Forms
         /// </summary>
         private async void SetTemporarySale()
         {
-            ShowProgress();
+            ShowProgress(true);
             var detailReponse = await InvoiceTemporaryRepository.GetDetails();
             if (detailReponse.Error)
             {
                 new MessageDialogV2(Strings.repository.UnexpectedErrorTittle,
                     $"Error al intentar cargar la factura temporal:\n\n{detailReponse.ResponseError.Message}",
-                    DialogType.ERROR, detailReponse.ResponseError.Exception).ShowDialog();
+                    DialogType.Error, detailReponse.ResponseError.Exception).ShowDialog();
                 ShowProgress(false);
                 return;
             }
@@ -154,7 +149,7 @@ namespace DorneRo.Forms
             // Deals are checked again for every loaded line before totals are recalculated.
             foreach (Entities.POS.InvoiceDetailTemporary denDetail in AppRepository.invoiceHeaderTemporary.Details)
             {
-                ShowProgress();
+                ShowProgress(true);
                 await PosRepository.CheckDeal(denDetail, false);
                 ShowProgress(false);
             }
@@ -187,7 +182,7 @@ namespace DorneRo.Forms
                 else
                 {
                     weightyProduct = product;
-                    actionType = ActionType.EDIT_QUANTITY;
+                    actionType = ActionType.InsertingWeightyProduct;
                     numpadPanelDemo.ucQuantityChange1.SetEditingProduct(product, "0");
                     numpadPanelDemo.paymentPanel.RowStyles[0].Height = 0;
                     numpadPanelDemo.ucQuantityChange1.txtQuantity.Visible = true;
@@ -216,7 +211,7 @@ namespace DorneRo.Forms
                 else
                 {
                     weightyProduct = product;
-                    actionType = ActionType.EDIT_QUANTITY;
+                    actionType = ActionType.InsertingWeightyProduct;
                     ShowNumpadPanel(true, true);
                     numpadPanelDemo.ucQuantityChange1.SetEditingProduct(product, "0");
                     numpadPanelDemo.paymentPanel.RowStyles[0].Height = 0;
@@ -226,7 +221,7 @@ namespace DorneRo.Forms
             else
             {
                 weightyProduct = product;
-                actionType = ActionType.EDIT_QUANTITY;
+                actionType = ActionType.InsertingWeightyProduct;
                 ShowNumpadPanel(true, true);
                 numpadPanelDemo.ucQuantityChange1.SetEditingProduct(product, "0");
                 numpadPanelDemo.paymentPanel.RowStyles[0].Height = 0;
@@ -253,7 +248,7 @@ namespace DorneRo.Forms
 
             // A removal skips the mix rule and the stock check, so response stays true and the
             // delete below always runs.
-            if (!actionType.Equals(ActionType.REMOVE_ITEM))
+            if (!actionType.Equals(ActionType.DeleteItems))
             {
                 // One sale holds either gift cards only or normal products only; mixing them is
                 // refused before any stock check.
@@ -262,7 +257,7 @@ namespace DorneRo.Forms
                 {
                     new MessageDialogV2("Venta de certificados",
                         "No se permite productos y certificados en la misma venta.",
-                        DialogType.INFO).ShowDialog();
+                        DialogType.Info).ShowDialog();
                     return;
                 }
 
@@ -299,7 +294,7 @@ namespace DorneRo.Forms
 
             if (response)
             {
-                if (actionType.Equals(ActionType.REMOVE_ITEM))
+                if (actionType.Equals(ActionType.DeleteItems))
                     await DeleteDetail(product);
                 else if (AppRepository.generalSettings.SumItemsInPos && product.Weighty == 0)
                     await SumToItem(product, quantity);
@@ -365,7 +360,7 @@ namespace DorneRo.Forms
             {
                 editingDetail = detail;
                 editingDetail.Quantity -= 1;
-                await EditQuantity(editingDetail.Quantity, updateQuantity: false);
+                await EditQuantity(editingDetail.Quantity, false);
             }
             else
             {
@@ -379,7 +374,7 @@ namespace DorneRo.Forms
                         Invoke(new Action(() => {
                             // In removal mode the action panel stays open unless the cashier must
                             // give a password to delete products.
-                            if (actionType != ActionType.REMOVE_ITEM || (actionType == ActionType.REMOVE_ITEM && AppRepository.cashier.RequestPasswordDeleteProductPos == 1))
+                            if (actionType != ActionType.DeleteItems || (actionType == ActionType.DeleteItems && AppRepository.cashier.RequestPasswordDeleteProductPos == 1))
                             {
                                 HideAction();
                             }
@@ -403,7 +398,7 @@ namespace DorneRo.Forms
             {
                 var message = $"Error al consultar las bonificaciones:\n\n{response.ResponseError.Message}";
                 new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, message,
-                    DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                    DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -426,7 +421,7 @@ namespace DorneRo.Forms
             {
                 var message = $"Error al consultar las bonificaciones:\n\n{productDetailReponse.ResponseError.Message}";
                 new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, message,
-                    DialogType.ERROR, productDetailReponse.ResponseError.Exception).ShowDialog();
+                    DialogType.Error, productDetailReponse.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -441,7 +436,7 @@ namespace DorneRo.Forms
             }
             else
             {
-                ShowProgress();
+                ShowProgress(true);
                 // The insert callback runs on a worker thread and is marshalled back with Invoke.
                 await PosRepository.InsertDetail(product, quantity, new System.Threading.Thread(() => {
                     Invoke(new Action(() => AfterEditDetail()));
@@ -461,7 +456,7 @@ namespace DorneRo.Forms
             {
                 new MessageDialogV2(Strings.repository.UnexpectedErrorTittle,
                     $"Error al consultar las bonificaciones:\n\n{response.ResponseError.Message}",
-                    DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                    DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -481,7 +476,7 @@ namespace DorneRo.Forms
             {
                 new MessageDialogV2(Strings.repository.UnexpectedErrorTittle,
                     $"Error al consultar las bonificaciones:\n\n{productDetailReponse.ResponseError.Message}",
-                    DialogType.ERROR, productDetailReponse.ResponseError.Exception).ShowDialog();
+                    DialogType.Error, productDetailReponse.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -494,8 +489,8 @@ namespace DorneRo.Forms
             else if (editingDetail != null)
             {
                 // The password edit mode is cleared once used, so the next edit asks again.
-                if (actionType == ActionType.EDIT_QUANTITY_PASSWORD)
-                    actionType = ActionType.NONE;
+                if (actionType == ActionType.EditQuantityPassword)
+                    actionType = ActionType.None;
 
                 // The stock flag is inverted because the update expects whether the quantity is
                 // over stock.
@@ -515,12 +510,12 @@ namespace DorneRo.Forms
             if (details.Count <= 0)
                 return;
 
-            var response = await InvoiceTemporaryRepository.InsertDetails(details, comboCode, updateTax: true, bonificationCode: bonificationCode);
+            var response = await InvoiceTemporaryRepository.InsertDetails(details, comboCode, true, bonificationCode: bonificationCode);
             if (response.Error)
             {
                 new MessageDialogV2(Strings.repository.UnexpectedErrorTittle,
                     $"Error al intentar insertar el detalle temporal:\n\n{response.ResponseError.Message}",
-                    DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                    DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -535,8 +530,8 @@ namespace DorneRo.Forms
             }
             // A deal check changes line amounts, so totals are recalculated right after it.
             if (checkDeal) {
-                ShowProgress();
-                await PosRepository.CheckDeal(response.ReturnedObject);
+                ShowProgress(true);
+                await PosRepository.CheckDeal(response.ReturnedObject, false);
                 ShowProgress(false);
                 AppRepository.invoiceHeaderTemporary.Recalculate();
             }
@@ -549,12 +544,12 @@ namespace DorneRo.Forms
             if (detail == null)
                 return;
 
-            var response = await InvoiceTemporaryRepository.InsertDetail(detail, comboCode, updateTax: true, bonificationCode: bonificationCode);
+            var response = await InvoiceTemporaryRepository.InsertDetail(detail, comboCode, true, bonificationCode: bonificationCode);
             if (response.Error)
             {
                 new MessageDialogV2(Strings.repository.UnexpectedErrorTittle,
                     $"Error al intentar insertar el detalle temporal:\n\n{response.ResponseError.Message}",
-                    DialogType.ERROR, response.ResponseError.Exception).ShowDialog();
+                    DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
 
@@ -566,8 +561,8 @@ namespace DorneRo.Forms
                 AppRepository.invoiceHeaderTemporary.AddDetail(response.ReturnedObject);
             
             if (checkDeal) {
-                ShowProgress();
-                await PosRepository.CheckDeal(response.ReturnedObject);
+                ShowProgress(true);
+                await PosRepository.CheckDeal(response.ReturnedObject, false);
                 ShowProgress(false);
                 AppRepository.invoiceHeaderTemporary.Recalculate();
             }

@@ -8,12 +8,9 @@ using System.Data;
 using System.Threading;
 using System.Threading.Tasks;
 /* Modules */
-using DorneRo.Helpers;
 using DorneRo.Repository;
-using DorneRo.Implements;
 using CustomLibrary.Controls.Forms;
 using CustomLibrary.Controls.Custom;
-using CustomLibrary.BarcodeRender;
 using CustomLibrary.Controls.Dialogs;
 
 using DorneRo.UserControls;
@@ -26,17 +23,11 @@ using Entities.POS;
 using BusinessLayer.Repositories.POS;
 using static BusinessLayer.Repositories.POS.AppRepository;
 
-using static BusinessLayer.Repositories.POS.FinanceRepository;
 
 using Cashbox = Entities.POS.Cashbox;
 using Currency = Entities.POS.Currency;
-using PrintType = Entities.POS.PrintType;
-using PaymentType = Entities.POS.PaymentType;
 using Bank = Entities.POS.Bank;
-using Credit = Entities.POS.Credit;
 using ZXing;
-using CustomLibrary.Controls.NumpadPaymentPanel;
-using CustomLibrary.Controls.Printing;
 
 using static Entities.Constants;
 
@@ -74,7 +65,7 @@ namespace DorneRo.Forms {
             // is disabled.
             if (invoiceHeaderTemporary == null || invoiceHeaderTemporary.Details.Count == 0)
             {
-                new SmallMessageDialogV2(Strings.repository.SaleInProcessNotFoundTittle, Strings.repository.SaleInProcessNotFoundMessage, DialogType.Information).ShowDialog();
+                new SmallMessageDialogV2(Strings.repository.SaleInProcessNotFoundTittle, Strings.repository.SaleInProcessNotFoundMessage, DialogType.Info).ShowDialog();
                 return;
             }
 
@@ -113,7 +104,7 @@ namespace DorneRo.Forms {
             // cannot be finalized without one.
             if (cashboxBalancingResponse.ReturnedObject is null)
             {
-                new MessageDialogV2("Ningún turno abierto", $"El cajero asociado a este usuario [{AppRepository.cashier.CashierCode}] no tiene ningún turno activo.", MessageType.Warn).ShowDialog();
+                new MessageDialogV2("Ningún turno abierto", $"El cajero asociado a este usuario [{AppRepository.cashier.CashierCode}] no tiene ningún turno activo.", MessageType.Warning).ShowDialog();
                 paymentPanelControl.finalizePaymentBtn.Enabled = true;
                 return;
             }
@@ -142,7 +133,7 @@ namespace DorneRo.Forms {
                 {
                     if (string.IsNullOrWhiteSpace(invoiceHeaderTemporary.Rnc?.Trim()))
                     {
-                        new MessageDialogV2("RNC/Cédula requerido", $"El monto excede los [RD$250,000.00], por favor especifique RNC o cédula del cliente:\n\nMonto: {AppRepository.countryCurrency.Symbol}${saleAmount.ToString(Strings.repository.AmountDecimalFormat)}", MessageType.Warn).ShowDialog();
+                        new MessageDialogV2("RNC/Cédula requerido", $"El monto excede los [RD$250,000.00], por favor especifique RNC o cédula del cliente:\n\nMonto: {AppRepository.countryCurrency.Symbol}${saleAmount.ToString(Strings.repository.AmountDecimalFormat)}", MessageType.Warning).ShowDialog();
                         SetNcfType();
                         paymentPanelControl.finalizePaymentBtn.Enabled = true;
                         return;
@@ -218,7 +209,7 @@ namespace DorneRo.Forms {
 
             // Stock is only checked when editing quantity. The quantity is multiplied by Reduce to
             // get the stock units required.
-            if (actionType == ActionType.EditingQuantity && checkStock)
+            if (actionType == ActionType.EditQuantity && checkStock)
                 ExistenceRepository = await PosRepository.GetProductExistence(editingDetail.Reference, quantity * editingDetail.Reduce);
 
             if (!ExistenceRepository)
@@ -255,12 +246,12 @@ namespace DorneRo.Forms {
             // Layaway sales can only be changed when the LayawayChanges setting allows it.
             if (AppRepository.invoiceHeaderTemporary.FromLayaway && !AppRepository.generalSettings.LayawayChanges)
             {
-                new SmallMessageDialogV1("Apartado", "No está permitido realizar cambios a apartados.", DialogType.Warning).ShowDialog();
+                new SmallMessageDialogV1("Apartado", "No está permitido realizar cambios a apartados.", DialogType.Alert).ShowDialog();
                 return;
             }
             // Pressing delete while already in remove mode toggles the mode off. An empty sale
             // also just hides the action.
-            if (actionType.Equals(ActionType.Remove) || AppRepository.invoiceHeaderTemporary.Details.Count <= 0)
+            if (actionType.Equals(ActionType.DeleteItems) || AppRepository.invoiceHeaderTemporary.Details.Count <= 0)
             {
                 HideAction();
                 return;
@@ -273,10 +264,10 @@ namespace DorneRo.Forms {
             if (AppRepository.cashier.RequestPasswordDeleteProductPos != 1)
                 authorized = true;
             else
-                authorized = authorized  || await PosRepository.GetSupervisorAuthorization(ActionType.Remove, true);
+                authorized = authorized  || await PosRepository.GetSupervisorAuthorization(ActionType.DeleteItems, true);
 
             if (authorized)
-                ShowAction(ActionType.Remove);
+                ShowAction(ActionType.DeleteItems);
         }
 
         /// <summary>
@@ -302,7 +293,7 @@ namespace DorneRo.Forms {
                     await RestToItem(detail);
             }
             else
-                new MessageDialogV2("Eliminando detalle", "No se encontró el detalle a eliminar", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Eliminando detalle", "No se encontró el detalle a eliminar", DialogType.Alert).ShowDialog();
         }
 
         /// <summary>
@@ -328,7 +319,7 @@ namespace DorneRo.Forms {
                     if (new YesNoDialogV1(
                             "Producto en combo",
                             "Este producto pertenece a un combo. ¿Desea eliminar todo el combo?",
-                            DialogColor.red,
+                            DialogColor.Red,
                             "Cancelar",
                             "Eliminar").ShowDialog() == DialogResult.Yes)
                         delete = true;
@@ -343,7 +334,7 @@ namespace DorneRo.Forms {
                     if (new YesNoDialogV1(
                             "Producto en bonifiación",
                             "Este producto pertenece a una bonifiación. ¿Desea eliminar toda la bonifiación?",
-                            DialogColor.red,
+                            DialogColor.Red,
                             "Cancelar",
                             "Eliminar").ShowDialog() == DialogResult.Yes)
                         delete = true;
@@ -355,7 +346,7 @@ namespace DorneRo.Forms {
                     await RestToItem(detail);
             }
             else
-                new MessageDialogV2("Eliminando detalle", "No se encontró el detalle a eliminar", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Eliminando detalle", "No se encontró el detalle a eliminar", DialogType.Alert).ShowDialog();
         }
 
         /// <summary>
@@ -418,10 +409,10 @@ namespace DorneRo.Forms {
 
             if (!string.IsNullOrEmpty(ProductList))
             {
-                new MessageDialogV2("Articulos sin existencia suficiente", $"Los siguientes articulos no tienen existencia para facturar: {Environment.NewLine}" + ProductList, DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Articulos sin existencia suficiente", $"Los siguientes articulos no tienen existencia para facturar: {Environment.NewLine}" + ProductList, DialogType.Alert).ShowDialog();
                 // When any component is short, the combo is only added with supervisor approval.
                 // The result is stamped on every component as Authorized.
-                authorized = await PosRepository.GetSupervisorAuthorization(ActionType.ComboQuantity, true);
+                authorized = await PosRepository.GetSupervisorAuthorization(ActionType.SaleWithoutStock, true);
                 foreach (InvoiceDetailTemporary items in combos.ReturnedObjectList)
                 {
                     items.Authorized = authorized;
@@ -442,7 +433,7 @@ namespace DorneRo.Forms {
                 items.WarehouseCode = AppRepository.cashbox.WarehouseCode;
             }
 
-            await AddProductsToTemporary(combos.ReturnedObjectList, false, comboCode, combo: true);
+            await AddProductsToTemporary(combos.ReturnedObjectList, false, comboCode, true);
         }
 
         /// <summary>
@@ -454,7 +445,7 @@ namespace DorneRo.Forms {
             {
                 // Enter triggers editing only when an action has a target: an edited line, a
                 // pending weighed product, or a global discount.
-                if ((actionType != ActionType.None && editingDetail != null) || (weightyProduct != null && actionType.Equals(ActionType.AddItem)) || actionType.Equals(ActionType.GlobalDiscount))
+                if ((actionType != ActionType.None && editingDetail != null) || (weightyProduct != null && actionType.Equals(ActionType.InsertingWeightyProduct)) || actionType.Equals(ActionType.GlobalDiscount))
                 {
                     // SuppressKeyPress stops the Enter key from also reaching the text box.
                     eventArgs.SuppressKeyPress = true;
@@ -468,7 +459,7 @@ namespace DorneRo.Forms {
         /// </summary>
         private void EditDetail_Click(object sender, EventArgs eventArgs)
         {
-            if ((actionType != ActionType.None && editingDetail != null) || (weightyProduct != null && actionType.Equals(ActionType.AddItem)) || actionType.Equals(ActionType.GlobalDiscount))
+            if ((actionType != ActionType.None && editingDetail != null) || (weightyProduct != null && actionType.Equals(ActionType.InsertingWeightyProduct)) || actionType.Equals(ActionType.GlobalDiscount))
             {
                 EditDetailEvent();
             }
@@ -493,22 +484,22 @@ namespace DorneRo.Forms {
 
             switch (actionType)
             {
-                case ActionType.EditingQuantity:
+                case ActionType.EditQuantity:
                     if (value > QUANTITY_MAX)
-                        new SmallMessageDialogV1("Cantidad inválida", $"Cantidad inválida [{value.ToString()}].", DialogType.Warning).ShowDialog();
+                        new SmallMessageDialogV1("Cantidad inválida", $"Cantidad inválida [{value.ToString()}].", DialogType.Alert).ShowDialog();
                     else
                         await EditQuantity(value);
                     break;
-                case ActionType.EditingPrice:
+                case ActionType.EditPrice:
                     if (value > PRICE_MAX)
-                        new SmallMessageDialogV1("Precio inválido", $"Precio inválido [{value.ToString()}].", DialogType.Warning).ShowDialog();
+                        new SmallMessageDialogV1("Precio inválido", $"Precio inválido [{value.ToString()}].", DialogType.Alert).ShowDialog();
                     else
                         EditPrice(value);
                     break;
-                case ActionType.EditingDiscount:
+                case ActionType.EditDiscount:
                     EditDiscount(value);
                     break;
-                case ActionType.AddItem:
+                case ActionType.InsertingWeightyProduct:
                     await AddProductToTemporary(weightyProduct, value);
                     break;
                 case ActionType.GlobalDiscount:
@@ -538,19 +529,19 @@ namespace DorneRo.Forms {
 
             if (AppRepository.invoiceHeaderTemporary.FromLayaway && !AppRepository.generalSettings.LayawayChanges)
             {
-                new SmallMessageDialogV1("Apartado", "No está permitido realizar cambios a apartados.", DialogType.Warning).ShowDialog();
+                new SmallMessageDialogV1("Apartado", "No está permitido realizar cambios a apartados.", DialogType.Alert).ShowDialog();
                 return;
             }
 
             switch (actionType)
             {
-                case ActionType.EditingQuantity:
+                case ActionType.EditQuantity:
                     SetDetailToEditQuantity(dgvProducts.SelectedRows[0].DataBoundItem as InvoiceDetailTemporary);
                     break;
-                case ActionType.EditingPrice:
+                case ActionType.EditPrice:
                     SetDetailToEditPrice(dgvProducts.SelectedRows[0].DataBoundItem as InvoiceDetailTemporary);
                     break;
-                case ActionType.EditingDiscount:
+                case ActionType.EditDiscount:
                     SetDetailToEditDiscount(dgvProducts.SelectedRows[0].DataBoundItem as InvoiceDetailTemporary);
                     break;
                 case ActionType.GlobalDiscount:
@@ -580,7 +571,7 @@ namespace DorneRo.Forms {
 
             // Remove mode stays open after a deletion only when the item list is active, allowing
             // consecutive removals.
-            if (actionType != ActionType.Remove || (actionType == ActionType.Remove && !AppRepository.ActivateItemList)) 
+            if (actionType != ActionType.DeleteItems || (actionType == ActionType.DeleteItems && !AppRepository.ActivateItemList)) 
                 HideAction();
 
             numpadPanelDemo.ucQuantityChange1.Clear();
@@ -604,7 +595,7 @@ namespace DorneRo.Forms {
             // When EditQuantity is set, the cashier needs a supervisor to change quantities.
             var authorized = !AppRepository.cashier.EditQuantity;
             if (!authorized)
-                authorized = await PosRepository.GetSupervisorAuthorization(ActionType.EditingQuantity, true);
+                authorized = await PosRepository.GetSupervisorAuthorization(ActionType.EditQuantity, true);
 
             if (!authorized)
                 return;
@@ -614,11 +605,11 @@ namespace DorneRo.Forms {
                 if (new YesNoDialogV1(
                             "Producto en combo",
                             "Este producto pertenece a un combo. ¿Desea cambiarle la cantidad al combo?",
-                            DialogColor.yellow,
+                            DialogColor.Yellow,
                             "Cancelar",
                             "Cambiar").ShowDialog() == DialogResult.Yes)
                 {
-                    ShowAction(ActionType.EditingQuantity);
+                    ShowAction(ActionType.EditQuantity);
                     // A combo line edits the combo count as a whole number, not the component
                     // quantity.
                     SetEditingDetail(detail, value: detail.ComboQuantity.ToString(), false);
@@ -629,11 +620,11 @@ namespace DorneRo.Forms {
             // Bonus lines cannot be edited directly, as their quantity follows the parent product.
             if (detail.BonificationId > 0)
             {
-                new MessageDialogV2("Producto en bonificación", "Este producto pertenece a una bonificación y no puede modificarse", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Producto en bonificación", "Este producto pertenece a una bonificación y no puede modificarse", DialogType.Alert).ShowDialog();
                 return;
             }
 
-            ShowAction(ActionType.EditingQuantity);
+            ShowAction(ActionType.EditQuantity);
             // Decimal entry is allowed only for fractionated or weighed products.
             SetEditingDetail(detail, detail.Quantity.ToString(), detail.Fractionated || detail.Weighty == 1);
         }
@@ -700,18 +691,18 @@ namespace DorneRo.Forms {
             // modification.
             if (!string.IsNullOrEmpty(detail.Kit) && !detail.AllowModify)
             {
-                new MessageDialogV2("Producto en combo", "Este producto pertenece a un combo y está configurado para no modificarse", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Producto en combo", "Este producto pertenece a un combo y está configurado para no modificarse", DialogType.Alert).ShowDialog();
                 return;
             }
 
             var authorized = !AppRepository.cashier.EditPrice;
             if (!authorized)
-                authorized = await PosRepository.GetSupervisorAuthorization(ActionType.EditingPrice, true);
+                authorized = await PosRepository.GetSupervisorAuthorization(ActionType.EditPrice, true);
 
             if (!authorized)
                 return;
 
-            ShowAction(ActionType.EditingPrice);
+            ShowAction(ActionType.EditPrice);
             SetEditingDetail(detail, detail.ListPrice.ToString());
         }
     }

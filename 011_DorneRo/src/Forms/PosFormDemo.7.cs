@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Linq;
 using DorneRo.Repository;
 using Strings = DorneRo.Strings;
-using cGirdRow = CustomLibrary.Controls.Custom.cGridRow;
 using System.Collections.Generic;
 using System.Linq;
 using Entities;
@@ -49,11 +48,11 @@ namespace DorneRo.Forms
                 // A supervisor already held from an earlier authorization is reused. Only when
                 // there is none is a new one requested.
                 if (SupervisorRepository.supervisor == null)
-                    await DorneRo.Repository.PosRepository.GetSupervisorAuthorization(AppRepository.ActionType.CHANGE_PRICE_BELOW_COST);
+                    await DorneRo.Repository.PosRepository.GetSupervisorAuthorization(AppRepository.ActionType.EditPrice, true);
 
                 if (SupervisorRepository.supervisor == null || (SupervisorRepository.supervisor != null && !SupervisorRepository.supervisor.PriceBelowCost))
                 {
-                    new MessageDialogV1("Precio menor al costo", "El precio debe ser mayor al costo", DialogType.Warning).ShowDialog();
+                    new MessageDialogV1("Precio menor al costo", "El precio debe ser mayor al costo", DialogType.Alert).ShowDialog();
                     return;
                 }
             }
@@ -64,11 +63,11 @@ namespace DorneRo.Forms
                 // The minimum-price check also requests authorization with the
                 // CHANGE_PRICE_BELOW_COST action, but it tests the PriceBelowMinimum permission.
                 if (SupervisorRepository.supervisor == null)
-                    await DorneRo.Repository.PosRepository.GetSupervisorAuthorization(AppRepository.ActionType.CHANGE_PRICE_BELOW_COST);
+                    await DorneRo.Repository.PosRepository.GetSupervisorAuthorization(AppRepository.ActionType.EditPrice, true);
 
                 if (SupervisorRepository.supervisor == null || (SupervisorRepository.supervisor != null && !SupervisorRepository.supervisor.PriceBelowMinimum))
                 {
-                    new MessageDialogV1("Precio del producto no pueder ser menor al precio mínimo", "Debe cambiar el precio o colocar una clave de supervisor con autorización para cambiar precio menor al mínimo", DialogType.Warning).ShowDialog();
+                    new MessageDialogV1("Precio del producto no pueder ser menor al precio mínimo", "Debe cambiar el precio o colocar una clave de supervisor con autorización para cambiar precio menor al mínimo", DialogType.Alert).ShowDialog();
                     return;
                 }
             }
@@ -81,7 +80,7 @@ namespace DorneRo.Forms
                 // give (90-80)/80*100 = 12.5%, which fails if the required percentage is 15.
                 if (((newPrice - productResponse.ReturnedObject.CalculatedCost) / productResponse.ReturnedObject.CalculatedCost * 100) < AppRepository.companySettings.PercentBenefitInSalesBelowMinimumPrice)
                 {
-                    new MessageDialogV1("Precio menor al porciento permitido", "El precio del producto no puede ser menor al porciento mínimo permitido", DialogType.Warning).ShowDialog();
+                    new MessageDialogV1("Precio menor al porciento permitido", "El precio del producto no puede ser menor al porciento mínimo permitido", DialogType.Alert).ShowDialog();
                     return;
                 }
             }
@@ -91,7 +90,7 @@ namespace DorneRo.Forms
             decimal grossPrice = editingDetail.GetGrossPrice(newPrice, AppRepository.generalSettings.ApplyTax);
             if (grossPrice > AppRepository.GROSS_PRICE_MAX)
             {
-                new SmallMessageDialogV1("Precio inválido", $"Precio bruto inválido [{grossPrice}].", DialogType.Warning, true).ShowDialog();
+                new SmallMessageDialogV1("Precio inválido", $"Precio bruto inválido [{grossPrice}].", DialogType.Alert, true).ShowDialog();
                 return;
             }
 
@@ -112,24 +111,24 @@ namespace DorneRo.Forms
             // The value "N" on Net blocks any discount on this line.
             if (detail.Net.Equals("N"))
             {
-                new MessageDialogV2("Producto NETO", "Este producto es NETO, no acepta descuento.", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Producto NETO", "Este producto es NETO, no acepta descuento.", DialogType.Alert).ShowDialog();
                 return;
             }
 
             if (!string.IsNullOrEmpty(detail.Kit))
             {
-                new MessageDialogV2("Producto en combo", "Este producto pertenece a un combo, no se puede aplicar descuento.", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Producto en combo", "Este producto pertenece a un combo, no se puede aplicar descuento.", DialogType.Alert).ShowDialog();
                 return;
             }
 
             if (detail.DealId > 0)
             {
-                new MessageDialogV2("Producto en oferta", "Este producto pertenece a una oferta, no se puede aplicar descuento.", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Producto en oferta", "Este producto pertenece a una oferta, no se puede aplicar descuento.", DialogType.Alert).ShowDialog();
                 return;
             }
 
             //Verifica la autorizacion del supervisor para permitir el descuento
-            var authorized = await DorneRo.Repository.PosRepository.GetSupervisorAuthorization(AppRepository.ActionType.ITEM_DISCOUNT);
+            var authorized = await DorneRo.Repository.PosRepository.GetSupervisorAuthorization(AppRepository.ActionType.EditDiscount, true);
             if (!authorized) return;
 
             //Muestra la sección para ingresar el descuento
@@ -138,7 +137,7 @@ namespace DorneRo.Forms
             numpadPanelDemo.ucQuantityChange1.txtQuantity.Visible = true;
 
             //Establece la accion y el detalle en edición
-            ShowAction(AppRepository.ActionType.ITEM_DISCOUNT);
+            ShowAction(AppRepository.ActionType.EditDiscount);
             // The current percentage is shown as the starting value in the numpad.
             SetEditingDetail(detail, detail.DiscountPercent.ToString(), true);
         }
@@ -156,7 +155,7 @@ namespace DorneRo.Forms
             // SetDetailToEditDiscount. The new percentage is limited to that supervisor's maximum.
             if (newDiscount > SupervisorRepository.supervisor.DiscountPercent)
             {
-                new MessageDialogV2("Descuento inválido", $"Descuento [{newDiscount}%] mayor al descuento máximo permitido" + $" [{SupervisorRepository.supervisor.DiscountPercent}%].", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Descuento inválido", $"Descuento [{newDiscount}%] mayor al descuento máximo permitido" + $" [{SupervisorRepository.supervisor.DiscountPercent}%].", DialogType.Alert).ShowDialog();
                 return;
             }
 
@@ -178,7 +177,7 @@ namespace DorneRo.Forms
 
         private void SetGlobalDiscount()
         {
-            ShowAction(AppRepository.ActionType.GLOBAL_DISCOUNT);
+            ShowAction(AppRepository.ActionType.GlobalDiscount);
             ShowNumpadPanel(true, true);
             numpadPanelDemo.ucQuantityChange1.EnableEditing(AppRepository.invoiceHeaderTemporary.GlobalDiscountPercent.ToString());
             numpadPanelDemo.discountTypeGB.Enabled = true;
@@ -192,18 +191,18 @@ namespace DorneRo.Forms
             //Verifica si el descuento escrito supera el subtotal.
             if (numpadPanelDemo.discountAmountRB.Checked && newDiscount > AppRepository.invoiceHeaderTemporary.GrossAmount)
             {
-                new MessageDialogV2("Descuento inválido", "El descuento debe ser menor o igual al subtotal.", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Descuento inválido", "El descuento debe ser menor o igual al subtotal.", DialogType.Alert).ShowDialog();
                 return;
             }
 
             if (numpadPanelDemo.discountPercentRB.Checked && newDiscount > 100)
             {
-                new MessageDialogV2("Descuento inválido", $"El descuento [{newDiscount}%] no puede ser mayor al 100%.", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Descuento inválido", $"El descuento [{newDiscount}%] no puede ser mayor al 100%.", DialogType.Alert).ShowDialog();
                 return;
             }
 
             //Verifica la autorizacion del supervisor para permitir el descuento
-            var authorized = await DorneRo.Repository.PosRepository.GetSupervisorAuthorization(AppRepository.ActionType.ITEM_DISCOUNT);
+            var authorized = await DorneRo.Repository.PosRepository.GetSupervisorAuthorization(AppRepository.ActionType.EditDiscount, true);
             if (!authorized)
                 return;
 
@@ -215,7 +214,7 @@ namespace DorneRo.Forms
             // discount is not limited here.
             if (SupervisorRepository.supervisor != null && newDiscount > SupervisorRepository.supervisor.DiscountPercent)
             {
-                new MessageDialogV2("Descuento inválido", "Descuento mayor al descuento máximo permitido al supervisor" + $" [{SupervisorRepository.supervisor.DiscountPercent}%].", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Descuento inválido", "Descuento mayor al descuento máximo permitido al supervisor" + $" [{SupervisorRepository.supervisor.DiscountPercent}%].", DialogType.Alert).ShowDialog();
                 return;
             }
 
@@ -332,7 +331,7 @@ namespace DorneRo.Forms
             //Verificar si se está cambiando un apartado.
             if (AppRepository.invoiceHeaderTemporary.FromLayaway && !AppRepository.generalSettings.LayawayChanges)
             {
-                new SmallMessageDialogV1("Apartado", "No está permitido realizar cambios a apartados.", DialogType.Warning, true).ShowDialog();
+                new SmallMessageDialogV1("Apartado", "No está permitido realizar cambios a apartados.", DialogType.Alert, true).ShowDialog();
                 return;
             }
 
@@ -347,7 +346,7 @@ namespace DorneRo.Forms
             //Si la venta y el producto son distintos, no se puede continuar.
             if (AppRepository.invoiceHeaderTemporary.IsGiftCardSale && !Result || (AppRepository.invoiceHeaderTemporary.IsNormalSale & Result))
             {
-                new MessageDialogV2("Venta de certificados", "No se permite productos y certificados en la misma venta.", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("Venta de certificados", "No se permite productos y certificados en la misma venta.", DialogType.Alert).ShowDialog();
                 return;
             }
 
@@ -430,7 +429,7 @@ namespace DorneRo.Forms
             //Verificar si se está cambiando un apartado.
             if (AppRepository.invoiceHeaderTemporary.FromLayaway && !AppRepository.generalSettings.LayawayChanges)
             {
-                new SmallMessageDialogV1("Apartado", "No está permitido realizar cambios a apartados.", DialogType.Warning, true).ShowDialog();
+                new SmallMessageDialogV1("Apartado", "No está permitido realizar cambios a apartados.", DialogType.Alert, true).ShowDialog();
                 return;
             }
 
@@ -509,11 +508,11 @@ namespace DorneRo.Forms
                 //Si existen productos con existencias insuficientes
                 if (!string.IsNullOrEmpty(ProductList))
                 {
-                    new MessageDialogV2("Articulos sin existencia suficiente", $"Los siguientes articulos no tienen existencia para facturar: {Environment.NewLine}" + ProductList, DialogType.Warning).ShowDialog();
+                    new MessageDialogV2("Articulos sin existencia suficiente", $"Los siguientes articulos no tienen existencia para facturar: {Environment.NewLine}" + ProductList, DialogType.Alert).ShowDialog();
                     // When stock is short, one supervisor authorization covers every bonus line.
                     // The result is stored on each line, and a refusal skips the whole bonus
                     // branch.
-                    authorized = await DorneRo.Repository.PosRepository.GetSupervisorAuthorization(AppRepository.ActionType.BONIFICATION_DETAIL_NO_EXISTENCE);
+                    authorized = await DorneRo.Repository.PosRepository.GetSupervisorAuthorization(AppRepository.ActionType.SaleWithoutStock, true);
 
                     foreach (var bonificationDetail in responseBonificationDetail.ReturnedObjectList)
                     {
@@ -587,7 +586,7 @@ namespace DorneRo.Forms
 
             else if (detail.Format.Equals(3))
             {
-                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, "El producto [" + detail.Reference + "] [" + detail.Name + "] no puede ser vendido sin una oferta o bonificación activa.", DialogType.Warning).ShowDialog();
+                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, "El producto [" + detail.Reference + "] [" + detail.Name + "] no puede ser vendido sin una oferta o bonificación activa.", DialogType.Alert).ShowDialog();
             }
 
             else

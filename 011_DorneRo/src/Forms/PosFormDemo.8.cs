@@ -111,7 +111,7 @@ namespace DorneRo.Forms
 
                 // A supervisor must approve selling without enough stock. The answer is stored on
                 // every component so the insert can carry it.
-                authorized = await Repository.PosRepository.GetSupervisorAuthorization(BusinessLayer.Repositories.POS.AppRepository.ActionType.SellingWithoutEnoughStock, true);
+                authorized = await Repository.PosRepository.GetSupervisorAuthorization(BusinessLayer.Repositories.POS.AppRepository.ActionType.SaleWithoutStock, true);
 
                 foreach (var p in product.ProductBonificationDetails)
                 {
@@ -316,7 +316,7 @@ namespace DorneRo.Forms
             // lines while it runs.
             foreach (var detail in BusinessLayer.Repositories.POS.AppRepository.invoiceHeaderTemporary.Details.ToList())
             {
-                await CheckForBonification(detail, detail.Quantity);
+                await CheckForBonification(detail, detail.Quantity, detail.Authorized);
             }
 
             // A loyalty card on the imported sale is enough to apply the preferential customer.

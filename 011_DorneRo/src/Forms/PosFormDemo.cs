@@ -1,9 +1,6 @@
 using System;
 using Entities;
-using Entities.Sales;
 using BusinessLayer.Repositories.POS;
-using BusinessLayer.Repositories.ImageRepository;
-using Utilities.Crypting;
 using System.Drawing;
 using System.Windows.Forms;
 using ZXing;
@@ -13,16 +10,11 @@ using CustomLibrary.Controls.Notifications;
 using CustomLibrary.Controls.Forms;
 using CustomLibrary.Controls.Custom;
 using static BusinessLayer.Repositories.POS.InvoiceTemporaryRepository;
-using static Utilities.Enums.EnumRepository;
 using CrystalDecisions.CrystalReports.Engine;
 using BusinessLayer.Repositories;
-using CustomLibrary.Classes;
 using System.Security.Cryptography;
-using BusinessLayer.Repositories.EmailRepository;
 using System.Threading;
 using DorneRo.Repository;
-using Entities.Inventory;
-using Entities.ADG;
 using System.Net.Http;
 using System.Text.Json;
 using CrystalDecisions.Windows.Forms;
@@ -192,7 +184,7 @@ namespace DorneRo.Forms
         private void InitializePos(bool StartupSound = false, bool CustomerScreen = false, bool WelcomeNotification = false)
         {
             // Each start begins with no pending action on the sale lines.
-            actionType = AppRepository.ActionType.Nothing;
+            actionType = AppRepository.ActionType.None;
 
             lblVersion.Text = "Ver. " + AppRepository.GetAppVersion();
 

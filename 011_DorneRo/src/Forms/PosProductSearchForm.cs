@@ -17,7 +17,7 @@ namespace DorneRo.Forms
         private readonly bool restaurant;
         List<Entities.POS.Classification> classifications = new List<Entities.POS.Classification>();
         private Entities.POS.Classification classification;
-        private ClassificationCardSmall selectedClassificationCard;
+        private ClassificationCard selectedClassificationCard;
 
         //Constructor
         public PosProductSearchForm(string criteria = "", bool restaurant = false)

@@ -191,7 +191,7 @@ namespace DorneRo.Forms
         {
             foreach (var product in products)
             {
-                var productCard = new WeightyProductCard(product);
+                var productCard = new ProductCardSmall(product);
                 productsListFlowPanel.Controls.Add(productCard);
 
                 productCard.Click += ProductControls_Click;
@@ -212,7 +212,7 @@ namespace DorneRo.Forms
 
             foreach (var product in filteredProducts)
             {
-                var productCard = new WeightyProductCard(product);
+                var productCard = new ProductCardSmall(product);
                 productsListFlowPanel.Controls.Add(productCard);
 
                 productCard.Click += ProductControls_Click;
@@ -234,25 +234,25 @@ namespace DorneRo.Forms
 
         private void ProductControls_Click(object sender, EventArgs e)
         {
-            WeightyProductCard card = null;
+            ProductCardSmall card = null;
 
             // Same three-level ancestor walk as the classification click. A click deeper inside
             // the card returns no product.
-            if (sender as Control is WeightyProductCard)
+            if (sender as Control is ProductCardSmall)
             {
-                card = sender as WeightyProductCard;
+                card = sender as ProductCardSmall;
             }
-            else if ((sender as Control).Parent is WeightyProductCard)
+            else if ((sender as Control).Parent is ProductCardSmall)
             {
-                card = (sender as Control).Parent as WeightyProductCard;
+                card = (sender as Control).Parent as ProductCardSmall;
             }
-            else if ((sender as Control).Parent.Parent is WeightyProductCard)
+            else if ((sender as Control).Parent.Parent is ProductCardSmall)
             {
-                card = (sender as Control).Parent.Parent as WeightyProductCard;
+                card = (sender as Control).Parent.Parent as ProductCardSmall;
             }
-            else if ((sender as Control).Parent.Parent.Parent is WeightyProductCard)
+            else if ((sender as Control).Parent.Parent.Parent is ProductCardSmall)
             {
-                card = (sender as Control).Parent.Parent.Parent as WeightyProductCard;
+                card = (sender as Control).Parent.Parent.Parent as ProductCardSmall;
             }
 
             if (card != null)

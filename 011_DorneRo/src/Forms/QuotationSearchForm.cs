@@ -392,7 +392,7 @@ namespace DorneRo.Forms
 
             if (!fromDateParsed || !toDateParsed)
             {
-                new SmallMessageDialogV1("Fecha incorrecta", "Una de las fechas no tiene el formato correcto.", DialogType.Warning).ShowDialog();
+                new SmallMessageDialogV1("Fecha incorrecta", "Una de las fechas no tiene el formato correcto.", DialogType.Alert).ShowDialog();
                 searching = false;
                 return;
             }

@@ -1,4 +1,3 @@
-using CustomLibrary.Methods;
 using Entities.POS;
 using DorneRo.Strings;
 using BusinessLayer.Repositories.POS;
@@ -8,7 +7,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using CustomLibrary.Controls.Forms;
 using DorneRo.Repository;
-using Utilities.Methods;
 
 namespace DorneRo.Forms {
     public class ReprintInvoiceForm : ToolbarForm {

@@ -237,7 +237,7 @@ namespace DorneRo.Forms
 			}
 			catch(Exception e)
 			{
-				new LogHelper(e, LogHelper.LogType.ERROR);
+				new LogHelper(e, LogHelper.LogType.Error);
 			}
 		}
 
@@ -250,7 +250,7 @@ namespace DorneRo.Forms
 			}
 			else
 			{
-				new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, "No se encontró ninguna caja asociada.", DialogType.ERROR).ShowDialog();
+				new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, "No se encontró ninguna caja asociada.", DialogType.Error).ShowDialog();
 			}
 
 			if(AppRepository.cashier != null)
@@ -259,7 +259,7 @@ namespace DorneRo.Forms
 			}
 			else
 			{
-				new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, "No se encontró ningún cajero.", DialogType.ERROR).ShowDialog();
+				new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, "No se encontró ningún cajero.", DialogType.Error).ShowDialog();
 			}
 
 			if(AppRepository.cashboxBalancing != null)
@@ -324,7 +324,7 @@ namespace DorneRo.Forms
 			// Service invoices, category "S", are refused here and again in SaveReturn.
 			if (invoice.InvoiceCategory.Equals("S"))
 			{
-				new MessageDialogV2("Factura de servicio", "No es posible devolver una factura de servicio.", DialogType.ERROR).ShowDialog();
+				new MessageDialogV2("Factura de servicio", "No es posible devolver una factura de servicio.", DialogType.Error).ShowDialog();
 				return;
 			}
 
@@ -456,7 +456,7 @@ namespace DorneRo.Forms
 
 		private void HideAction()
 		{
-			actionType = AppRepository.ActionType.NONE;
+			actionType = AppRepository.ActionType.None;
 			actionLbl.Text = "";
 			actionLbl.Visible = false;
 			searchTxt.Focus();
@@ -501,7 +501,7 @@ namespace DorneRo.Forms
 			}
 			catch (Exception e)
 			{
-				new LogHelper(e, LogHelper.LogType.ERROR);
+				new LogHelper(e, LogHelper.LogType.Error);
 			}
 		}
 
@@ -658,7 +658,7 @@ namespace DorneRo.Forms
 			// keeps its previous quantity.
 			if(_quantity > editingDetail.Invoiced)
 			{
-				new MessageDialogV2("Cantidad inválida", "La cantidad devuelta no puede ser mayor a la cantidad facturada.\n\nProducto: [" + editingDetail.Reference.Trim() + "] " + editingDetail.Name.Trim() + " (" + editingDetail.UnitName.Trim() + ")\nFacturado: " + editingDetail.Invoiced.ToString(Strings.repository.AmountDecimalFormat) + "\nDevuelto: " + (_quantity).ToString(Strings.repository.AmountDecimalFormat), DialogType.ERROR).ShowDialog();
+				new MessageDialogV2("Cantidad inválida", "La cantidad devuelta no puede ser mayor a la cantidad facturada.\n\nProducto: [" + editingDetail.Reference.Trim() + "] " + editingDetail.Name.Trim() + " (" + editingDetail.UnitName.Trim() + ")\nFacturado: " + editingDetail.Invoiced.ToString(Strings.repository.AmountDecimalFormat) + "\nDevuelto: " + (_quantity).ToString(Strings.repository.AmountDecimalFormat), DialogType.Error).ShowDialog();
 				return;
 			}
 
@@ -678,7 +678,7 @@ namespace DorneRo.Forms
 
 			FillGrid();
 
-			if (actionType != AppRepository.ActionType.INSERT)
+			if (actionType != AppRepository.ActionType.Insert)
 			{
 				HideAction();
 			}
@@ -762,7 +762,7 @@ namespace DorneRo.Forms
 
 				if (repsonse.Error)
 				{
-					new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, repsonse.ResponseError.Message ?? "", DialogType.EXCEPTION, repsonse.ResponseError.Exception).ShowDialog();
+					new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, repsonse.ResponseError.Message ?? "", DialogType.Error, repsonse.ResponseError.Exception).ShowDialog();
 					return;
 				}
 
@@ -775,7 +775,7 @@ namespace DorneRo.Forms
 			}
 			catch (Exception e)
 			{
-				new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, e.Message ?? "", DialogType.EXCEPTION, e, Resources.ic_error_white_96).ShowDialog();
+				new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, e.Message ?? "", DialogType.Error, e, Resources.ic_error_white_96).ShowDialog();
 			}
 		}
 
@@ -788,7 +788,7 @@ namespace DorneRo.Forms
 
 				if (repsonse.Error)
 				{
-					new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, repsonse.ResponseError.Message ?? "", DialogType.EXCEPTION, repsonse.ResponseError.Exception).ShowDialog();
+					new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, repsonse.ResponseError.Message ?? "", DialogType.Error, repsonse.ResponseError.Exception).ShowDialog();
 					return;
 				}
 
@@ -799,7 +799,7 @@ namespace DorneRo.Forms
 			}
 			catch (Exception e)
 			{
-				new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, e.Message ?? "", DialogType.EXCEPTION, e, Resources.ic_error_white_96).ShowDialog();
+				new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, e.Message ?? "", DialogType.Error, e, Resources.ic_error_white_96).ShowDialog();
 			}
 		}
 
@@ -814,14 +814,14 @@ namespace DorneRo.Forms
 
 			if (AppRepository.returnInProcess.InvoiceCategory.Equals("S"))
 			{
-				new MessageDialogV2("Factura de servicio", "No es posible devolver una factura de servicio.", DialogType.ERROR).ShowDialog();
+				new MessageDialogV2("Factura de servicio", "No es posible devolver una factura de servicio.", DialogType.Error).ShowDialog();
 				return;
 			}
 
 			// The cashbox balancing date must not be earlier than the return date.
 			if (AppRepository.cashboxBalancing.Date < AppRepository.returnInProcess.Date)
 			{
-				new MessageDialogV2("Fecha inválida", "La fecha de devolución [" + AppRepository.cashboxBalancing.Date.ToString("dd-MM-yyyy") + "] debe ser mayor o igual a la fecha de factura [" + AppRepository.returnInProcess.Date.ToString("dd-MM-yyyy") + "].", DialogType.ERROR).ShowDialog();
+				new MessageDialogV2("Fecha inválida", "La fecha de devolución [" + AppRepository.cashboxBalancing.Date.ToString("dd-MM-yyyy") + "] debe ser mayor o igual a la fecha de factura [" + AppRepository.returnInProcess.Date.ToString("dd-MM-yyyy") + "].", DialogType.Error).ShowDialog();
 				return;
 
 			}
@@ -830,7 +830,7 @@ namespace DorneRo.Forms
 			// quantity.
 			if (AppRepository.returnInProcess.Amount <= 0)
 			{
-				new MessageDialogV2("Monto inválido", "Monto de la devolución no puede ser cero [" + AppRepository.returnInProcess.Amount.ToString(Strings.repository.AmountDecimalFormat) + "].", DialogType.ERROR).ShowDialog();
+				new MessageDialogV2("Monto inválido", "Monto de la devolución no puede ser cero [" + AppRepository.returnInProcess.Amount.ToString(Strings.repository.AmountDecimalFormat) + "].", DialogType.Error).ShowDialog();
 				return;
 			}
 
@@ -839,7 +839,7 @@ namespace DorneRo.Forms
 			InvoiceReturnType returnType = (InvoiceReturnType)invoiceReturnTypeCb.SelectedItem;
 			if (returnType == null)
 			{
-				new MessageDialogV2("Tipo devolución", "Debe especificar el tipo de devolución.", DialogType.ERROR).ShowDialog();
+				new MessageDialogV2("Tipo devolución", "Debe especificar el tipo de devolución.", DialogType.Error).ShowDialog();
 				return;
 			}
 			else
@@ -852,7 +852,7 @@ namespace DorneRo.Forms
 				EcfModificationType modificationType = (EcfModificationType)ecfModificationTypeCb.SelectedItem;
 				if (modificationType == null)
 				{
-					new MessageDialogV2("Tipo modificación e-NCF", "Debe especificar el tipo de modificación de e-NCF.", DialogType.ERROR).ShowDialog();
+					new MessageDialogV2("Tipo modificación e-NCF", "Debe especificar el tipo de modificación de e-NCF.", DialogType.Error).ShowDialog();
 					return;
 				}
 				else
@@ -868,19 +868,19 @@ namespace DorneRo.Forms
 			{
 				if(detail.Quantity > detail.Invoiced)
 				{
-					new MessageDialogV2("Cantidad inválida", "La cantidad devuelta no puede ser mayor a la cantidad facturada.\n\nProducto: [" + detail.Reference.Trim() + "] " + detail.Name.Trim() + " (" + detail.UnitName.Trim() + ")\nFacturado: " + detail.Invoiced.ToString(Strings.repository.AmountDecimalFormat) + "\nDevuelto: " + detail.Quantity.ToString(Strings.repository.AmountDecimalFormat), DialogType.ERROR).ShowDialog();
+					new MessageDialogV2("Cantidad inválida", "La cantidad devuelta no puede ser mayor a la cantidad facturada.\n\nProducto: [" + detail.Reference.Trim() + "] " + detail.Name.Trim() + " (" + detail.UnitName.Trim() + ")\nFacturado: " + detail.Invoiced.ToString(Strings.repository.AmountDecimalFormat) + "\nDevuelto: " + detail.Quantity.ToString(Strings.repository.AmountDecimalFormat), DialogType.Error).ShowDialog();
 					return;
 				}
 
 				if (detail.ListPrice < 0)
 				{
-					new MessageDialogV2("Precio inválido", "Precio no puede ser menor a cero.\n\nProducto: [" + detail.Reference.Trim() + "] " + detail.Name.Trim() + " (" + detail.UnitName.Trim() + ")", DialogType.ERROR).ShowDialog();
+					new MessageDialogV2("Precio inválido", "Precio no puede ser menor a cero.\n\nProducto: [" + detail.Reference.Trim() + "] " + detail.Name.Trim() + " (" + detail.UnitName.Trim() + ")", DialogType.Error).ShowDialog();
 					return;
 				}
 
 				if(detail.ListPrice > detail.OriginalListPrice)
 				{
-					new MessageDialogV2("Precio inválido", "Precio no puede ser mayor al precio de venta.\n\nProducto: [" + detail.Reference.Trim() + "] " + detail.Name.Trim() + " (" + detail.UnitName.Trim() + ")", DialogType.ERROR).ShowDialog();
+					new MessageDialogV2("Precio inválido", "Precio no puede ser mayor al precio de venta.\n\nProducto: [" + detail.Reference.Trim() + "] " + detail.Name.Trim() + " (" + detail.UnitName.Trim() + ")", DialogType.Error).ShowDialog();
 					return;
 				}
 
@@ -888,7 +888,7 @@ namespace DorneRo.Forms
 
                 if (responseWarehouse.Error)
                 {
-                    new MessageDialogV2("Validando permisos de almacén", "Se produjo un error al consultar los permisos del almacen para el usuario:\n\n" + responseWarehouse.ResponseError.Message, DialogType.EXCEPTION, responseWarehouse.ResponseError.Exception).ShowDialog();
+                    new MessageDialogV2("Validando permisos de almacén", "Se produjo un error al consultar los permisos del almacen para el usuario:\n\n" + responseWarehouse.ResponseError.Message, DialogType.Error, responseWarehouse.ResponseError.Exception).ShowDialog();
                     return;
                 }
 
@@ -896,7 +896,7 @@ namespace DorneRo.Forms
                 // warehouse.
                 if (responseWarehouse.ReturnedObject == null)
                 {
-                    new MessageDialogV2("Validando permisos de almacén", "El usuario no tiene acceso al almacén [" + detail.WarehouseCode + "]. Debe solicitar los permisos necesarios.", DialogType.ERROR).ShowDialog();
+                    new MessageDialogV2("Validando permisos de almacén", "El usuario no tiene acceso al almacén [" + detail.WarehouseCode + "]. Debe solicitar los permisos necesarios.", DialogType.Error).ShowDialog();
                     return;
                 }
             }
@@ -912,7 +912,7 @@ namespace DorneRo.Forms
 			// early exit turns it back on.
 			saveBtn.Enabled = false;
 
-			if (new YesNoDialogV1("Guardar devolución", "¿Desea guardar la devolución en proceso?", DialogColor.BLUE, "Cancelar", "Guardar").ShowDialog() != DialogResult.Yes)
+			if (new YesNoDialogV1("Guardar devolución", "¿Desea guardar la devolución en proceso?", DialogColor.Blue, "Cancelar", "Guardar").ShowDialog() != DialogResult.Yes)
 			{
 				saveBtn.Enabled = true;
 				return;
@@ -922,7 +922,7 @@ namespace DorneRo.Forms
 			// the dialog is open.
 			if (AppRepository.returnInProcess == null || AppRepository.returnInProcess.Details.Count == 0)
 			{
-				new SmallMessageDialogV2(Strings.repository.SaleInProcessNotFoundTittle, Strings.repository.SaleInProcessNotFoundMessage, DialogType.WARNING).ShowDialog();
+				new SmallMessageDialogV2(Strings.repository.SaleInProcessNotFoundTittle, Strings.repository.SaleInProcessNotFoundMessage, DialogType.Alert).ShowDialog();
 				saveBtn.Enabled = true;
 				return;
 			}
@@ -936,7 +936,7 @@ namespace DorneRo.Forms
 			if (response.Error)
 			{
 				PosRepository.HideProgressDialog();
-				new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.EXCEPTION, response.ResponseError.Exception).ShowDialog();
+				new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
 				saveBtn.Enabled = true;
 				return;
 			}
@@ -944,7 +944,7 @@ namespace DorneRo.Forms
 			if(response.ReturnedObject == null)
 			{
 				PosRepository.HideProgressDialog();
-				new MessageDialogV2("Ningún turno abierto", "El cajero asociado a este usuario [" + AppRepository.cashier.CashierCode + "] no tiene ningún turno activo.", MessageType.ERROR).ShowDialog();
+				new MessageDialogV2("Ningún turno abierto", "El cajero asociado a este usuario [" + AppRepository.cashier.CashierCode + "] no tiene ningún turno activo.", MessageType.Error).ShowDialog();
 				saveBtn.Enabled = true;
 				return;
 			}
@@ -1027,7 +1027,7 @@ namespace DorneRo.Forms
 			}), this);
 
 			// A warning carried by a successful save is shown only after printing has finished.
-			if (responseFinalize.MessageType.Equals(MessageType.WARNING) && !string.IsNullOrEmpty(responseFinalize.ResponseError.Message))
+			if (responseFinalize.MessageType.Equals(MessageType.Warning) && !string.IsNullOrEmpty(responseFinalize.ResponseError.Message))
 			{
 				new MessageDialogV2("Finalizando venta", responseFinalize.ResponseError.Message, responseFinalize.MessageType, responseFinalize.ResponseError.Exception).ShowDialog();
 			}
@@ -1035,7 +1035,7 @@ namespace DorneRo.Forms
 
         private void SetCustomerRnc()
         {
-            using (RncSearchForm form = new RncSearchForm(AppRepository.returnInProcess.Rnc, AppRepository.returnInProcess.SocialReason, AppRepository.returnInProcess.CustomerPhone))
+            using (NcfTypeForm form = new NcfTypeForm(rnc: AppRepository.returnInProcess.Rnc, socialReason: AppRepository.returnInProcess.SocialReason, phone: AppRepository.returnInProcess.CustomerPhone))
             {
                 if (form.ShowDialog() == DialogResult.Cancel)
                 {

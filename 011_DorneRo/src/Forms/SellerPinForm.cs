@@ -2,7 +2,6 @@ using BusinessLayer.Repositories.POS;
 using CustomLibrary.Controls.Dialogs;
 using CustomLibrary.Controls.Notifications;
 using Entities.POS;
-using Entities.POS.Enum;
 using DorneRo.Properties;
 using DorneRo.Strings;
 using System;
@@ -111,7 +110,7 @@ namespace DorneRo.Forms
             }
             else
             {
-                new MessageDialogV2("No encontrado!", "Vendedor no encontrado!", DialogType.Warning).ShowDialog();
+                new MessageDialogV2("No encontrado!", "Vendedor no encontrado!", DialogType.Alert).ShowDialog();
             }
 
             searchProgressbar.Visible = false;
@@ -128,18 +127,18 @@ namespace DorneRo.Forms
 
             if (string.IsNullOrEmpty(sellerCode))
             {
-                new SmallMessageDialogV1(repository.GenericAlertMessageTitle, "Seleccione el vendedor", DialogType.Warning).ShowDialog();
+                new SmallMessageDialogV1(repository.GenericAlertMessageTitle, "Seleccione el vendedor", DialogType.Alert).ShowDialog();
                 return;
             }
 
             if (!string.IsNullOrEmpty(sellerPasswordTxt.Text.Trim()) && sellerPasswordTxt.Text.Trim() == seller.SellerPassword)
             {
-                CustomNotification.Show("Vendedor: " + sellerName, NotificationType.Info, 5, false, Resources.ic_user_white_96);
+                CustomNotification.Show("Vendedor: " + sellerName, NotificationType.info, 5, false, Resources.ic_user_white_96);
                 DialogResult = DialogResult.OK;
 
             }else
             {
-                new SmallMessageDialogV1(repository.GenericAlertMessageTitle, "La contraseña es incorrecta", DialogType.Warning).ShowDialog();
+                new SmallMessageDialogV1(repository.GenericAlertMessageTitle, "La contraseña es incorrecta", DialogType.Alert).ShowDialog();
                 sellerPasswordTxt.Select();
                 sellerPasswordTxt.Focus();
                 sellerPasswordTxt.SelectAll();

@@ -214,7 +214,7 @@ namespace DorneRo.Forms
 
             if (string.IsNullOrEmpty(this.sellerCode))
             {
-                new SmallMessageDialogV1(Strings.repository.GenericAlertMessageTitle, "Seleccione el vendedor", DialogType.Warning, true).ShowDialog();
+                new SmallMessageDialogV1(Strings.repository.GenericAlertMessageTitle, "Seleccione el vendedor", DialogType.Alert, true).ShowDialog();
                 return;
             }
 
@@ -225,7 +225,7 @@ namespace DorneRo.Forms
             }
             else
             {
-                new SmallMessageDialogV1(Strings.repository.GenericAlertMessageTitle, "La contraseña es incorrecta", DialogType.Warning, true).ShowDialog();
+                new SmallMessageDialogV1(Strings.repository.GenericAlertMessageTitle, "La contraseña es incorrecta", DialogType.Alert, true).ShowDialog();
                 this.sellerPasswordTxt.Select();
                 this.sellerPasswordTxt.Focus();
                 this.sellerPasswordTxt.SelectAll();

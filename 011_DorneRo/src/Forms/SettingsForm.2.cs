@@ -13,7 +13,7 @@ namespace DorneRo.Forms
     {
         private void ApplyShareSettings()
         {
-            // These lines only assign the values to Settings.Default. Nothing here calls Save.
+            // These lines only assign the values to Settings.Default; Button_Click saves them on Accept.
             Settings.Default.ShareInvoice = shareInvoiceCb.Checked;
 
             Settings.Default.ShareInvoiceByEmail = shareInvoiceByEmailCb.Checked;

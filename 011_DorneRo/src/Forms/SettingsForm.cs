@@ -3,9 +3,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 
 using BusinessLayer.Repositories.POS;
-using CustomLibrary.Controls.Buttons;
 using CustomLibrary.Controls.Forms;
-using BusinessLayer.Repositories.Entities;
 using Entities;
 using ZXing;
 using BusinessLayer.Repositories;
@@ -13,10 +11,6 @@ using System.Net.Sockets;
 using MetroFramework;
 using Utilities;
 using Entities.POS;
-using CustomLibrary.Controls.Inputs;
-using CustomLibrary.Controls.Users;
-using Entities.Employees;
-using Devices.Repositories;
 using MaterialSkin;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
@@ -47,8 +41,7 @@ namespace DorneRo.Forms
         }
 
         /// <summary>
-        /// Writes only to the in-memory Settings.Default. Nothing here calls Save, so this method
-        /// alone does not persist the new order.
+        /// Writes only to the in-memory Settings.Default; Button_Click saves it on Accept.
         /// </summary>
         private void ApplyOtherOptionsSettingsChanges()
         {
@@ -353,8 +346,8 @@ namespace DorneRo.Forms
         }
 
         /// <summary>
-        /// Every value is copied as typed, empty text included, and only into the in-memory
-        /// settings.
+        /// Every value is copied as typed, empty text included, into the in-memory settings;
+        /// Button_Click saves them on Accept.
         /// </summary>
         private void ApplyGeneralSettings()
         {

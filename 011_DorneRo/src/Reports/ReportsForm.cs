@@ -48,7 +48,7 @@ namespace DorneRo.Reports
                 var pageSettings = new PageSettings(defaultPrinterSettings)
                 {
                     Margins = new Margins(0, 0, 0, 0),
-                    PaperSize = new PaperSize("newsize", width, height)
+                    PaperSize = new System.Drawing.Printing.PaperSize("newsize", width, height)
                 };
 
                 // Get print copies

@@ -15,7 +15,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using CustomLibrary.Controls.Dialogs;
 using System.Data.Common;
-using CrystalDecisions.ReportSource;
 using Utilities;
 
 namespace DorneRo.Repository

@@ -43,6 +43,9 @@ namespace DorneRo.Repository
             LogHelper.LogFromMail = CustomLibrary.Properties.Settings.Default.LogFromMail;
             LogHelper.LogFromPassword = CustomLibrary.Properties.Settings.Default.LogFromPassword;
             LogHelper.LogToMail = CustomLibrary.Properties.Settings.Default.LogToMail;
+            LogHelper.SmtpHost = CustomLibrary.Properties.Settings.Default.SmtpHost;
+            LogHelper.SmtpPort = CustomLibrary.Properties.Settings.Default.SmtpPort;
+            LogHelper.SmtpEnableSsl = CustomLibrary.Properties.Settings.Default.SmtpEnableSsl;
         }
 
         public static void SetLastUserLogged(string lastUserLogged)
@@ -56,28 +59,28 @@ namespace DorneRo.Repository
 
             if (AppRepository.invoiceHeaderTemporary.Details.Count > 0)
             {
-                MessageDialogV2 messageDialog = new MessageDialogV2("Venta en proceso.", "Hay una venta en proceso, terminela para continuar.", DialogType.Warning);
+                MessageDialogV2 messageDialog = new MessageDialogV2("Venta en proceso.", "Hay una venta en proceso, terminela para continuar.", DialogType.Alert);
                 messageDialog.ShowDialog();
                 return;
             }
 
             if (AppRepository.cashbox.SaleReturns)
             {
-                MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", "Esta caja no tiene permisos para realizar devoluciones.", DialogType.Warning);
+                MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", "Esta caja no tiene permisos para realizar devoluciones.", DialogType.Alert);
                 messageDialog.ShowDialog();
                 return;
             }
 
             if (AppRepository.cashier.RequestPasswordInReturns == 1)
             {
-                using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.returnProduct)}"))
+                using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.SalesReturn)}"))
                 {
                     if (authorizationForm.ShowDialog() == DialogResult.Cancel)
                     {
                         return;
                     }
 
-                    await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.returnProduct);
+                    await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.SalesReturn);
                 }
             }
 
@@ -106,7 +109,7 @@ namespace DorneRo.Repository
 
         public static async void InvalidateInvoices()
         {
-            using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.invalidateInvoice)}"))
+            using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.InvalidateInvoice)}"))
             {
                 if (authorizationForm.ShowDialog() == DialogResult.Cancel)
                 {
@@ -117,12 +120,12 @@ namespace DorneRo.Repository
                 {
                     if (!authorizationForm.supervisor.InvalidateInvoice)
                     {
-                        MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", "Supervisor no tiene permiso para anular facturas.", DialogType.Warning);
+                        MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", "Supervisor no tiene permiso para anular facturas.", DialogType.Alert);
                         messageDialog.ShowDialog();
                         return;
                     }
 
-                    await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.invalidateInvoice);
+                    await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.InvalidateInvoice);
                 }
 
                 using (InvalidateInvoiceForm invalidateInvoiceForm = new InvalidateInvoiceForm())
@@ -136,14 +139,14 @@ namespace DorneRo.Repository
         {
             if (AppRepository.cashbox.ReprintInvoice)
             {
-                MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", "Esta caja no tiene permiso para reimprimir facturas.", DialogType.Warning);
+                MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", "Esta caja no tiene permiso para reimprimir facturas.", DialogType.Alert);
                 messageDialog.ShowDialog();
                 return;
             }
 
             if (AppRepository.cashier.ReprintInvoice)
             {
-                using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.reprintInvoice)}"))
+                using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.ReprintInvoice)}"))
                 {
                     if (authorizationForm.ShowDialog() == DialogResult.Cancel)
                     {
@@ -154,12 +157,12 @@ namespace DorneRo.Repository
                     {
                         if (!authorizationForm.supervisor.ReprintInvoice)
                         {
-                            MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", "Supervisor no tiene permiso para reimprimir facturas.", DialogType.Warning);
+                            MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", "Supervisor no tiene permiso para reimprimir facturas.", DialogType.Alert);
                             messageDialog.ShowDialog();
                             return;
                         }
 
-                        await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.reprintInvoice);
+                        await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.ReprintInvoice);
                     }
                 }
             }
@@ -202,7 +205,7 @@ namespace DorneRo.Repository
 
             if (AppRepository.cashier.OpenCashDrawer)
             {
-                using (SupervisorAuthorizationForm supervisorAuthorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.openCashDrawer)}"))
+                using (SupervisorAuthorizationForm supervisorAuthorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.OpenCashDrawer)}"))
                 {
                     if (supervisorAuthorizationForm.ShowDialog() == DialogResult.Cancel)
                     {
@@ -211,7 +214,7 @@ namespace DorneRo.Repository
 
                     await SupervisorRepository.InsertSupervisorAudit(
                         supervisorAuthorizationForm.supervisor,
-                        AppRepository.ActionType.openCashDrawer);
+                        AppRepository.ActionType.OpenCashDrawer);
                 }
             }
 
@@ -240,7 +243,7 @@ namespace DorneRo.Repository
 
             if (response.Error)
             {
-                MessageDialogV2 messageDialog = new MessageDialogV2("Error al generar boletas", response.ResponseError.Message ?? "", DialogType.Warning, response.ResponseError.Exception);
+                MessageDialogV2 messageDialog = new MessageDialogV2("Error al generar boletas", response.ResponseError.Message ?? "", DialogType.Alert, response.ResponseError.Exception);
                 messageDialog.ShowDialog();
                 return;
             }
@@ -342,34 +345,34 @@ namespace DorneRo.Repository
                 bool authorization = false;
                 switch (actionType)
                 {
-                    case AppRepository.ActionType.saleWithoutStock:
+                    case AppRepository.ActionType.SaleWithoutStock:
                         authorization = authorizationForm.supervisor.SaleWithoutStock;
                         break;
-                    case AppRepository.ActionType.editQuantity:
+                    case AppRepository.ActionType.EditQuantity:
                         authorization = authorizationForm.supervisor.EditQuantity;
                         break;
-                    case AppRepository.ActionType.editPrice:
+                    case AppRepository.ActionType.EditPrice:
                         authorization = authorizationForm.supervisor.EditPrice;
                         break;
-                    case AppRepository.ActionType.giveDiscount:
+                    case AppRepository.ActionType.EditDiscount:
                         authorization = authorizationForm.supervisor.Discount;
                         break;
 
-                    case AppRepository.ActionType.cancelInvoice:
+                    case AppRepository.ActionType.EndJournalWithItems:
                         authorization = authorizationForm.supervisor.CancelInvoice;
                         break;
-                    case AppRepository.ActionType.cancelSale:
+                    case AppRepository.ActionType.CancelSale:
                         authorization = authorizationForm.supervisor.CancelInvoice;
                         break;
 
-                    case AppRepository.ActionType.deleteItem:
+                    case AppRepository.ActionType.DeleteItems:
                         authorization = authorizationForm.supervisor.DeleteItem;
                         break;
                 }
 
                 if (!authorization)
                 {
-                    MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", $"Supervisor no tiene permiso para {AppRepository.GetActionMessage(actionType).ToLower()}.", DialogType.Warning);
+                    MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", $"Supervisor no tiene permiso para {AppRepository.GetActionMessage(actionType).ToLower()}.", DialogType.Alert);
                     messageDialog.ShowDialog();
                     return false;
                 }
@@ -411,7 +414,7 @@ namespace DorneRo.Repository
 
         public static async void CloseForm(Form parent)
         {
-            bool authorized = AppRepository.invoiceHeaderTemporary.Details.Count <= 0 ? true : await GetSupervisorAuthorization(AppRepository.ActionType.cancelInvoice, true);
+            bool authorized = AppRepository.invoiceHeaderTemporary.Details.Count <= 0 ? true : await GetSupervisorAuthorization(AppRepository.ActionType.EndJournalWithItems, true);
 
             if (!authorized)
             {
@@ -453,7 +456,7 @@ namespace DorneRo.Repository
                             SmallMessageDialogV2 messageDialog =
                                 new SmallMessageDialogV2(string.IsNullOrEmpty(response.ResponseError.Title) ? Strings.repository.GenericAlertMessageTitle : response.ResponseError.Title,
                                     response.ResponseError.Message ?? "",
-                                    DialogType.Warning);
+                                    DialogType.Alert);
                             messageDialog.ShowDialog();
                             return;
                         }
@@ -575,11 +578,11 @@ namespace DorneRo.Repository
 
             if (!string.IsNullOrEmpty(response.ReturnedObject.Message))
             {
-                MessageDialogV2 messageDialog = new MessageDialogV2("Sin existencia", response.ReturnedObject.Message, DialogType.Warning, response.ResponseError.Exception);
+                MessageDialogV2 messageDialog = new MessageDialogV2("Sin existencia", response.ReturnedObject.Message, DialogType.Alert, response.ResponseError.Exception);
                 messageDialog.ShowDialog();
 
 
-                authorized = await GetSupervisorAuthorization(AppRepository.ActionType.saleWithoutStock, true);
+                authorized = await GetSupervisorAuthorization(AppRepository.ActionType.SaleWithoutStock, true);
             }
 
             return authorized;
@@ -603,9 +606,9 @@ namespace DorneRo.Repository
 
             if (!string.IsNullOrEmpty(productWithoutStock))
             {
-                MessageDialogV2 messageDialog = new MessageDialogV2("Articulos sin existencia suficiente", $"Los siguientes articulos no tienen existencia para facturar: {Environment.NewLine}{productWithoutStock}", DialogType.Warning);
+                MessageDialogV2 messageDialog = new MessageDialogV2("Articulos sin existencia suficiente", $"Los siguientes articulos no tienen existencia para facturar: {Environment.NewLine}{productWithoutStock}", DialogType.Alert);
                 messageDialog.ShowDialog();
-                authorized = await GetSupervisorAuthorization(AppRepository.ActionType.saleWithoutStock, true);
+                authorized = await GetSupervisorAuthorization(AppRepository.ActionType.SaleWithoutStock, true);
             }
 
             return authorized;
@@ -625,14 +628,14 @@ namespace DorneRo.Repository
 
             if (AppRepository.cashier.LoadInvoiceOnHold)
             {
-                using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.loadInvoiceOnHold)}"))
+                using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.LoadInvoiceOnHold)}"))
                 {
                     if (authorizationForm.ShowDialog() == DialogResult.Cancel)
                     {
                         return null;
                     }
 
-                    await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.loadInvoiceOnHold);
+                    await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.LoadInvoiceOnHold);
                 }
             }
 
@@ -721,12 +724,12 @@ namespace DorneRo.Repository
         {
             if (AppRepository.cashbox.EditInvoice)
             {
-                MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", "Esta caja no tiene permiso para modificar facturas.", DialogType.Warning);
+                MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", "Esta caja no tiene permiso para modificar facturas.", DialogType.Alert);
                 messageDialog.ShowDialog();
                 return false;
             }
 
-            using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.editInvoice)}"))
+            using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.EditInvoice)}"))
             {
 
                 if (authorizationForm.ShowDialog() == DialogResult.Cancel)
@@ -741,12 +744,12 @@ namespace DorneRo.Repository
 
                 if (authorizationForm.supervisor.EditInvoice == false)
                 {
-                    MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", "Supervisor no tiene permiso para modificar facturas.", DialogType.Warning);
+                    MessageDialogV2 messageDialog = new MessageDialogV2("Acceso no autorizado.", "Supervisor no tiene permiso para modificar facturas.", DialogType.Alert);
                     messageDialog.ShowDialog();
                     return false;
                 }
 
-                await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.editInvoice);
+                await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.EditInvoice);
 
                 return true;
             }
@@ -761,14 +764,14 @@ namespace DorneRo.Repository
 
             if (AppRepository.cashier.RequestPasswordCreditInvoice)
             {
-                using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA REGISTRAR {AppRepository.GetActionMessage(AppRepository.ActionType.generateCreditInvoice)}"))
+                using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA REGISTRAR {AppRepository.GetActionMessage(AppRepository.ActionType.CreditInvoice)}"))
                 {
                     if (authorizationForm.ShowDialog() == DialogResult.Cancel)
                     {
                         return false;
                     }
 
-                    await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.generateCreditInvoice);
+                    await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.CreditInvoice);
                 }
             }
 
@@ -808,7 +811,7 @@ namespace DorneRo.Repository
             {
                 return false;
             }
-            bool authorized = forced_authorization == true ? forced_authorization : await GetSupervisorAuthorization(AppRepository.ActionType.cancelSale, true);
+            bool authorized = forced_authorization == true ? forced_authorization : await GetSupervisorAuthorization(AppRepository.ActionType.CancelSale, true);
 
             if (!authorized)
             {
@@ -893,21 +896,21 @@ namespace DorneRo.Repository
 
             if (AppRepository.invoiceHeaderTemporary.IsGiftCardSale)
             {
-                MessageDialogV2 messageDialog = new MessageDialogV2("Venta de giftcard", "No es posible poner en espera una venta de giftcard.", DialogType.Warning);
+                MessageDialogV2 messageDialog = new MessageDialogV2("Venta de giftcard", "No es posible poner en espera una venta de giftcard.", DialogType.Alert);
                 messageDialog.ShowDialog();
                 return false;
             }
 
             if (AppRepository.cashier.PutInvoiceOnHold)
             {
-                using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.invoiceOnHold)}"))
+                using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA {AppRepository.GetActionMessage(AppRepository.ActionType.PutInvoiceOnHold)}"))
                 {
                     if (authorizationForm.ShowDialog() == DialogResult.Cancel)
                     {
                         return false;
                     }
 
-                    await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.invoiceOnHold);
+                    await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.PutInvoiceOnHold);
                 }
             }
 
@@ -948,7 +951,7 @@ namespace DorneRo.Repository
 
             if (responseInvoiceOnHold.Error)
             {
-                MessageDialogV2 messageDialog = new MessageDialogV2("Error al poner la factura en espera", responseInvoiceOnHold.ResponseError.Message ?? "", DialogType.Warning, responseInvoiceOnHold.ResponseError.Exception);
+                MessageDialogV2 messageDialog = new MessageDialogV2("Error al poner la factura en espera", responseInvoiceOnHold.ResponseError.Message ?? "", DialogType.Alert, responseInvoiceOnHold.ResponseError.Exception);
                 messageDialog.ShowDialog();
                 return false;
             }
@@ -960,14 +963,14 @@ namespace DorneRo.Repository
         {
             if (!AppRepository.cashier.UseF1Pos)
             {
-                using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA MOSTRAR LA {AppRepository.GetActionMessage(AppRepository.ActionType.manualSearch)}"))
+                using (SupervisorAuthorizationForm authorizationForm = new SupervisorAuthorizationForm($"ACCESO PARA MOSTRAR LA {AppRepository.GetActionMessage(AppRepository.ActionType.ProductsForm)}"))
                 {
                     if (authorizationForm.ShowDialog() == DialogResult.Cancel)
                     {
                         return false;
                     }
 
-                    await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.manualSearch);
+                    await SupervisorRepository.InsertSupervisorAudit(authorizationForm.supervisor, AppRepository.ActionType.ProductsForm);
                 }
             }
 
@@ -1118,7 +1121,7 @@ namespace DorneRo.Repository
                         {
                             if (responseDeal.ReturnedObjectList[0].DealType != 2 || responseDeal.ReturnedObjectList[0].Referecence != detail.Reference)
                             {
-                                Response<DealCashbox> dealCashbox = await DealsRepository.GetApplyCashBox(responseDeal.ReturnedObjectList[0].DealID, AppRepository.cashbox.CashboxCode);
+                                Response<DealCashBox> dealCashbox = await DealsRepository.GetApplyCashBox(responseDeal.ReturnedObjectList[0].DealID, AppRepository.cashbox.CashboxCode);
 
                                 if (responseDeal.ReturnedObjectList[0].Reference2.Trim() == detail.Reference.Trim())
                                 {
@@ -1210,7 +1213,7 @@ namespace DorneRo.Repository
             if (product.GetSalePrice(AppRepository.cashbox.ExpressSalePrice) <= 0 && product.SellWithoutPrice == 0)
             {
                 MessageDialogV2 messageDialog = new MessageDialogV2("Precio incorrecto!", $"Precio incorrecto [{product.GetSalePrice(AppRepository.cashbox.ExpressSalePrice)}]" 
-                + $" para el producto [{product.Reference}].", DialogType.Warning);
+                + $" para el producto [{product.Reference}].", DialogType.Alert);
                 messageDialog.ShowDialog();
                 return;
             }
@@ -1273,7 +1276,7 @@ namespace DorneRo.Repository
 
             if (response.AffectedRows <= 0)
             {
-                MessageDialogV2 messageDialog = new MessageDialogV2("Eliminando detalle", "No se pudo eliminar el detalle", DialogType.Warning);
+                MessageDialogV2 messageDialog = new MessageDialogV2("Eliminando detalle", "No se pudo eliminar el detalle", DialogType.Alert);
                 messageDialog.ShowDialog();
                 return;
             }
@@ -1316,7 +1319,7 @@ namespace DorneRo.Repository
                 }
                 else
                 {
-                    Response<Invoice> response = await InvoiceRepository.InvalidateInvoiceInProcess(AppRepository.invoiceHeaderTemporary.InvoiceId);
+                    Response<Entities.POS.Invoice> response = await InvoiceRepository.InvalidateInvoiceInProcess(AppRepository.invoiceHeaderTemporary.InvoiceId);
 
                     if (!response.Error)
                     {

@@ -1,7 +1,5 @@
 using BusinessLayer.Repositories.POS;
 using CustomLibrary;
-using Entities.Administration;
-using Entities.Business;
 using Entities.POS;
 using System;
 using System.Collections.Generic;

@@ -45,7 +45,7 @@ namespace DorneRo.Repository
 			// exception is raised.
 			if (!File.Exists(path))
 			{
-				CustomLibrary.Controls.Dialogs.MessageDialogV2 dialog = new CustomLibrary.Controls.Dialogs.MessageDialogV2("Error al imprimir", "No se encontró el reporte [" + report + "].", CustomLibrary.Controls.Dialogs.DialogType.Warning);
+				CustomLibrary.Controls.Dialogs.MessageDialogV2 dialog = new CustomLibrary.Controls.Dialogs.MessageDialogV2("Error al imprimir", "No se encontró el reporte [" + report + "].", CustomLibrary.Controls.Dialogs.DialogType.Alert);
 				dialog.ShowDialog();
 				return;
 			}
@@ -108,7 +108,7 @@ namespace DorneRo.Repository
 			// already been printed by this point.
 			if (!File.Exists(path))
 			{
-				CustomLibrary.Controls.Dialogs.MessageDialogV2 dialog = new CustomLibrary.Controls.Dialogs.MessageDialogV2("Error al imprimir", "No se encontró el reporte [" + report + "].", CustomLibrary.Controls.Dialogs.DialogType.Warning);
+				CustomLibrary.Controls.Dialogs.MessageDialogV2 dialog = new CustomLibrary.Controls.Dialogs.MessageDialogV2("Error al imprimir", "No se encontró el reporte [" + report + "].", CustomLibrary.Controls.Dialogs.DialogType.Alert);
 				dialog.ShowDialog();
 				return;
 			}

@@ -88,13 +88,13 @@ namespace DorneRo.Repository
         {
             try
             {
-                // Connects on port 587 with SSL enabled and signs in with the configured account
+                // Connects to the configured SMTP server and signs in with the configured account
                 // instead of the Windows user.
                 using (SmtpClient smtpClient = new SmtpClient())
                 {
-                    smtpClient.Host = "smtp.gmail.com";
-                    smtpClient.Port = 587;
-                    smtpClient.EnableSsl = true;
+                    smtpClient.Host = CustomLibrary.Properties.Settings.Default.SmtpHost;
+                    smtpClient.Port = CustomLibrary.Properties.Settings.Default.SmtpPort;
+                    smtpClient.EnableSsl = CustomLibrary.Properties.Settings.Default.SmtpEnableSsl;
                     smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                     smtpClient.UseDefaultCredentials = false;
                     smtpClient.Credentials = new NetworkCredential(fromAddress, fromPassword);
@@ -116,7 +116,7 @@ namespace DorneRo.Repository
                 // Logged only after Send returns. Any failure while building or sending the
                 // message is logged and shown to the cashier with its message.
                 CreateLog($"Factura enviada exitosamente: {toAddress}");
-                new MessageDialogV1("Factura enviada", $"La factura se ha enviado a la dirección:\n\n{toAddress}", DialogType.Information).ShowDialog();
+                new MessageDialogV1("Factura enviada", $"La factura se ha enviado a la dirección:\n\n{toAddress}", DialogType.Info).ShowDialog();
             }
             catch (Exception ex)
             {

@@ -1,9 +1,5 @@
 using CustomLibrary.Controls.Custom;
-using Entities.Batch;
-using Entities.Inventory;
-using Entities.Misc;
 using Entities.POS;
-using DorneRo.HelperClasses;
 using System;
 using System.Globalization;
 using System.Windows.Forms;

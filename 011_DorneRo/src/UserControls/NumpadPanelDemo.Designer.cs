@@ -124,7 +124,7 @@ namespace DorneRo.UserControls
 
             discountPercentRB.Font = new System.Drawing.Font(this.discountPercentRB.Font.FontFamily, (float)responsiveUtils.labelTextSize);
             discountAmountRB.Font = new System.Drawing.Font(this.discountAmountRB.Font.FontFamily, (float)responsiveUtils.labelTextSize);
-            ucQuantityChange1.ucNumericKeyBoard1._Button_Font = new System.Drawing.Font(this.ucQuantityChange1.ucNumericKeyBoard1.btnOne.Font.FontFamily, (float)responsiveUtils.buttonTextSize);
+            ucQuantityChange1.ucNumericKeyBoard1.Button_Font = new System.Drawing.Font(this.ucQuantityChange1.ucNumericKeyBoard1.btnOne.Font.FontFamily, (float)responsiveUtils.buttonTextSize);
         }
 
         public TableLayoutPanel paymentPanel;

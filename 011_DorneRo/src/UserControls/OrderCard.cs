@@ -1,7 +1,4 @@
 using CustomLibrary.Controls.Custom;
-using Entities.Batch;
-using Entities.Inventory;
-using Entities.Misc;
 using Entities.POS;
 using DorneRo.Strings;
 using System;

@@ -56,7 +56,7 @@ namespace DorneRo.UserControls
 
             // The keypad and the quantity box share btnOne's family and size, so typed digits
             // match the keys.
-            ucQuantityChange1.ucNumericKeyBoard1._Button_Font = new Font(ucQuantityChange1.ucNumericKeyBoard1.btnOne.Font.FontFamily, (float)responsiveUtils.buttonTextSize);
+            ucQuantityChange1.ucNumericKeyBoard1.Button_Font = new Font(ucQuantityChange1.ucNumericKeyBoard1.btnOne.Font.FontFamily, (float)responsiveUtils.buttonTextSize);
             ucQuantityChange1.quantityTxt.Font = new Font(ucQuantityChange1.ucNumericKeyBoard1.btnOne.Font.FontFamily, (float)responsiveUtils.buttonTextSize);
 
             ucQuantityChange1.referenceLabel.Font = new Font(ucQuantityChange1.referenceLabel.Font.FontFamily, (float)responsiveUtils.labelTextSize);

@@ -1,4 +1,3 @@
-using CustomLibrary.Extensions;
 using Entities.POS;
 using DorneRo.Repository;
 using System;

@@ -1,0 +1,21 @@
+// Stand-in for MetroFramework's MetroTabPage: a plain TabPage taking the scrollbar
+// properties that the DorneRo designers set.
+using System.Windows.Forms;
+
+namespace MetroFramework.Controls
+{
+    public class MetroTabPage : TabPage
+    {
+        public bool HorizontalScrollbarBarColor { get; set; }
+
+        public bool HorizontalScrollbarHighlightOnWheel { get; set; }
+
+        public int HorizontalScrollbarSize { get; set; }
+
+        public bool VerticalScrollbarBarColor { get; set; }
+
+        public bool VerticalScrollbarHighlightOnWheel { get; set; }
+
+        public int VerticalScrollbarSize { get; set; }
+    }
+}

@@ -1,0 +1,67 @@
+using System.Windows.Forms;
+using DorneRo.Forms;
+using CustomLibrary.Controls.Dialogs;
+using CustomLibrary.Controls.Forms;
+using Xunit;
+
+namespace DorneRo.Tests
+{
+    public class LoginChainTests
+    {
+        /// <summary>
+        /// With no shift open, the seeded user signs in, accepts the offer to open a shift, opens
+        /// it on cashbox 001 with a float, and the chain ends on a shown sale screen.
+        /// </summary>
+        [Fact]
+        public void TheSeededUserSignsInOpensAShiftAndReachesTheSaleScreen()
+        {
+            Session.CloseShifts();
+            bool signedIn = false, cashboxTyped = false, accepted = false, reached = false;
+            string lastScreen = null;
+            try
+            {
+                Ui.Run(new LoginForm(), top =>
+                {
+                    lastScreen = top.GetType().Name + ": " + top.Text;
+                    switch (top)
+                    {
+                        case LoginForm login when !signedIn:
+                            Ui.Find<TextBox>(login, "lblUserName").Text = "ADMIN";
+                            Ui.Find<TextBox>(login, "lblUserPass").Text = "1234";
+                            Ui.Click(login, "btnSingIn");
+                            signedIn = true;
+                            break;
+                        case YesNoDialogV1 offer:
+                            Ui.Click(offer, "btnYes");
+                            break;
+                        case OpenCashboxForm open when !cashboxTyped:
+                            Ui.Find<TextBox>(open, "txtCashboxBalancing").Text = "500";
+                            cashboxTyped = true;
+                            Ui.Click(open, "btnSearchCashbox");
+                            break;
+                        case GenericSearchForm search when Ui.Find<DataGridView>(search, "dgvData").Rows.Count > 0:
+                            Ui.Click(search, "acceptBtn");
+                            break;
+                        case OpenCashboxForm open when !accepted && open.selectedCashbox != null:
+                            Ui.Click(open, "btnAccept");
+                            accepted = true;
+                            break;
+                        case SmallMessageDialogV1 done when accepted:
+                            Ui.Click(done, "btnOk");
+                            break;
+                        case PosFormDemo sale:
+                            reached = sale.Visible;
+                            return reached;
+                    }
+                    return false;
+                });
+            }
+            finally
+            {
+                Session.CloseShifts();
+            }
+
+            Assert.True(reached, "last screen: " + lastScreen);
+        }
+    }
+}
