@@ -10,13 +10,14 @@ namespace DorneRo.Tests
     {
         /// <summary>
         /// With no shift open, the seeded user signs in, accepts the offer to open a shift, opens
-        /// it on cashbox 001 with a float, and the chain ends on a shown sale screen.
+        /// it on cashbox 001 with a float, and the chain ends on a shown sale screen, where a
+        /// scanned barcode becomes a line of the sale.
         /// </summary>
         [Fact]
-        public void TheSeededUserSignsInOpensAShiftAndReachesTheSaleScreen()
+        public void TheSeededUserSignsInOpensAShiftAndReachesTheSaleScreenWhereAScanAddsALine()
         {
             Session.CloseShifts();
-            bool signedIn = false, cashboxTyped = false, accepted = false, reached = false;
+            bool signedIn = false, cashboxTyped = false, accepted = false, reached = false, scanned = false;
             string lastScreen = null;
             try
             {
@@ -49,8 +50,15 @@ namespace DorneRo.Tests
                         case SmallMessageDialogV1 done when accepted:
                             Ui.Click(done, "btnOk");
                             break;
+                        case PosFormDemo sale when !scanned:
+                            var searchBox = Ui.Find<TextBox>(sale, "searchTxt");
+                            searchBox.Text = "7460000000011";
+                            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                .Invoke(searchBox, new object[] { new KeyEventArgs(Keys.Enter) });
+                            scanned = true;
+                            break;
                         case PosFormDemo sale:
-                            reached = sale.Visible;
+                            reached = BusinessLayer.Repositories.POS.AppRepository.invoiceHeaderTemporary.Details.Count == 1 && Ui.Find<DataGridView>(sale, "dgvProducts").Rows.Count == 1;
                             return reached;
                     }
                     return false;
