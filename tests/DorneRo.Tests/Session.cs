@@ -27,7 +27,7 @@ namespace DorneRo.Tests
         }
 
         public static void CloseShifts() =>
-            Sql("DELETE FROM bitacora_cuadres; DELETE FROM inv_cuadres; UPDATE inv_cajas SET caja_seccuadreexpress = 1 WHERE caja_cod = '001'");
+            Sql("DELETE FROM inv_factura_temporal; DELETE FROM bitacora_cuadres; DELETE FROM inv_cuadres; UPDATE inv_cajas SET caja_seccuadreexpress = 1 WHERE caja_cod = '001'");
 
         /// <summary>
         /// Runs on a pool thread and waits: the tests then create every form on their own thread,

@@ -38,6 +38,39 @@ namespace DorneRo.Tests
         }
 
         /// <summary>
+        /// The settings button of the login screen asks for a supervisor password before any
+        /// company is chosen, and opens the settings screen once it is right.
+        /// </summary>
+        [Fact]
+        public void LoginScreenOpensTheSettingsScreenBehindTheSupervisorPassword()
+        {
+            BusinessLayer.Repositories.POS.AppRepository.company = null;
+            bool clicked = false, typed = false, opened = false;
+            Ui.Run(new LoginForm(), top =>
+            {
+                switch (top)
+                {
+                    case LoginForm login when !clicked:
+                        clicked = true;
+                        Ui.Click(login, "btnSettings");
+                        break;
+                    case SupervisorAuthorizationForm password when !typed:
+                        typed = true;
+                        Ui.Find<TextBox>(password, "txtAuthorization").Text = "9999";
+                        Ui.Click(password, "btnAuthorization");
+                        break;
+                    case SettingsForm settings:
+                        opened = true;
+                        settings.Close();
+                        return true;
+                }
+                return false;
+            });
+
+            Assert.True(opened, Ui.LastSeen);
+        }
+
+        /// <summary>
         /// Mono's settings provider writes only the values assigned since loading and blanks the
         /// rest, so every value is assigned again before saving.
         /// </summary>

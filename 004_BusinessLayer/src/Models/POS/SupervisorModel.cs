@@ -28,9 +28,13 @@ namespace BusinessLayer.Models.POS
             return await BaseModel.GetList<Supervisor>(AppRepository.GetSettings(), sql, new Dictionary<string, object> { ["companyCode"] = companyCode });
         }
 
+        /// <summary>
+        /// Before login no company is chosen (the settings screen's password): then a supervisor
+        /// of any company is accepted.
+        /// </summary>
         public async Task<Response<Supervisor>> Get(string companyCode, string password)
         {
-            string sql = $"SELECT {fields} FROM {table_name} WHERE cia_codigo = @companyCode AND spv_clave = @password;";
+            string sql = $"SELECT {fields} FROM {table_name} WHERE (CAST(@companyCode AS text) IS NULL OR cia_codigo = @companyCode) AND spv_clave = @password;";
             return await BaseModel.Get<Supervisor>(AppRepository.GetSettings(), sql, new Dictionary<string, object> { ["companyCode"] = companyCode, ["password"] = password });
         }
 
@@ -40,7 +44,7 @@ namespace BusinessLayer.Models.POS
         /// </summary>
         public async Task<Response<SupervisorExpired>> IsPaswordExpired(string companyCode, string password)
         {
-            string sql = $"SELECT EXISTS (SELECT 1 FROM {table_name} WHERE cia_codigo = @companyCode AND spv_clave = @password " +
+            string sql = $"SELECT EXISTS (SELECT 1 FROM {table_name} WHERE (CAST(@companyCode AS text) IS NULL OR cia_codigo = @companyCode) AND spv_clave = @password " +
                          "AND COALESCE(spv_expiraclave, 0) = 1 AND spv_fechaclave + COALESCE(spv_diasexpiracion, 0) < CURRENT_DATE) as Expired;";
             return await BaseModel.Get<SupervisorExpired>(AppRepository.GetSettings(), sql, new Dictionary<string, object> { ["companyCode"] = companyCode, ["password"] = password });
         }

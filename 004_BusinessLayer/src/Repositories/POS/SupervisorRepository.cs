@@ -18,12 +18,12 @@ namespace BusinessLayer.Repositories.POS
 
         public static async Task<Response<Supervisor>> Get(string password)
         {
-            return await new SupervisorModel().Get(company.CompanyCatalogCode, password);
+            return await new SupervisorModel().Get(company?.CompanyCatalogCode, password);
         }
 
         public static async Task<Response<SupervisorExpired>> IsPaswordExpired(string password)
         {
-            return await new SupervisorModel().IsPaswordExpired(company.CompanyCatalogCode, password);
+            return await new SupervisorModel().IsPaswordExpired(company?.CompanyCatalogCode, password);
         }
 
         /// <summary>
