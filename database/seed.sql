@@ -67,8 +67,8 @@ VALUES ('0001', 'S01', 'SUPERVISOR', '9999', true, true, true, true, true, 50, t
 
 -- currencies
 INSERT INTO sis_monedas (mon_id, mon_codigo, mon_nombre, mon_estado, mon_tasa, mon_simbolo, mon_factor, mon_moneda_pais, mon_usarencaja, mon_usarencompra, mon_usarenfacturacion, mon_descripcioncorta)
-VALUES (1, 'DOP', 'PESO DOMINICANO', 'A', 1, 'RD$', '*', true, true, true, true, 'DOP'),
-       (2, 'USD', 'DOLAR ESTADOUNIDENSE', 'A', 60.5, 'US$', '*', false, true, true, true, 'USD');
+VALUES (1, 'DOP', 'PESO DOMINICANO', 'A', 1, 'RD', '*', true, true, true, true, 'DOP'),
+       (2, 'USD', 'DOLAR ESTADOUNIDENSE', 'A', 60.5, 'US', '*', false, true, true, true, 'USD');
 INSERT INTO sis_denominaciones (codigo, tipo, valor) VALUES (1, 'B', 2000), (2, 'B', 1000), (3, 'B', 500), (4, 'B', 200), (5, 'B', 100), (6, 'B', 50), (7, 'M', 25), (8, 'M', 10), (9, 'M', 5), (10, 'M', 1);
 
 -- tax classes (ITBIS 18%, reduced 16%, exempt)
