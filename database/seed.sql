@@ -30,7 +30,9 @@ INSERT INTO inv_sec_ventas (cia_codigo, numcen, sec_contado, sec_credito) VALUES
 INSERT INTO inv_sec_devoluciones (cia_codigo, numcen, sec_devolucion) VALUES ('0001', '01', 1);
 INSERT INTO inv_secuencias (cia_codigo, numcen, sec_facturaespera) VALUES ('0001', '01', 0);
 INSERT INTO inv_sec_apartado (cia_codigo, numcen, sec_apartado) VALUES ('0001', '01', 1);
-INSERT INTO cxc_set_clientes (cia_codigo, sec_clientes, tip_auto, zon_auto, ven_auto, cob_auto, credito_auto) VALUES ('0001', 3, '01', '01', 'V01', '01', 'N');
+-- customers are searched by every field (clie_buscarpor 10, "Todas") for the text typed (condicion_busqueda 3, "Que contenga")
+INSERT INTO cxc_set_clientes (cia_codigo, sec_clientes, tip_auto, zon_auto, ven_auto, cob_auto, credito_auto, clie_buscarpor, condicion_busqueda)
+VALUES ('0001', 3, '01', '01', 'V01', '01', 'N', 10, 3);
 INSERT INTO vtas.configuracion_boletas (cia_codigo, activado, generar_pos) VALUES ('0001', false, false);
 
 -- cost centre, warehouse
@@ -39,13 +41,14 @@ INSERT INTO sis_usu_centros (cia_codigo, numcen, usua_item) VALUES ('0001', '01'
 INSERT INTO inv_almacenes (cia_codigo, alma_codigo, alma_nombre, alma_status) VALUES ('0001', '001', 'ALMACEN PRINCIPAL', 'A');
 INSERT INTO sis_usu_almacen (cia_codigo, alma_codigo, usua_item, predeterminado) VALUES ('0001', '001', 1, true);
 
--- cashier, cashbox and their links to the user
+-- cashier, cashbox and their links to the user; the cash drawer opens through the default printer (caja_cajon_conexion 1)
 INSERT INTO inv_cajeros (cia_codigo, caje_codigo, caje_nombre, caje_maxpordesc, caje_solclaveqprodpv, caje_solclavedev, caje_ponerfactespera, caje_quitarfactespera,
                          caje_borrarfactespera, caje_f1_puntoventa, caje_cambiar_cantidad, caje_abrir_cajon, caje_reimpfactura, caje_egreso_caja, caje_cambiar_precio, cajero_status, factura_credito)
 VALUES ('0001', '01', 'CAJERO PRINCIPAL', 10, 0, 0, false, false, false, true, false, false, false, false, false, 'A', false);
 INSERT INTO inv_cajas (cia_codigo, codigo, caja_cod, caja_nom, impresora, numcen, caja_almacen, caja_imprimefco, caja_imprimefcr, caja_copiasfco, caja_copiasfcr, caja_imprimencf,
-                       caja_tiponcfdefault, caja_maxventaespera, caja_fiscal, caja_facturacionelectronica, caja_seccuadreexpress, caja_clientecontado, inv_precioventaexpress, caja_formatoimp)
-VALUES ('0001', 1, '001', 'CAJA 001', 'Microsoft Print to PDF', '01', '001', 1, 1, 1, 1, 1, 2, 10, 0, false, 0, '', '1', 'inv_r_express_factura');
+                       caja_tiponcfdefault, caja_maxventaespera, caja_fiscal, caja_facturacionelectronica, caja_seccuadreexpress, caja_clientecontado, inv_precioventaexpress, caja_formatoimp,
+                       caja_cajon_conexion)
+VALUES ('0001', 1, '001', 'CAJA 001', 'DorneRo', '01', '001', 1, 1, 1, 1, 1, 2, 10, 0, false, 0, '', '1', 'inv_r_express_factura', 1);
 INSERT INTO inv_cajas_opciones (cia_codigo, caja_codigo) VALUES ('0001', 1);
 INSERT INTO inv_caja001 (cia_codigo, caja_cod, caja_nota1, caja_nota2, caja_secftco, caja_secftcr, caja_secdevoluciones)
 VALUES ('0001', '001', 'Gracias por su compra', '', 0, 0, 0);
@@ -55,8 +58,10 @@ INSERT INTO inv_cajeros_cajas (cia_codigo, caje_codigo, caja_codigo, predetermin
 INSERT INTO cajavspos (cia_codigo, caja_cod, descripcion)
 VALUES ('0001', '001', 'COBRAR'), ('0001', '001', 'CONSULTAR TARJETA'), ('0001', '001', 'COBRO DIFERIDO'),
        ('0001', '001', 'VENTA TPAGO'), ('0001', '001', 'LEALTAD'), ('0001', '001', 'CONSULTAR ULTIMA TRANSACCION');
-INSERT INTO formatos_impresion_pos (codigo, reporte_nombre, tipo, descripcion, codigo_proveedor) VALUES (1, 'inv_r_express_factura', 1, 'Formato factura', 1);
-INSERT INTO sysforma (id_forma, prg_codigo, descripcion_rep, nombre_rep, nota_rep, predeterminado) VALUES (1, 'POS', 'Formato factura', 'inv_r_express_factura', '', true);
+-- card voucher formats (type 1) of CardNet (provider 1) and Quaberix (provider 2); each names a file in 011_DorneRo/Reports
+INSERT INTO formatos_impresion_pos (codigo, reporte_nombre, tipo, descripcion, codigo_proveedor)
+VALUES (1, 'inv_r_express_voucher', 1, 'Voucher de tarjeta', 1), (2, 'inv_r_express_voucher', 1, 'Voucher de tarjeta', 2);
+INSERT INTO sysforma (id_forma, prg_codigo, descripcion_rep, nombre_rep, nota_rep, predeterminado) VALUES (1, 'POS', 'Formato factura', 'inv_r_express_factura.RPT', '', true);
 
 -- seller and supervisor (password "9999")
 INSERT INTO cxc_vendedores (cia_codigo, vend_codigo, vend_nombre, vend_comision, vend_status, vend_clave) VALUES ('0001', 'V01', 'VENDEDOR MOSTRADOR', 1, 1, '1111');

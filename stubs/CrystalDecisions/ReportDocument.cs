@@ -1,6 +1,7 @@
 // Stand-in for the Crystal Reports renderer (CrystalDecisions.CrystalReports.Engine.ReportDocument).
 // It lays nothing out: printing and exporting write what the report was given, its formula
-// fields (name = text) and the rows of its data source, as text, so that a print can be read.
+// fields (name = text) and the rows of its data source, as text, so that a print can be read;
+// an export to PDF is that text laid out by PDFsharp.
 // Load reads the formula fields the report file declares ({@NAME}); the .rpt layout is not used.
 // Prints go to a file in OutputPath: the app setting "ReportOutputPath" of the program's config,
 // else a "Prints" folder beside the program; the program can also set OutputPath itself.
@@ -13,6 +14,8 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using CrystalDecisions.Shared;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
@@ -55,16 +58,12 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public void Load(string filename)
         {
-            // The callers join folder and file with '\', which is no separator off Windows.
-            var path = filename;
-            if (!File.Exists(path) && Path.DirectorySeparatorChar != '\\')
-                path = filename.Replace('\\', Path.DirectorySeparatorChar);
-            if (!File.Exists(path))
+            if (!File.Exists(filename))
                 throw new FileNotFoundException("Load report failed: the report file does not exist.", filename);
 
             FileName = filename;
             formulaFields.Clear();
-            var names = FormulaNamePattern.Matches(File.ReadAllText(path))
+            var names = FormulaNamePattern.Matches(File.ReadAllText(filename))
                 .Cast<Match>()
                 .Select(match => match.Groups[1].Value)
                 .Distinct();
@@ -99,7 +98,26 @@ namespace CrystalDecisions.CrystalReports.Engine
             if (!(ExportOptions.DestinationOptions is DiskFileDestinationOptions diskFile) || string.IsNullOrEmpty(diskFile.DiskFileName))
                 throw new InvalidOperationException("Export failed: no destination file was given.");
 
-            File.WriteAllText(diskFile.DiskFileName, "Format: " + ExportOptions.ExportFormatType + Environment.NewLine + Render(), Encoding.UTF8);
+            // PDF is the one format the program exports: the rendered text, a line per row, on A4 pages.
+            using (var document = new PdfDocument())
+            {
+                var font = new XFont(MonospaceFontResolver.FamilyName, 8);
+                XGraphics page = null;
+                double y = 0;
+                foreach (var line in Render().Split('\n'))
+                {
+                    if (page == null || y > 800)
+                    {
+                        page?.Dispose();
+                        page = XGraphics.FromPdfPage(document.AddPage());
+                        y = 40;
+                    }
+                    page.DrawString(line.TrimEnd('\r'), font, XBrushes.Black, 30, y);
+                    y += 11;
+                }
+                page?.Dispose();
+                document.Save(diskFile.DiskFileName);
+            }
         }
 
         public void Close()

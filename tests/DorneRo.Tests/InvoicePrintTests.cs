@@ -15,18 +15,13 @@ namespace DorneRo.Tests
         public void APrintedReceiptWritesItsFieldsAndLinesToThePrintFile()
         {
             string folder = Path.Combine(Path.GetTempPath(), "dornero-receipt-" + Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            // The program joins the reports folder and the file name with '\'.
-            File.WriteAllText(folder + "\\FACTURA.RPT", "{@X_NOMCIA} {@FACTURA} {@XNUMC} {@TOTALFACT} {@VDEVUELTA} {@XTIPF_LABEL}");
-            string reportsPath = CustomLibrary.Properties.Settings.Default.ReportsPath;
-            CustomLibrary.Properties.Settings.Default.ReportsPath = folder;
             ReportDocument.OutputPath = Path.Combine(folder, "Prints");
 
             var peso = new Currency { CurrencyCode = "DOP", Symbol = "RD$", ShortDescription = "Pesos", Rate = 1 };
             AppRepository.company = new Company { Name = "Colmado La Esquina", Address = "Calle 1", Phones = "809-555-0101", Rnc = "101000001" };
             AppRepository.costCenter = new CostCenter { CostCenterCode = "01", Description = "Principal" };
             AppRepository.cashier = new Cashier { Name = "Ana" };
-            AppRepository.cashbox = new Cashbox { CashboxCode = "001", PrintFormat = "FACTURA" };
+            AppRepository.cashbox = new Cashbox { CashboxCode = "001", PrintFormat = "inv_r_express_factura" };
             AppRepository.generalSettings = new GeneralSettings();
             AppRepository.companySettings = new CompanySettings();
             AppRepository.taxClassifications = new List<TaxClassification>();
@@ -40,7 +35,6 @@ namespace DorneRo.Tests
             invoice.CashAmount = 1234.5m;
 
             new InvoicePrint().PrintInvoice(invoice);
-            CustomLibrary.Properties.Settings.Default.ReportsPath = reportsPath;
             ReportDocument.OutputPath = null;
 
             string print = File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "Prints")).Single());

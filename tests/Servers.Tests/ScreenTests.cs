@@ -110,9 +110,6 @@ namespace Servers.Tests
             await LogIn();
             string folder = Path.Combine(Path.GetTempPath(), "share-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            // The code joins the reports folder and the template name with '\'.
-            File.WriteAllText(Path.Combine(folder, "Reports\\inv_r_express_share.rpt"), "{@XNOMC} {@TOTALFACT}");
-            CustomLibrary.Properties.Settings.Default.ReportsPath = Path.Combine(folder, "Reports");
             AppRepository.settings.ShareSettings.ShareInvoicePath = folder;
             AppRepository.settings.ShareSettings.ShareInvoiceByEmailUser = "caja1@tienda.do";
             AppRepository.settings.ShareSettings.ShareInvoiceByEmailPassword = "clave";
@@ -134,6 +131,8 @@ namespace Servers.Tests
             string mail = Directory.GetFiles(mailFolder, "*.eml").Select(File.ReadAllText).Single(text => text.Contains($"Factura: {invoiceId}"));
             Assert.Contains("To: jose@correo.do", mail);
             Assert.Contains($"filename={invoiceId}.pdf", mail);
+            // The attachment is a PDF made from the shipped template ("%PDF-" in base64).
+            Assert.Contains("JVBERi0", mail);
         }
 
         internal static string Root()

@@ -57,7 +57,7 @@ namespace DorneRo.Forms
         private void SetReportDocument()
         {
             string reportName = "CashierBreakdownReport.RPT";
-            string reportPath = $@"{Settings.Default.ReportsPath}\{reportName}";
+            string reportPath = Path.Combine(Settings.Default.ReportsPath, reportName);
 
             // ** CONFIGURAR REPORTE
 

@@ -81,9 +81,7 @@ namespace DorneRo.Reports
         /// <returns></returns>
         private static ReportDocument SetReportDocument(string reportName)
         {
-            // The reports folder and file name are joined with a backslash, so ReportsPath must
-            // not already end with one.
-            string filename = CustomLibrary.Properties.Settings.Default.ReportsPath + "\\" + reportName;
+            string filename = System.IO.Path.Combine(CustomLibrary.Properties.Settings.Default.ReportsPath, reportName);
             ReportDocument reportDocument = new ReportDocument();
             reportDocument.Load(filename);
             reportDocument.Refresh();

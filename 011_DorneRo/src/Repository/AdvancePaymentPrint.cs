@@ -26,7 +26,7 @@ namespace DorneRo.Repository
         public void Print(AdvancePayment advancePayment, int copies)
         {
             string reportName = "inv_r_express_dev_apartado_ingreso.rpt";
-            string reportPath = CustomLibrary.Properties.Settings.Default.ReportsPath + @"\" + reportName;
+            string reportPath = Path.Combine(CustomLibrary.Properties.Settings.Default.ReportsPath, reportName);
 
             // Verificar que existe el archivo .rpt.
             if (!File.Exists(reportPath))

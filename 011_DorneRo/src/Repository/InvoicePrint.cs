@@ -31,7 +31,7 @@ namespace DorneRo.Repository
             // A gift receipt always uses its own fixed template; any other sale uses the template
             // named by the cashbox's print format.
             string reportFileName = giftReceipt ? "inv_r_express_dev_regalo.RPT" : $"{AppRepository.cashbox.PrintFormat}.RPT";
-            string reportPath = $"{CustomLibrary.Properties.Settings.Default.ReportsPath}\\{reportFileName}";
+            string reportPath = Path.Combine(CustomLibrary.Properties.Settings.Default.ReportsPath, reportFileName);
 
             if (!File.Exists(reportPath))
             {

@@ -16,7 +16,7 @@ namespace DorneRo.Repository
         public void Print(Entities.POS.InvoiceHeaderTemporary invoice, int copies)
         {
             string reportFile = "inv_r_express_dev_apartado.rpt";
-            string path = CustomLibrary.Properties.Settings.Default.ReportsPath + @"\" + reportFile;
+            string path = Path.Combine(CustomLibrary.Properties.Settings.Default.ReportsPath, reportFile);
 
             if (!File.Exists(path))
             {
@@ -90,7 +90,7 @@ namespace DorneRo.Repository
         public void Print(Entities.POS.Layaway layaway, int copies)
         {
             string reportFile = "inv_r_express_dev_apartado.rpt";
-            string path = CustomLibrary.Properties.Settings.Default.ReportsPath + @"\" + reportFile;
+            string path = Path.Combine(CustomLibrary.Properties.Settings.Default.ReportsPath, reportFile);
 
             if (!File.Exists(path))
             {

@@ -101,7 +101,7 @@ namespace DorneRo.Repository
         /// </summary>
         public static ReportDocument SetReportDocumentVoucher(string reportName, Vouchers voucher)
         {
-            var reportPath = CustomLibrary.Properties.Settings.Default.ReportsPath + "\\" + reportName;
+            var reportPath = System.IO.Path.Combine(CustomLibrary.Properties.Settings.Default.ReportsPath, reportName);
 
             ReportDocument reportDocument = new ReportDocument();
 

@@ -39,7 +39,7 @@ namespace DorneRo.Repository
 		private void PrintReturn()
 		{
 			string report = cashbox.PrintFormat + ".RPT";
-			string path = CustomLibrary.Properties.Settings.Default.ReportsPath + "\\" + report;
+			string path = Path.Combine(CustomLibrary.Properties.Settings.Default.ReportsPath, report);
 
 			// A missing report file is shown to the user and skips only this document. No
 			// exception is raised.
@@ -102,7 +102,7 @@ namespace DorneRo.Repository
 		private void PrintCreditNote()
 		{
 			string report = "inv_r_express_dev_nota_credito.rpt";
-			string path = CustomLibrary.Properties.Settings.Default.ReportsPath + "\\" + report;
+			string path = Path.Combine(CustomLibrary.Properties.Settings.Default.ReportsPath, report);
 
 			// A missing credit note report only skips the credit note. The return receipt has
 			// already been printed by this point.

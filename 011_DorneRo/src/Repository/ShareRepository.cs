@@ -134,7 +134,7 @@ namespace DorneRo.Repository
             string reportName = "inv_r_express_share.rpt";
             string reportsFolderPath = CustomLibrary.Properties.Settings.Default.ReportsPath;
             // The template must be in the configured reports folder under this exact file name.
-            string reportPath = reportsFolderPath + @"\" + reportName;
+            string reportPath = Path.Combine(reportsFolderPath, reportName);
             if (!File.Exists(reportPath))
             {
                 CreateLog($"Error al convertir a PDF: No se encontró el reporte [{reportName}].");
