@@ -148,8 +148,6 @@ namespace QUABERIX.Ingenico4
                             if (tagObj.Action != "Hex")
                             {
                                 res.Value = ConvertHexToASCII(tag);
-                                // The property named in the tag table must exist on BaseResponse,
-                                // or GetProperty returns null and SetValue throws.
                                 ws.GetType().GetProperty(res.Key).SetValue(ws, res.Value, null);
                             }
                             else

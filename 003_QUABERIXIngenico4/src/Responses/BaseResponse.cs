@@ -17,6 +17,9 @@ namespace QUABERIX.Ingenico4.Responses
         public String Time { get; set; }
         public String EntryMode { get; set; }
         public String BIN { get; set; }
+        public String DetailedStatusCode { get; set; }
+        public String TransactionRequest { get; set; }
+        public String RequestReference { get; set; }
         public String MaskedPAN { get; set; }
         private string _amount;
         public String Amount{
@@ -63,7 +66,15 @@ namespace QUABERIX.Ingenico4.Responses
                 }
             }
         }
+        public String TipAmount { get; set; }
+
+        public String Tax1Amount { get; set; }
+
+        public String AdditionalAmount { get; set; }
+
         public String AuthorizationType { get; set; }
+
+        public String SettlementStatus { get; set; }
 
         public String HostResponse { get; set; }
 
@@ -80,6 +91,10 @@ namespace QUABERIX.Ingenico4.Responses
         public String TSI { get; set; }
 
         public String CardHolderName { get; set; }
+
+        public String AdditionalDataContainer { get; set; }
+
+        public String InstallmentGraceFlag { get; set; }
 
         private string _terminalResponse;
 
@@ -173,10 +188,17 @@ namespace QUABERIX.Ingenico4.Responses
             Time = "";
             EntryMode = "";
             BIN = "";
+            DetailedStatusCode = "";
+            TransactionRequest = "";
+            RequestReference = "";
             MaskedPAN = "";
             Amount = "";
             BaseAmount = "";
+            TipAmount = "";
+            Tax1Amount = "";
+            AdditionalAmount = "";
             AuthorizationType = "";
+            SettlementStatus = "";
             HostResponse = "";
             HostAuthorizationCode = "";
             EMVAppFileName = "";
@@ -185,6 +207,8 @@ namespace QUABERIX.Ingenico4.Responses
             TVR = "";
             TSI = "";
             CardHolderName = "";
+            AdditionalDataContainer = "";
+            InstallmentGraceFlag = "";
             TerminalResponse = "";
             InvoiceNumber = "";
             TerminalId = "";
