@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using BusinessLayer.Repositories.POS;
+using CustomLibrary.Controls.Dialogs;
+using DorneRo.Dialogos;
+using Xunit;
+
+namespace DorneRo.Tests
+{
+    /// <summary>
+    /// A card sale through the Ingenico terminal: the stand-in that stubs/devices.sh puts behind
+    /// /dev/ttyUSB0, reached with stubs/SerialLines preloaded, as .ci/run runs the tests.
+    /// </summary>
+    public class IngenicoSaleTests
+    {
+        [Fact]
+        public void CardForm_ChargesThroughTheTerminal_AndRecordsTheApprovedVoucher()
+        {
+            var settings = CustomLibrary.Properties.Settings.Default;
+            settings.QuaberixIngenico = true;
+            settings.QuaberixPort = "/dev/ttyUSB0";
+            settings.QuaberixLogPath = Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ingenico")).FullName;
+            try
+            {
+                Session.LogIn();
+                AppRepository.cashbox.QuaberixConnected = true;
+                AppRepository.cashbox.CashboxPOSOperations = Task.Run(() => CashboxRepository.GetCashboxPOSOperations()).Result.ReturnedObjectList;
+                var form = new CardForm(100m);
+                bool charged = false;
+                string failure = null;
+
+                var result = Ui.ShowDialog(form, top =>
+                {
+                    if (top is MessageDialogV1) { failure = Ui.LastSeen; top.Close(); form.Close(); return true; }
+                    if (top == form && !charged && Ui.Find<Control>(form, "cPanelVerifone1").Visible) { charged = true; Ui.Click(form, "btnCobrar"); }
+                    return false;
+                });
+
+                Assert.True(DialogResult.Yes == result, failure ?? Ui.LastSeen);
+                var voucher = VerifoneRepository.currentVoucher;
+                var payment = Assert.Single(form.paymentDetails);
+                Assert.Equal(100m, payment.Amount);
+                Assert.Equal(voucher.CardNumber, payment.DocumentNumber);
+                Assert.False(payment.ManualCardPayment);
+                Assert.Equal(voucher.AuthorizationNumber, Session.Sql($"SELECT numero_autorizacion FROM vouchers_tarjetas WHERE codigo = {voucher.ID}"));
+                string journaled = File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/run/IngenicoTerminal.journal")).Last();
+                Assert.Contains($"SALE\tstatus=00\tinvoice={voucher.ReferenceRecoveringID}\tamount=100.00\tauth={voucher.AuthorizationNumber}\t", journaled);
+                Session.Sql($"DELETE FROM vouchers_tarjetas WHERE codigo = {voucher.ID}");
+            }
+            finally
+            {
+                settings.Reload();
+            }
+        }
+    }
+}
