@@ -179,7 +179,8 @@ namespace BusinessLayer.Repositories.POS
         }
 
         /// <summary>
-        /// Voids the operation through its TransactionId, then marks it as canceled on success.
+        /// Voids the operation through the terminal's invoice number (its RecoveryReference), then marks
+        /// it as canceled on success.
         /// </summary>
         public static async Task<bool> Annulment(CardReaderOperation cardReaderOperation)
         {
@@ -192,7 +193,7 @@ namespace BusinessLayer.Repositories.POS
                 {
                     return retvalue;
                 }
-                retvalue = quaberixIngenico.Annulment(cardReaderOperation.Amount, cardReaderOperation.TaxAmount, cardReaderOperation.TransactionId);
+                retvalue = quaberixIngenico.Annulment(cardReaderOperation.Amount, cardReaderOperation.TaxAmount, cardReaderOperation.RecoveryReference);
                 // Operation type 4 marks a void in the log; sale, refund and closure use 1, 2 and
                 // 3.
                 await VouchersRepository.InsertLog(new LogVouchers() { Provider = 2, PetitionType = 1, DataLog = quaberixIngenico.XMLResponse ?? string.Empty, OperationType = 4 });
