@@ -409,6 +409,10 @@ namespace DorneRo.Forms {
                             e.SuppressKeyPress = true;
                             ShowBankTransferForm();
                             break;
+                        case Keys.O:
+                            e.SuppressKeyPress = true;
+                            ShowBonusForm();
+                            break;
                     }
                     return;
                 }
@@ -488,6 +492,10 @@ namespace DorneRo.Forms {
                     case Keys.P:
                         e.SuppressKeyPress = true;
                         PayWithCredit();
+                        break;
+                    case Keys.O:
+                        e.SuppressKeyPress = true;
+                        ShowBonusForm();
                         break;
                     case Keys.Y:
                         e.SuppressKeyPress = true;
