@@ -149,16 +149,14 @@ namespace DorneRo.Forms
         {
             try
             {
-                // The passed list is kept by reference, so the Amount values written below land on
-                // the same Currency objects the caller holds.
-                this.currencies = currencies;
+                // The transfer works on copies, so the Amount values written below never change
+                // the Currency objects the cash payment keeps on the invoice.
+                this.currencies = currencies.Select(c => c.Clone()).ToList();
 
-                foreach (Currency currency in currencies)
+                foreach (Currency currency in this.currencies)
                 {
-                    // Each currency starts with the amount already recorded for it on the
-                    // temporary invoice header, matched by trimmed code. It starts at 0 when there
-                    // is no match or no list.
-                    currency.Amount = AppRepository.invoiceHeaderTemporary.Currencies?.Where(c => c.CurrencyCode.Trim().Equals(currency.CurrencyCode.Trim())).FirstOrDefault()?.Amount ?? 0;
+                    // Each currency starts at 0; the invoice's currency amounts are its cash.
+                    currency.Amount = 0;
 
                     cRadioButton radioButton = new cRadioButton()
                     {
