@@ -154,20 +154,18 @@ namespace DorneRo.Forms
                 return;
             }
 
-            GiftCard giftCard = new GiftCard()
-            {
-                CompanyCode = AppRepository.company.CompanyCustomerCatalogCode,
-                GiftCardStatus = "A",
-                Addressee = addresseeTxt.Text.Trim(),
-                Amount = amount,
-                Expires = giftCardExpiresCb.Checked,
-                Expirationdate = giftCardExpiresCb.Checked ? expirationDateDtp.Value : DateTime.Now.AddYears(1)
-            };
-
             for (int i = 0; i < quantity; i++)
             {
-                // The same GiftCard instance is added once per unit of quantity, so the list may
-                // hold one object several times and every copy shares any later change to it.
+                // Each unit is its own GiftCard, so each gets its own card number when generated.
+                GiftCard giftCard = new GiftCard()
+                {
+                    CompanyCode = AppRepository.company.CompanyCustomerCatalogCode,
+                    GiftCardStatus = "A",
+                    Addressee = addresseeTxt.Text.Trim(),
+                    Amount = amount,
+                    Expires = giftCardExpiresCb.Checked,
+                    Expirationdate = giftCardExpiresCb.Checked ? expirationDateDtp.Value : DateTime.Now.AddYears(1)
+                };
                 giftCards.Add(giftCard);
                 GiftCardItem giftCardItem = new GiftCardItem(giftCard);
                 giftCardPanel.Controls.Add(giftCardItem);
@@ -254,8 +252,6 @@ namespace DorneRo.Forms
                 return;
             }
 
-            // Remove takes out only the first occurrence of this instance; the other entries added
-            // in the same batch stay in the list.
             giftCards.Remove(giftCardItem.giftCard);
             giftCardPanel.Controls.Remove(giftCardItem);
             giftCardItem.Dispose();
