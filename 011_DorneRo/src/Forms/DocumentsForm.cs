@@ -269,6 +269,7 @@ namespace DorneRo.Forms
             Response<PaymentDocument> response = await PaymentDocumentsRepository.GetLoyaltyCardBonus(new Filter
             {
                 CompanyCode = AppRepository.company.CompanyCode,
+                CompanyCatalogCode = AppRepository.company.CompanyCatalogCode,
                 CompanyCustomerCatalogCode = AppRepository.company.CompanyCustomerCatalogCode,
                 DocumentCode = documentNumberTxt.Text.Trim()
             });
@@ -313,10 +314,10 @@ namespace DorneRo.Forms
         private void FillDocument(PaymentDocument paymentDocument)
         {
             bool haveAccess = true;
-            // Return bonuses (transaction type "4") need an "A" authorization flag when the
+            // Return bonuses (transaction type "1") need an "A" authorization flag when the
             // general settings require it. Without that flag the document is not selected, and the
             // code stays in the box so the cashier can see which one was refused.
-            if (paymentDocument.TransactionType.Equals("4") && AppRepository.generalSettings.AuthorizeReturnBonuses && !paymentDocument.Authorized.Equals("A"))
+            if (paymentDocument.TransactionType.Equals("1") && AppRepository.generalSettings.AuthorizeReturnBonuses && !paymentDocument.Authorized.Equals("A"))
             {
                 documentNumberTxt.Text = paymentDocument.DocumentCode;
                 _ = new SmallMessageDialogV1("Autorización", "Debe autorizar este bono por devolución para poder aplicarlo.", DialogType.Alert, true).ShowDialog();
@@ -325,7 +326,8 @@ namespace DorneRo.Forms
 
             if (haveAccess)
             {
-                paymentDocument.Currency = AppRepository.GetCurrency(paymentDocument.CurrencyID);
+                // A document with no currency of its own (loyalty bonuses) is taken in the invoice's.
+                paymentDocument.Currency = AppRepository.GetCurrency(paymentDocument.CurrencyID) ?? AppRepository.invoiceHeaderTemporary.Currency;
                 paymentDocument.CurrencyConverted = AppRepository.invoiceHeaderTemporary.Currency;
 
                 // Amount, balance and amount to apply are shown in the invoice currency.
