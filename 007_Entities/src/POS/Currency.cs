@@ -62,10 +62,9 @@ namespace Entities.POS
             set
             {
                 AmountTemp = value;
-                // Factor must be set before Amount is assigned, because Trim is called on it.
-                // Example with Rate 50 and Amount 100: Factor "D" gives 2, any other Factor gives
-                // 5000.
-                Total = Factor.Trim().Equals("D") ? value / Rate : value * Rate;
+                // Example with Rate 50 and Amount 100: Factor "D" gives 2, any other Factor (or
+                // none, as rows read without it) gives 5000.
+                Total = Factor?.Trim() == "D" ? value / Rate : value * Rate;
             }
         }
 
