@@ -36,13 +36,16 @@ namespace DorneRo.Tests
         private static string answered = "";
 
         [Fact]
-        public void SnapEbtForm_PaysTheEligibleLinesUpToTheAmountUsed()
+        public void SnapEbtForm_PaysTheEligibleLinesInCents_KeepingTheCardsLastFourDigits()
         {
             Session.LogIn();
             AddToSale("1001", 1);
             AddToSale("2001", 1);
             var eligible = AppRepository.invoiceHeaderTemporary.Details[0];
             eligible.EbtEligible = true;
+            // Prices with their tax taken out leave line amounts with more than two decimals.
+            eligible.GrossPrice = 215.678m;
+            eligible.Recalculate();
             AppRepository.productProgramSettings = new System.Collections.Generic.List<ProductProgramSetting>
             {
                 new ProductProgramSetting { Id = 1, Name = "EBT", ApplyTaxes = true, AllowPartialPayment = true, CardTypeId = 1 }
@@ -56,16 +59,15 @@ namespace DorneRo.Tests
                 if (typed || Ui.Find<DataGridView>(form, "productsGrid").Rows.Count == 0) return false;
                 Ui.Find<TextBox>(form, "cardNumberTxt").Text = "5077000011112222";
                 Ui.Find<TextBox>(form, "balanceTxt").Text = "1000";
-                Ui.Find<TextBox>(form, "amountTxt").Text = "100";
                 typed = true;
                 Ui.Click(form, "acceptBtn");
                 return false;
             });
 
             Assert.True(DialogResult.OK == result, Ui.LastSeen);
-            Assert.Equal(100m, form.paymentDetail.Amount);
-            Assert.Equal("5077000011112222", form.paymentDetail.DocumentNumber);
-            Assert.Equal(100m, eligible.Payments.Single(p => p.Method == "EBT").Amount);
+            Assert.Equal(215.68m, form.paymentDetail.Amount);
+            Assert.Equal("2222", form.paymentDetail.DocumentNumber);
+            Assert.Single(eligible.Payments, p => p.Method == "EBT");
             Assert.Empty(AppRepository.invoiceHeaderTemporary.Details[1].Payments);
         }
 

@@ -159,8 +159,8 @@ namespace DorneRo.Forms
             if (!string.IsNullOrEmpty(warningMessage) && new YesNoDialogV1("Pago EBT", warningMessage, DialogColor.Default, "Cancelar", "Continuar").ShowDialog() != DialogResult.Yes)
                 return;
 
-            decimal totalAmount = GetIncludedTotal();
-            decimal actualPaymentAmount = SnapEbtRepository.CalculateTotalEbtPayment(includedProducts, ebtProgramSetting, amountToUse, true);
+            decimal totalAmount = Math.Round(GetIncludedTotal(), 2, MidpointRounding.AwayFromZero);
+            decimal actualPaymentAmount = Math.Round(SnapEbtRepository.CalculateTotalEbtPayment(includedProducts, ebtProgramSetting, amountToUse, true), 2, MidpointRounding.AwayFromZero);
             bool isPartialPayment = actualPaymentAmount < totalAmount;
             string breakdown = SnapEbtRepository.BuildPaymentBreakdown(includedProducts, invoiceDetails, ebtProgramSetting, amountToUse, balance, true);
 
@@ -169,7 +169,9 @@ namespace DorneRo.Forms
 
             SnapEbtRepository.ProcessPaymentToInvoice(includedProducts, invoiceDetails, ebtProgramSetting, amountToUse, true);
 
-            paymentDetail = new PaymentDetail("TC", cardNumberTxt.Text.Trim(), actualPaymentAmount, "", "", ebtProgramSetting.CardTypeId.ToString(), cardTypeName, "", "", "", decimal.Zero, "", true);
+            // Only the last four digits are kept, as the card form takes them.
+            string cardNumber = cardNumberTxt.Text.Trim();
+            paymentDetail = new PaymentDetail("TC", cardNumber.Substring(Math.Max(0, cardNumber.Length - 4)), actualPaymentAmount, "", "", ebtProgramSetting.CardTypeId.ToString(), cardTypeName, "", "", "", decimal.Zero, "", true);
 
             new MessageDialogV2("Pago EBT", SnapEbtRepository.BuildSuccessMessage(includedProducts, invoiceDetails, ebtProgramSetting, totalAmount, actualPaymentAmount, balance - actualPaymentAmount, amountToUse, isPartialPayment, true), DialogType.Success).ShowDialog();
 
