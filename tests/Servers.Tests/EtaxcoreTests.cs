@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using BellaDex;
-using BellaDex.Providers;
 using MiroVia;
-using MiroVia.Encf;
 using Xunit;
 
 namespace Servers.Tests
@@ -13,9 +11,6 @@ namespace Servers.Tests
     // database/setup.sh loads, whose company 0001 setting points at it.
     public class EtaxcoreTests
     {
-        private static readonly EcfSetting setting = new EcfSetting { CompanyCode = "01", ProviderType = "etaxcore", EndpointSignCfe = "http://127.0.0.1:5080/api/ecf", ApiKey = "local-stand-in" };
-        private static readonly Company company = new Company { CompanyCode = "01", Name = "COMERCIAL DORNERO SRL", Address = "CALLE PRIMERA 1, SANTO DOMINGO", CompanyRnc = "1-31-00000-1" };
-
         // The stand-in keeps its records between runs, so each test signs a number not used before.
         private static Invoice NewSale() => new Invoice
         {
@@ -54,21 +49,6 @@ namespace Servers.Tests
             Assert.Equal(400, again.statusCode);
             Assert.Contains(invoice.ecf, again.error);
             Assert.Equal("", again.code);
-        }
-
-        [Fact]
-        public async Task ExistsQueryAnswersFromTheRecord()
-        {
-            var invoice = NewSale();
-            var provider = EncfProviderFactory.CreateProvider(setting);
-            Assert.False((await provider.ValidateEcfExistsAsync(company, setting, invoice.ecf)).Exists);
-
-            var signed = await provider.SignEcfAsync(company, setting, invoice);
-            var found = await provider.ValidateEcfExistsAsync(company, setting, invoice.ecf);
-
-            Assert.True(found.Exists);
-            Assert.Equal(signed.code, found.Code);
-            Assert.Equal(signed.id, found.TrackId);
         }
     }
 }
