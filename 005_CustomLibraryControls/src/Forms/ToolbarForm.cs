@@ -71,6 +71,13 @@ namespace CustomLibrary.Controls.Forms
             base.OnLoad(e);
         }
 
+        /// <summary>The bar shows the form's own title.</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            lblTitle.Text = Text;
+            base.OnTextChanged(e);
+        }
+
         private void ExitButton_Click(object sender, EventArgs e)
         {
             if (Modal)
