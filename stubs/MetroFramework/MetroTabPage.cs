@@ -1,11 +1,17 @@
 // Stand-in for MetroFramework's MetroTabPage: a plain TabPage taking the scrollbar
-// properties that the DorneRo designers set.
+// properties that the DorneRo designers set; like the page it stands for, it scrolls when its
+// controls reach past it.
 using System.Windows.Forms;
 
 namespace MetroFramework.Controls
 {
     public class MetroTabPage : TabPage
     {
+        public MetroTabPage()
+        {
+            AutoScroll = true;
+        }
+
         public bool HorizontalScrollbarBarColor { get; set; }
 
         public bool HorizontalScrollbarHighlightOnWheel { get; set; }
