@@ -12,6 +12,20 @@ namespace CustomLibrary.Controls.Custom
 
         public bool TabOnEnter { get; set; }
 
+        /// <summary>
+        /// As on .NET, a value that is not in the list leaves the selection as it is; Mono's
+        /// ComboBox would clear it.
+        /// </summary>
+        public new object SelectedItem
+        {
+            get => base.SelectedItem;
+            set
+            {
+                if (value == null || Items.IndexOf(value) != -1)
+                    base.SelectedItem = value;
+            }
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
