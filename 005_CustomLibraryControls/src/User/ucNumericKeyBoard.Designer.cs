@@ -34,7 +34,7 @@ namespace CustomLibrary.User
             this.btnSeven = NewKey("btnSeven", "7");
             this.btnEight = NewKey("btnEight", "8");
             this.btnNine = NewKey("btnNine", "9");
-            this.btnBackSpace = NewKey("btnBackSpace", "Back\r\nSpace");
+            this.btnBackSpace = NewKey("btnBackSpace", "Borrar");
             this.btnFour = NewKey("btnFour", "4");
             this.btnFive = NewKey("btnFive", "5");
             this.btnSix = NewKey("btnSix", "6");
