@@ -451,6 +451,8 @@ namespace BusinessLayer.Models.POS
                 }
             }
 
+            if (string.IsNullOrEmpty(q)) return new Response<PaymentDocument>();
+
             return await BaseModel.Update<PaymentDocument>(Repositories.POS.AppRepository.GetSettings(), q, true);
         }
     }

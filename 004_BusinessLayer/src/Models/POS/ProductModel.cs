@@ -100,6 +100,8 @@ namespace BusinessLayer.Models.POS
                 }
             }
             
+            if (string.IsNullOrEmpty(query)) return new Response<Product> { Error = productSearch.Error, MessageType = productSearch.MessageType, ResponseError = productSearch.ResponseError };
+
             return await BaseModel.GetList<Product>(AppRepository.GetSettings(), query, true);
         }
 

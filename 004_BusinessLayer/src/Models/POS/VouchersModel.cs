@@ -59,6 +59,8 @@ namespace BusinessLayer.Models.POS
                 sql += $"UPDATE vouchers_tarjetas SET mov_secuencia = {invoice.InvoiceId}, mov_transaccion = '3' WHERE cia_codigo = '{Escape(invoice.CompanyCode)}' AND codigo = {item.ID};";
             }
 
+            if (string.IsNullOrEmpty(sql)) return new Response<Vouchers>();
+
             return await BaseModel.Update<Vouchers>(AppRepository.GetSettings(), sql);
         }
 
