@@ -271,8 +271,8 @@ namespace DorneRo.Forms
 
             FillGrid(true);
             // Passing false skips the stock and ticket steps, because these lines already belong
-            // to the held order.
-            await AddProductsToTemporary(invoiceOnHold.Details.ToList(),false);
+            // to the held order; they are already the sale's lines, so they are only stored.
+            await AddProductsToTemporary(invoiceOnHold.Details.ToList(),false, "", false);
         }
         #endregion
 

@@ -255,7 +255,7 @@ namespace DorneRo.Forms
             {
                 Invoke(new Action(() =>
                 {
-                    LoadTemporaryInvoice(true);
+                    LoadTemporaryInvoice();
                 }));
             }));
         }
@@ -267,7 +267,7 @@ namespace DorneRo.Forms
             {
                 this.Invoke(new Action(() =>
                 {
-                    LoadTemporaryInvoice(true);
+                    LoadTemporaryInvoice();
                 }));
             }));
         }
@@ -280,7 +280,7 @@ namespace DorneRo.Forms
             {
                 this.Invoke(new Action(() =>
                 {
-                    LoadTemporaryInvoice(true);
+                    LoadTemporaryInvoice();
                 }));
             }));
         }
@@ -293,27 +293,20 @@ namespace DorneRo.Forms
             {
                 this.Invoke(new Action(() =>
                 {
-                    LoadTemporaryInvoice(true);
+                    LoadTemporaryInvoice();
                 }));
             }));
         }
 
-        private async void LoadTemporaryInvoice(bool addToTemporary)
+        private async void LoadTemporaryInvoice()
         {
 
             // The grid is filled first, so imported lines are visible before the bundle and
             // payment steps below.
             FillGrid(true);
 
-            if (addToTemporary)
-            {
-                // Imported lines are copied into the temporary sale only when the caller asks for
-                // it.
-                await AddProductsToTemporary(BusinessLayer.Repositories.POS.AppRepository.invoiceHeaderTemporary.Details.ToList());
-            }
-
             // Iterates over a copy of the details because CheckForBonification may add or remove
-            // lines while it runs.
+            // lines while it runs. It also stores each imported line in the temporary sale.
             foreach (var detail in BusinessLayer.Repositories.POS.AppRepository.invoiceHeaderTemporary.Details.ToList())
             {
                 await CheckForBonification(detail, detail.Quantity, detail.Authorized);
