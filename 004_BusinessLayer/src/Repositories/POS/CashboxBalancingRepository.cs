@@ -547,7 +547,7 @@ namespace BusinessLayer.Repositories.POS
                 if (responseinvoice != null && responseinvoice.AffectedRows > 0)
                 {
                     response.Error = true;
-                    response.MessageType = MessageType.Error;
+                    response.MessageType = MessageType.Warning;
                     response.ResponseError.Title = "Facturas en espera";
                     response.ResponseError.Message =
                         $"No puede cerrar el turno si tiene facturas en espera [{responseinvoice.AffectedRows}].";
