@@ -237,7 +237,7 @@ namespace DorneRo.Forms
             }
         }
 
-        private async void InvoiceControls_Click(object sender, EventArgs e)
+        private void InvoiceControls_Click(object sender, EventArgs e)
         {
             OrderCard ic = null;
 
@@ -263,21 +263,7 @@ namespace DorneRo.Forms
             if (ic == null || ic.invoice == null)
                 return;
 
-            invoice = ic.invoice;
-            // Lines are attached to the quotation before closing. If fetching them fails, the
-            // error is shown and the form still closes with OK. This path leaves the cost center,
-            // date, cashbox, cashier and invoiceHeaderTemporary as they were, unlike SetInvoice.
-            var detailsResponse = await QuotationRepository.GetDetails(invoice);
-            if (!detailsResponse.Error)
-            {
-                if (detailsResponse.ReturnedObjectList != null)
-                    invoice.Details = detailsResponse.ReturnedObjectList;
-            }
-            else
-            {
-                new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, "Error al consultar los detalles:\n\n" + detailsResponse.ResponseError.Message, DialogType.Error, detailsResponse.ResponseError.Exception).ShowDialog();
-            }
-            DialogResult = DialogResult.OK;
+            SetInvoice(ic.invoice);
         }
 
         private async void LoadCustomer()
@@ -372,6 +358,7 @@ namespace DorneRo.Forms
             // Replacing the temporary header makes this quotation the invoice being prepared. It
             // happens only after the lines are loaded.
             AppRepository.invoiceHeaderTemporary = new InvoiceHeaderTemporary(invoice, AppRepository.functionalCurrency);
+            InvoiceTemporaryRepository.SetSaleInitialData();
 
             DialogResult = DialogResult.OK;
         }
