@@ -31,6 +31,13 @@ namespace Entities.POS
         public static string GetDisplayMember() => "DescriptionText";
 
         /// <summary>
+        /// Two entries are the same cost center when their codes are, so the session's cost
+        /// center selects its entry in a list loaded on its own.
+        /// </summary>
+        public override bool Equals(object obj) => obj is CostCenter costCenter && costCenter.CostCenterCode == CostCenterCode;
+        public override int GetHashCode() => CostCenterCode?.GetHashCode() ?? 0;
+
+        /// <summary>
         /// Looks up a property by name. An unknown name makes GetProperty return null, and the call
         /// then throws NullReferenceException.
         /// </summary>
