@@ -19,8 +19,11 @@ namespace DorneRo.Tests
         /// <summary>The last form a step saw, with its labels: what a failed test was looking at.</summary>
         public static string LastSeen { get; private set; }
 
-        /// <summary>The form on top, leaving out the notifications that close by themselves.</summary>
-        public static Form Top => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !(f is CustomNotification));
+        /// <summary>
+        /// The form on top, leaving out the notifications that close by themselves and the
+        /// progress overlay that runs on a thread of its own.
+        /// </summary>
+        public static Form Top => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !(f is CustomNotification) && !f.InvokeRequired);
 
         public static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).FirstOrDefault();
 

@@ -1,0 +1,217 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using BusinessLayer.Repositories.POS;
+using CustomLibrary.Controls.Dialogs;
+using DorneRo.Forms;
+using Entities;
+using Entities.POS;
+using Xunit;
+
+namespace DorneRo.Tests
+{
+    /// <summary>
+    /// Jobs of the sale screen, each driven on the screen itself after the seeded user's login.
+    /// </summary>
+    public class SaleScreenJobsTests
+    {
+        private static void Scan(PosFormDemo sale, string code)
+        {
+            var searchBox = Ui.Find<TextBox>(sale, "searchTxt");
+            searchBox.Text = code;
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(searchBox, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        /// <summary>The record numbers of the sale's lines on screen and in inv_factura_temporal.</summary>
+        private static string[] RecordNumbers() => new[]
+        {
+            string.Join(",", AppRepository.invoiceHeaderTemporary.Details.Select(d => (int)d.RecordNumber)),
+            (string)Session.Sql("SELECT COALESCE(string_agg(item_registro::int::text, ',' ORDER BY item_registro), '') FROM inv_factura_temporal")
+        };
+
+        [Fact]
+        public void AnUnknownCodeIsAnsweredWithProductNotFound()
+        {
+            Session.LogIn();
+            string seen = null;
+            Ui.Run(new PosFormDemo(), top =>
+            {
+                if (top is PosFormDemo sale && seen == null) { seen = ""; Scan(sale, "99999"); }
+                else if (top is MessageDialogV1 || top is MessageDialogV2) { seen = Ui.LastSeen; Ui.Click(top, "btnOk"); }
+                return top is PosFormDemo && seen != "";
+            });
+
+            Assert.StartsWith("MessageDialogV1", seen);
+            Assert.Contains("[99999]", seen);
+        }
+
+        [Fact]
+        public void AHeldSaleComesBackWithEachLineOnce()
+        {
+            Session.Sql("DELETE FROM inv_factura_temporal");
+            Session.LogIn();
+            bool scanned = false, held = false, recalled = false;
+            DateTime recalledAt = DateTime.MaxValue;
+            try
+            {
+                Ui.Run(new PosFormDemo(), top =>
+                {
+                    var lines = AppRepository.invoiceHeaderTemporary.Details.Count;
+                    switch (top)
+                    {
+                        case YesNoDialogV1 question: Ui.Click(question, "btnYes"); break;
+                        case InvoicesOnHoldForm list when Ui.Find<DataGridView>(list, "invoicesGrid").Rows.Count > 0:
+                            Ui.Click(list, "acceptBtn"); recalled = true; recalledAt = DateTime.Now; break;
+                        case PosFormDemo sale when !scanned: scanned = true; Scan(sale, "7460000000011"); break;
+                        case PosFormDemo sale when !held && lines == 1: held = true; Ui.Click(sale, "btnPutOnHold"); break;
+                        case PosFormDemo sale when !recalled && lines == 0: Ui.Click(sale, "btnActivateOnHold"); break;
+                        case PosFormDemo _: return DateTime.Now > recalledAt.AddSeconds(2);
+                    }
+                    return false;
+                });
+
+                Assert.True(recalled, Ui.LastSeen);
+                Assert.Equal(1, AppRepository.invoiceHeaderTemporary.Details.Count);
+                Assert.Equal(225m, AppRepository.invoiceHeaderTemporary.Amount);
+                var numbers = RecordNumbers();
+                Assert.Equal("1", numbers[0]);
+                Assert.Equal(numbers[0], numbers[1]);
+            }
+            finally
+            {
+                Session.Sql("DELETE FROM inv_mov_itemx WHERE mov_transaccion = 'E'; DELETE FROM inv_mov_headx WHERE mov_transaccion = 'E'; DELETE FROM inv_factura_temporal");
+            }
+        }
+
+        /// <summary>
+        /// The cost centre filter opens on the session's cost centre, a click on the quotation's
+        /// card brings it into the sale, each line once, and the sale carries the currency that
+        /// finishing it reads.
+        /// </summary>
+        [Fact]
+        public void AQuotationFoundByItsCostCentreIsLoadedIntoTheSaleByAClickOnItsCard()
+        {
+            Session.Sql("DELETE FROM inv_factura_temporal");
+            Session.LogIn();
+            string company = AppRepository.company.CompanyCatalogCode, costCenter = AppRepository.costCenter.CostCenterCode;
+            Session.Sql("INSERT INTO inv_mov_headx (cia_codigo, mov_transaccion, mov_codigo, mov_fecha, numcen, vend_codigo, mov_crecon, mov_ncftp, mov_estado, mov_status, mov_monto) " +
+                        $"VALUES ('{company}', '3', 'T900000001', CURRENT_DATE, '{costCenter}', '{AppRepository.user.SellerCode}', '2', '2', 'A', '', 475); " +
+                        "INSERT INTO inv_mov_itemx (cia_codigo, mov_transaccion, mov_codigo, numcen, item_serial, prod_referencia, item_cantidad, item_precio, item_precio2, item_itbisp, item_fecha) " +
+                        $"VALUES ('{company}', '3', 'T900000001', '{costCenter}', 1, '1001', 1, 190.678, 225, 18, CURRENT_DATE), ('{company}', '3', 'T900000001', '{costCenter}', 2, '2001', 10, 25, 25, 0, CURRENT_DATE)");
+            string shown = null;
+            bool opened = false, searched = false;
+            DateTime loadedAt = DateTime.MaxValue;
+            try
+            {
+                Ui.Run(new PosFormDemo(), top =>
+                {
+                    switch (top)
+                    {
+                        case PosFormDemo sale when !opened: opened = true; Ui.Click(sale, "quotationBtn"); break;
+                        case PosFormDemo _: return shown == null || DateTime.Now > loadedAt.AddSeconds(2);
+                        case QuotationSearchForm search when !searched:
+                            var combo = Ui.Find<ComboBox>(search, "cbCostCenter");
+                            if (combo.Items.Count == 0) break;
+                            shown = (combo.SelectedItem as CostCenter)?.CostCenterCode;
+                            searched = true;
+                            Ui.Click(search, shown == null ? "btnCancel" : "btnSearch");
+                            break;
+                        case QuotationSearchForm search:
+                            var card = Ui.Find<FlowLayoutPanel>(search, "thumbnailsFlowLayoutPanel").Controls.OfType<DorneRo.UserControls.OrderCard>().FirstOrDefault();
+                            if (card == null) break;
+                            loadedAt = DateTime.Now;
+                            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(card, new object[] { EventArgs.Empty });
+                            break;
+                    }
+                    return false;
+                });
+
+                Assert.Equal(costCenter, shown);
+                var sale = AppRepository.invoiceHeaderTemporary;
+                Assert.True(sale.QuotationSequence > 0, Ui.LastSeen);
+                Assert.Equal(2, sale.Details.Count);
+                Assert.Equal(475m, sale.Amount);
+                Assert.Equal(AppRepository.functionalCurrency.CurrencyId, sale.Currency?.CurrencyId);
+                var numbers = RecordNumbers();
+                Assert.Equal("1,2", numbers[0]);
+                Assert.Equal(numbers[0], numbers[1]);
+            }
+            finally
+            {
+                Session.Sql("DELETE FROM inv_mov_itemx WHERE mov_codigo = 'T900000001'; DELETE FROM inv_mov_headx WHERE mov_codigo = 'T900000001'; DELETE FROM inv_factura_temporal");
+            }
+        }
+
+        /// <summary>
+        /// Finishing a sale updates the balances of the documents it was paid with and the card
+        /// vouchers it carries; a cash sale has neither, so nothing is run for them and nothing is
+        /// logged.
+        /// </summary>
+        [Fact]
+        public void FinishingACashSaleLogsNoErrorForDocumentsAndVouchersItDoesNotHave()
+        {
+            Session.LogIn();
+            string logFilePath = LogHelper.LogFilePath, folder = Path.Combine(Path.GetTempPath(), "dornero-log-" + Path.GetRandomFileName());
+            LogHelper.LogFilePath = folder;
+            try
+            {
+                Task.Run(async () =>
+                {
+                    await PaymentDocumentsRepository.UpdateAllPaymentDocumentsBalance();
+                    await VouchersRepository.UpdateInvoiceVouchers(AppRepository.invoiceHeaderTemporary.Vouchers);
+                }).GetAwaiter().GetResult();
+
+                Assert.False(Directory.Exists(folder));
+            }
+            finally
+            {
+                LogHelper.LogFilePath = logFilePath;
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// With a sale on hold the shift is not closed: the cashier is told why, and the program
+        /// stays open (were it to exit, as the screen does after any other answer, the run would
+        /// abort).
+        /// </summary>
+        [Fact]
+        public void ClosingTheShiftWithAHeldSaleIsRefusedWithItsReason()
+        {
+            Session.LogIn();
+            AppRepository.cashboxBalancing.Date = DateTime.Today;
+            // The cashier's open shift, on a cashbox of its own that leaves other tests' shifts alone.
+            Session.Sql($"INSERT INTO inv_cuadres (cia_codigo, caje_codigo, caja_cod, cuad_fecha, cuad_cierre, cuad_secuencia) VALUES ('{AppRepository.company.CompanyCatalogCode}', '{AppRepository.cashier.CashierCode}', 'T90', CURRENT_DATE, 'A', 900); " +
+                        "INSERT INTO inv_mov_headx (cia_codigo, mov_transaccion, mov_codigo, mov_fecha, vend_codigo, mov_monto, mov_status) " +
+                        $"VALUES ('{AppRepository.company.CompanyCatalogCode}', 'E', 'T900000002', CURRENT_DATE, '{AppRepository.cashier.CashierCode}', 500, '')");
+            string told = null;
+            bool asked = false;
+            try
+            {
+                Ui.Run(new PosFormDemo(), top =>
+                {
+                    switch (top)
+                    {
+                        case PosFormDemo sale when !asked: asked = true; Ui.Click(sale, "btnExit"); break;
+                        case PosFormDemo _: return told != null;
+                        case YesNoCancelDialogV1 choice: Ui.Click(choice, "btnYes"); break;
+                        case YesNoDialogV1 sure: Ui.Click(sure, "btnYes"); break;
+                        case SmallMessageDialogV2 message: told = Ui.LastSeen; Ui.Click(message, "btnOk"); break;
+                    }
+                    return false;
+                });
+
+                Assert.Contains("facturas en espera", told);
+                Assert.Equal("A", ((string)Session.Sql("SELECT cuad_cierre FROM inv_cuadres WHERE caja_cod = 'T90'")).Trim());
+            }
+            finally
+            {
+                Session.Sql("DELETE FROM inv_mov_headx WHERE mov_codigo = 'T900000002'; DELETE FROM inv_cuadres WHERE caja_cod = 'T90'");
+            }
+        }
+    }
+}
