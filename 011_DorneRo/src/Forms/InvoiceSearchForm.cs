@@ -298,10 +298,9 @@ namespace DorneRo.Forms
 
             if (obj != null)
             {
-                // A card click closes the form with the card's invoice as it came from the search,
-                // without the detail lookup that SetInvoice performs.
-                invoice = obj.invoice;
-                DialogResult = DialogResult.OK;
+                // A card click takes the card's invoice with its lines, as Accept does.
+                ActiveControl = obj;
+                SetInvoice();
             }
 
         }
