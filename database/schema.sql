@@ -546,7 +546,7 @@ CREATE TABLE cxp_facturas (
 );
 
 -- One table per cashbox (the code builds the name from the cashbox code).
-CREATE TABLE dgii.d_secuenciancf_caja_001 (
+CREATE TABLE dgii.d_secuenciancf_caja_01 (
     id integer DEFAULT 0,
     cia_codigo varchar DEFAULT '',
     secuencia_actual integer DEFAULT 0,
@@ -776,7 +776,7 @@ CREATE TABLE inv_cajas_opciones (
 );
 
 -- One table per cashbox (the code builds the name from the cashbox code).
-CREATE TABLE inv_caja001 (
+CREATE TABLE inv_caja01 (
     caja_cod varchar DEFAULT '',
     caja_nota1 varchar DEFAULT '',
     caja_nota2 varchar DEFAULT '',

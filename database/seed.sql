@@ -1,6 +1,7 @@
 -- Rows a first start needs, standing in for the back office that fills them in a shop.
 -- Company 0001 (its catalog code cia_rdatos is also 0001; the invoice code takes characters 3-4 of
--- the catalog code, so it has 4 characters), cost centre 01, cashbox 001, cashier 01.
+-- the catalog code, so it has 4 characters), cost centre 01, cashbox 01, cashier 01. The cashbox code has
+-- 2 characters: the fiscal printers get "00" + the code and take 4 characters.
 -- Login: user "ADMIN" (or cashier code "01"), password "1234"; supervisor password "9999".
 -- The user's password is stored the way Utilities.Encrypt (004) makes it: each character c becomes
 -- the character |c - 250|, so "1234" is stored as 'ÉÈÇÆ'. The supervisor password is compared as
@@ -12,7 +13,7 @@ VALUES ('0001', 'DORNERO DEMO SRL', 'C/ Principal #1', 'Santo Domingo', '809-555
         'S', 'ventas@dornero.example', 'Su tienda de confianza', 'Dornero Demo', true, 1, true, 1, 1, 2, '2099-12-31');
 
 INSERT INTO sis_usuarios (usua_item, usua_tipo, usua_cajero, usua_login, usua_clave, usua_nombre, vend_codigo, usua_venta, usu_caja, usua_precio_predet, usua_cambiar_itbis, set_desc_producto)
-VALUES (1, 1, '01', 'ADMIN', 'ÉÈÇÆ', 'ADMINISTRADOR', 'V01', 1, '001', '1', 0, false);
+VALUES (1, 1, '01', 'ADMIN', 'ÉÈÇÆ', 'ADMINISTRADOR', 'V01', 1, '01', '1', 0, false);
 INSERT INTO sis_mov_cia (cia_codigo, usua_item, predeterminada, set_factura_consolidada_puntoventa) VALUES ('0001', 1, true, false);
 
 -- general (inv_setgeneral + cab_setup), company (cia_setup) and orders settings
@@ -45,16 +46,16 @@ INSERT INTO inv_cajeros (cia_codigo, caje_codigo, caje_nombre, caje_maxpordesc, 
 VALUES ('0001', '01', 'CAJERO PRINCIPAL', 10, 0, 0, false, false, false, true, false, false, false, false, false, 'A', false);
 INSERT INTO inv_cajas (cia_codigo, codigo, caja_cod, caja_nom, impresora, numcen, caja_almacen, caja_imprimefco, caja_imprimefcr, caja_copiasfco, caja_copiasfcr, caja_imprimencf,
                        caja_tiponcfdefault, caja_maxventaespera, caja_fiscal, caja_facturacionelectronica, caja_seccuadreexpress, caja_clientecontado, inv_precioventaexpress, caja_formatoimp)
-VALUES ('0001', 1, '001', 'CAJA 001', 'Microsoft Print to PDF', '01', '001', 1, 1, 1, 1, 1, 2, 10, 0, false, 0, '', '1', 'inv_r_express_factura');
+VALUES ('0001', 1, '01', 'CAJA 01', 'Microsoft Print to PDF', '01', '001', 1, 1, 1, 1, 1, 2, 10, 0, false, 0, '', '1', 'inv_r_express_factura');
 INSERT INTO inv_cajas_opciones (cia_codigo, caja_codigo) VALUES ('0001', 1);
-INSERT INTO inv_caja001 (cia_codigo, caja_cod, caja_nota1, caja_nota2, caja_secftco, caja_secftcr, caja_secdevoluciones)
-VALUES ('0001', '001', 'Gracias por su compra', '', 0, 0, 0);
-INSERT INTO sis_usu_cajas (usua_item, cia_codigo, caja_codigo, predeterminado) VALUES (1, '0001', '001', true);
-INSERT INTO inv_cajeros_cajas (cia_codigo, caje_codigo, caja_codigo, predeterminado) VALUES ('0001', '01', '001', true);
--- card terminal operations offered on cashbox 001 (the tags of the card form's buttons)
+INSERT INTO inv_caja01 (cia_codigo, caja_cod, caja_nota1, caja_nota2, caja_secftco, caja_secftcr, caja_secdevoluciones)
+VALUES ('0001', '01', 'Gracias por su compra', '', 0, 0, 0);
+INSERT INTO sis_usu_cajas (usua_item, cia_codigo, caja_codigo, predeterminado) VALUES (1, '0001', '01', true);
+INSERT INTO inv_cajeros_cajas (cia_codigo, caje_codigo, caja_codigo, predeterminado) VALUES ('0001', '01', '01', true);
+-- card terminal operations offered on cashbox 01 (the tags of the card form's buttons)
 INSERT INTO cajavspos (cia_codigo, caja_cod, descripcion)
-VALUES ('0001', '001', 'COBRAR'), ('0001', '001', 'CONSULTAR TARJETA'), ('0001', '001', 'COBRO DIFERIDO'),
-       ('0001', '001', 'VENTA TPAGO'), ('0001', '001', 'LEALTAD'), ('0001', '001', 'CONSULTAR ULTIMA TRANSACCION');
+VALUES ('0001', '01', 'COBRAR'), ('0001', '01', 'CONSULTAR TARJETA'), ('0001', '01', 'COBRO DIFERIDO'),
+       ('0001', '01', 'VENTA TPAGO'), ('0001', '01', 'LEALTAD'), ('0001', '01', 'CONSULTAR ULTIMA TRANSACCION');
 INSERT INTO formatos_impresion_pos (codigo, reporte_nombre, tipo, descripcion, codigo_proveedor) VALUES (1, 'inv_r_express_factura', 1, 'Formato factura', 1);
 INSERT INTO sysforma (id_forma, prg_codigo, descripcion_rep, nombre_rep, nota_rep, predeterminado) VALUES (1, 'POS', 'Formato factura', 'inv_r_express_factura', '', true);
 
@@ -101,7 +102,7 @@ VALUES ('0001', '000001', 'CLIENTE CONTADO', 'CLIENTE CONTADO', '', 'Santo Domin
 INSERT INTO cxc_clientes_centro (cia_codigo, clie_codigo, numcen) VALUES ('0001', '000001', '01'), ('0001', '000002', '01'), ('0001', '000003', '01');
 INSERT INTO cxc_rnc_clientes (rnc, nombre, direccion, telefono, tipo_ncf) VALUES ('101000002', 'FERRETERIA EL MARTILLO SRL', 'Av. Duarte #20', '809-555-0200', 1);
 
--- NCF ranges: B01 (credito fiscal), B02 (consumo), B04 (notas de credito), company-wide and for cashbox 001
+-- NCF ranges: B01 (credito fiscal), B02 (consumo), B04 (notas de credito), company-wide and for cashbox 01
 INSERT INTO dgii.h_secuenciancf (id, cia_codigo, numero_solicitud, fecha_emision, fecha_vencimiento, distribuir_por_caja)
 VALUES (1, '0001', 1001, '2024-01-01', '2099-12-31', false),
        (2, '0001', 1002, '2024-01-01', '2099-12-31', false),
@@ -109,7 +110,7 @@ VALUES (1, '0001', 1001, '2024-01-01', '2099-12-31', false),
 INSERT INTO dgii.d_secuenciancf_01 (id, serie, secuencia_inicial, secuencia_final, secuencia_actual, secuencia_aviso, cantidad_usada) VALUES (1, 'B', 1, 5000, 1, 50, 0);
 INSERT INTO dgii.d_secuenciancf_02 (id, serie, secuencia_inicial, secuencia_final, secuencia_actual, secuencia_aviso, cantidad_usada) VALUES (2, 'B', 1, 50000, 1, 100, 0);
 INSERT INTO dgii.d_secuenciancf_04 (id, serie, secuencia_inicial, secuencia_final, secuencia_actual, secuencia_aviso, cantidad_usada) VALUES (3, 'B', 1, 5000, 1, 50, 0);
-INSERT INTO dgii.d_secuenciancf_caja_001 (id, cia_codigo, tipo_ncf, secuencia_inicial, secuencia_final, secuencia_actual, secuencia_aviso)
+INSERT INTO dgii.d_secuenciancf_caja_01 (id, cia_codigo, tipo_ncf, secuencia_inicial, secuencia_final, secuencia_actual, secuencia_aviso)
 VALUES (1, '0001', '01', 1, 5000, 0, 50), (2, '0001', '02', 1, 50000, 0, 100), (3, '0001', '04', 1, 5000, 0, 50);
 
 -- e-CF: the company's signing service (the local stand-in on port 5080) and e-NCF ranges

@@ -53,12 +53,12 @@ namespace Database.Tests
             try
             {
                 var first = await CashboxBalancingRepository.OpenCashboxBalancing(
-                    new CashboxBalancing("01", "001", "CAJERO PRINCIPAL", DateTime.Today, 500m, "PC1", "tester", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "01"));
+                    new CashboxBalancing("01", "01", "CAJERO PRINCIPAL", DateTime.Today, 500m, "PC1", "tester", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "01"));
                 Assert.False(first.Error, first.ResponseError?.Message);
-                Assert.Equal(1L, Scalar("SELECT count(*) FROM inv_cuadres WHERE caja_cod = '001' AND cuad_cierre = 'A'"));
+                Assert.Equal(1L, Scalar("SELECT count(*) FROM inv_cuadres WHERE caja_cod = '01' AND cuad_cierre = 'A'"));
 
                 var second = await CashboxBalancingRepository.OpenCashboxBalancing(
-                    new CashboxBalancing("01", "001", "CAJERO PRINCIPAL", DateTime.Today, 500m, "PC2", "tester", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "01"));
+                    new CashboxBalancing("01", "01", "CAJERO PRINCIPAL", DateTime.Today, 500m, "PC2", "tester", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "01"));
                 Assert.True(second.Error);
                 Assert.Contains("tiene un turno activo", second.ResponseError.Message);
             }
@@ -75,8 +75,8 @@ namespace Database.Tests
             core.Initialize();
             try
             {
-                var first = await core.NcfUtils.Generate("0001", "001", "02", DateTime.Today, true);
-                var second = await core.NcfUtils.Generate("0001", "001", "02", DateTime.Today, true);
+                var first = await core.NcfUtils.Generate("0001", "01", "02", DateTime.Today, true);
+                var second = await core.NcfUtils.Generate("0001", "01", "02", DateTime.Today, true);
 
                 Assert.True(first.IsSuccess, first.ErrorMessage);
                 Assert.Equal("B0200000001", first.Data.NcfNumber);

@@ -10,7 +10,7 @@ namespace DorneRo.Tests
     {
         /// <summary>
         /// With no shift open, the seeded user signs in, accepts the offer to open a shift, opens
-        /// it on cashbox 001 with a float, and the chain ends on a shown sale screen, where a
+        /// it on cashbox 01 with a float, and the chain ends on a shown sale screen, where a
         /// scanned barcode becomes a line of the sale.
         /// </summary>
         [Fact]

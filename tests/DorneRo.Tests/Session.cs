@@ -10,7 +10,7 @@ namespace DorneRo.Tests
     /// <summary>
     /// The database that database/setup.sh loads, reached through the program's default
     /// connection settings, and the session state the login chain leaves behind (seeded user
-    /// ADMIN/1234, company 01, cashier 01, cashbox 001).
+    /// ADMIN/1234, company 01, cashier 01, cashbox 01).
     /// </summary>
     static class Session
     {
@@ -27,7 +27,7 @@ namespace DorneRo.Tests
         }
 
         public static void CloseShifts() =>
-            Sql("DELETE FROM inv_factura_temporal; DELETE FROM bitacora_cuadres; DELETE FROM inv_cuadres; UPDATE inv_cajas SET caja_seccuadreexpress = 1 WHERE caja_cod = '001'");
+            Sql("DELETE FROM inv_factura_temporal; DELETE FROM bitacora_cuadres; DELETE FROM inv_cuadres; UPDATE inv_cajas SET caja_seccuadreexpress = 1 WHERE caja_cod = '01'");
 
         /// <summary>
         /// Runs on a pool thread and waits: the tests then create every form on their own thread,
