@@ -344,7 +344,7 @@ CREATE TABLE cxc_facturas (
 
 CREATE TABLE cxc_giftcard (
     cia_codigo varchar DEFAULT '',
-    codigo_giftcard integer DEFAULT 0,
+    codigo_giftcard serial,
     estado_giftcard varchar DEFAULT '',
     numero_giftcard varchar DEFAULT ''
 );
@@ -2063,10 +2063,10 @@ RETURNS TABLE (vbalance numeric, vno_disponibles numeric) LANGUAGE sql AS $$
 $$;
 
 -- Tax percent of a product on a date (px_itbis) from the tax class it belongs to (the class row valid
--- on that date); exempt products ('E') give 0. No secondary tax is kept, so py_itbis is 0.
+-- on that date); products without tax ('N') give 0. No secondary tax is kept, so py_itbis is 0.
 CREATE FUNCTION fac_impuestoproductos(pcia varchar, preferencia varchar, pfecha date)
 RETURNS SETOF record LANGUAGE sql AS $$
-    SELECT CASE WHEN p.prod_itbis = 'E' THEN 0 ELSE COALESCE(t.itbis, 0) END::numeric(6,3), 0::numeric(6,3)
+    SELECT CASE WHEN p.prod_itbis = 'N' THEN 0 ELSE COALESCE(t.itbis, 0) END::numeric(6,3), 0::numeric(6,3)
     FROM inv_productos p
     LEFT JOIN inv_clasificacion_impuesto t ON (t.id_clasificacion = p.prod_clasif_impuesto AND pfecha BETWEEN t.fecha_desde AND t.fecha_hasta)
     WHERE p.cia_codigo = pcia AND p.prod_referencia = preferencia;

@@ -22,12 +22,17 @@ INSERT INTO sis_mov_cia (cia_codigo, usua_item, predeterminada, set_factura_cons
 INSERT INTO inv_setgeneral (cia_codigo, generalx, reservar_apartado) VALUES ('0001', '1                        015', false);
 INSERT INTO cab_setup (cia_codigo, set_validavendpvexpress, set_usarcodbarraprod, set_imprimenomciarollo, set_existencia, set_buscar_prodexpress, set_buscar_prodexpresspor, set_uso_teclaf9)
 VALUES ('0001', 0, true, true, 1, 1, 1, 1);
-INSERT INTO cia_setup (cia_codigo, inv_almventaexpress, inv_identpesoe, inv_longlibpesoe, inv_longcodpeso, inv_longdecpeso, inv_porciento_apartado, inv_condicion_dias_apartado,
-                       sis_nota1, sis_nota2, sis_politica_cambios)
-VALUES ('0001', '001', '20', 2, 5, 3, 10, 30, 'Gracias por su compra', 'Vuelva pronto', 'Cambios en 30 dias con su factura');
+-- Weight barcodes (EAN-13): prefix 20, a 5-digit product code (inv_longcodpeso 2), the weight in
+-- thousandths of a pound (inv_longdecpeso 2: 3 decimals) and the check digit, which the last-digit
+-- setting drops; the code's leading zeros are dropped, so 2003001012506 is product 3001, 1.250 LB.
+INSERT INTO cia_setup (cia_codigo, inv_almventaexpress, inv_usapesoelectronico, inv_identpesoe, inv_longlibpesoe, inv_longcodpeso, inv_longdecpeso, inv_eliminaultcero,
+                       inv_quitarcerosinicialespeso, inv_porciento_apartado, inv_condicion_dias_apartado, sis_nota1, sis_nota2, sis_politica_cambios)
+VALUES ('0001', '001', 1, '20', 2, 2, 2, 1, 1, 10, 30, 'Gracias por su compra', 'Vuelva pronto', 'Cambios en 30 dias con su factura');
 INSERT INTO inv_conf_pedidos (cia_codigo, manejo_estados, reservar_cantidad) VALUES ('0001', false, false);
 INSERT INTO inv_set_secuencias (cia_codigo, sec_ventas, sec_devoluciones, sec_pedidos, sec_cotizaciones, sec_solicitudcotizaciones, sec_apartados) VALUES ('0001', 1, 1, 1, 1, 1, 1);
-INSERT INTO inv_sec_ventas (cia_codigo, numcen, sec_contado, sec_credito) VALUES ('0001', '01', 0, 0);
+-- Cash and credit invoices share one code format (2 characters + 8 digits): credit invoices count
+-- from 50000001, away from the cash ones.
+INSERT INTO inv_sec_ventas (cia_codigo, numcen, sec_contado, sec_credito) VALUES ('0001', '01', 0, 50000000);
 INSERT INTO inv_sec_devoluciones (cia_codigo, numcen, sec_devolucion) VALUES ('0001', '01', 1);
 INSERT INTO inv_secuencias (cia_codigo, numcen, sec_facturaespera) VALUES ('0001', '01', 0);
 INSERT INTO inv_sec_apartado (cia_codigo, numcen, sec_apartado) VALUES ('0001', '01', 1);
@@ -45,11 +50,15 @@ INSERT INTO inv_cajeros (cia_codigo, caje_codigo, caje_nombre, caje_maxpordesc, 
                          caje_borrarfactespera, caje_f1_puntoventa, caje_cambiar_cantidad, caje_abrir_cajon, caje_reimpfactura, caje_egreso_caja, caje_cambiar_precio, cajero_status, factura_credito)
 VALUES ('0001', '01', 'CAJERO PRINCIPAL', 10, 0, 0, false, false, false, true, false, false, false, false, false, 'A', false);
 INSERT INTO inv_cajas (cia_codigo, codigo, caja_cod, caja_nom, impresora, numcen, caja_almacen, caja_imprimefco, caja_imprimefcr, caja_copiasfco, caja_copiasfcr, caja_imprimencf,
-                       caja_tiponcfdefault, caja_maxventaespera, caja_fiscal, caja_facturacionelectronica, caja_seccuadreexpress, caja_clientecontado, inv_precioventaexpress, caja_formatoimp)
-VALUES ('0001', 1, '01', 'CAJA 01', 'Microsoft Print to PDF', '01', '001', 1, 1, 1, 1, 1, 2, 10, 0, false, 0, '', '1', 'inv_r_express_factura');
+                       caja_tiponcfdefault, caja_maxventaespera, caja_fiscal, caja_facturacionelectronica, caja_seccuadreexpress, caja_clientecontado, inv_precioventaexpress, caja_formatoimp,
+                       caja_pos_conectado_quaberix)
+VALUES ('0001', 1, '01', 'CAJA 01', 'Microsoft Print to PDF', '01', '001', 1, 1, 1, 1, 1, 2, 10, 0, false, 0, '', '1', 'inv_r_express_factura', true);
 INSERT INTO inv_cajas_opciones (cia_codigo, caja_codigo) VALUES ('0001', 1);
+-- the cashbox's Quaberix terminal (the cashbox is connected to it above); the local settings screen sets it up
+INSERT INTO vtas.configuracion_quaberix (cia_codigo, caja_codigo, merchant_id, terminal_id, url_1, url_2, auth_1, auth_2, connect_timeout, send_timeout, receive_timeout)
+VALUES ('0001', '01', '000000001', '00000001', '127.0.0.1', '127.0.0.1', 'dornero', 'dornero', 30, '30', '30');
 INSERT INTO inv_caja01 (cia_codigo, caja_cod, caja_nota1, caja_nota2, caja_secftco, caja_secftcr, caja_secdevoluciones)
-VALUES ('0001', '01', 'Gracias por su compra', '', 0, 0, 0);
+VALUES ('0001', '01', 'Gracias por su compra', '', 0, 50000000, 0);
 INSERT INTO sis_usu_cajas (usua_item, cia_codigo, caja_codigo, predeterminado) VALUES (1, '0001', '01', true);
 INSERT INTO inv_cajeros_cajas (cia_codigo, caje_codigo, caja_codigo, predeterminado) VALUES ('0001', '01', '01', true);
 -- card terminal operations offered on cashbox 01 (the tags of the card form's buttons)
@@ -78,18 +87,28 @@ VALUES (1, 'ITBIS 18%', 'G', '2000-01-01', '2099-12-31', 18),
        (2, 'ITBIS 16%', 'R', '2000-01-01', '2099-12-31', 16),
        (3, 'EXENTO', 'E', '2000-01-01', '2099-12-31', 0);
 
--- products with barcodes, prices and stock
+-- products with barcodes, prices and stock; prod_itbis 'S' taxed, 'N' exempt (the sale reads 'N' as no tax);
+-- prod_neto 'N' is a net price that takes no discount
 INSERT INTO inv_departamentos (cia_codigo, codigo, depa_codigo, depa_nombre) VALUES ('0001', 1, '01', 'COLMADO'), ('0001', 2, '02', 'BEBIDAS');
-INSERT INTO inv_unidades (id_unidad, unid_nombre) VALUES (1, 'UND'), (2, 'PACA');
+INSERT INTO inv_unidades (id_unidad, unid_nombre) VALUES (1, 'UND'), (2, 'PACA'), (3, 'LB');
 INSERT INTO inv_productos (cia_codigo, recno, prod_codigo, prod_referencia, prod_nombre, prod_marca, prod_unidad, id_unidad, prod_codbarra, depa_codigo, sdepa_codigo,
                            prod_itbis, prod_clasif_impuesto, prod_inventario, prod_status, prod_venta, prod_neto, prod_fraccionado, prod_existencia,
                            prod_cospromed, prod_cosultimo, prod_precio1, prod_precio2, prod_precio3, prod_precio4)
-VALUES ('0001', 1, '000001', '1001', 'ARROZ SELECTO 5 LB', 'SELECTO', 'UND', 1, '7460000000011', '01', '01', 'G', 1, 'S', 'S', 'S', 'N', 'N', 100, 150, 150, 225, 220, 215, 210),
-       ('0001', 2, '000002', '1002', 'ACEITE DE SOJA 1 LT', 'CRISOL', 'UND', 1, '7460000000028', '01', '01', 'G', 1, 'S', 'S', 'S', 'N', 'N', 50, 180, 180, 260, 255, 250, 245),
-       ('0001', 3, '000003', '2001', 'AGUA PURIFICADA 20 OZ', 'PLANETA AZUL', 'UND', 1, '7460000000035', '02', '01', 'E', 3, 'S', 'S', 'S', 'N', 'N', 240, 12, 12, 25, 25, 25, 25),
-       ('0001', 4, '000004', '2002', 'REFRESCO COLA 2 LT', 'COLA', 'UND', 1, '7460000000042', '02', '01', 'G', 1, 'S', 'S', 'S', 'N', 'N', 60, 70, 70, 110, 105, 100, 100);
+VALUES ('0001', 1, '000001', '1001', 'ARROZ SELECTO 5 LB', 'SELECTO', 'UND', 1, '7460000000011', '01', '01', 'S', 1, 'S', 'S', 'S', 'N', 'N', 100, 150, 150, 225, 220, 215, 210),
+       ('0001', 2, '000002', '1002', 'ACEITE DE SOJA 1 LT', 'CRISOL', 'UND', 1, '7460000000028', '01', '01', 'S', 1, 'S', 'S', 'S', 'S', 'N', 50, 180, 180, 260, 255, 250, 245),
+       ('0001', 3, '000003', '2001', 'AGUA PURIFICADA 20 OZ', 'PLANETA AZUL', 'UND', 1, '7460000000035', '02', '01', 'N', 3, 'S', 'S', 'S', 'N', 'N', 240, 12, 12, 25, 25, 25, 25),
+       ('0001', 4, '000004', '2002', 'REFRESCO COLA 2 LT', 'COLA', 'UND', 1, '7460000000042', '02', '01', 'S', 1, 'S', 'S', 'S', 'N', 'N', 60, 70, 70, 110, 105, 100, 100);
+-- 1003 is SNAP/EBT eligible, 3001 is sold by weight, GIFTCARD is the gift card sold at any amount
+INSERT INTO inv_productos (cia_codigo, recno, prod_codigo, prod_referencia, prod_nombre, prod_marca, prod_unidad, id_unidad, prod_codbarra, depa_codigo, sdepa_codigo,
+                           prod_itbis, prod_clasif_impuesto, prod_inventario, prod_status, prod_venta, prod_neto, prod_fraccionado, prod_existencia,
+                           prod_cospromed, prod_cosultimo, prod_precio1, prod_precio2, prod_precio3, prod_precio4, aplica_ebt, prod_pesado)
+VALUES ('0001', 5, '000005', '1003', 'LECHE EN POLVO 360 G', 'LA VAQUITA', 'UND', 1, '7460000000059', '01', '01', 'S', 1, 'S', 'S', 'S', 'N', 'N', 80, 200, 200, 300, 295, 290, 285, true, 0),
+       ('0001', 6, '000006', '3001', 'QUESO DE FREIR (LB)', 'GEO', 'LB', 3, '', '01', '01', 'S', 1, 'S', 'S', 'S', 'N', 'S', 150, 120, 120, 180, 180, 180, 180, false, 1),
+       ('0001', 7, '000007', 'GIFTCARD', 'TARJETA DE REGALO', '', 'UND', 1, '', '01', '01', 'N', 3, 'N', 'S', 'S', 'N', 'N', 0, 0, 0, 0, 0, 0, 0, false, 0);
 INSERT INTO inv_productos_codbarras (cia_codigo, prod_referencia, codigo_barra)
-VALUES ('0001', '1001', '7460000000011'), ('0001', '1002', '7460000000028'), ('0001', '2001', '7460000000035'), ('0001', '2002', '7460000000042');
+VALUES ('0001', '1001', '7460000000011'), ('0001', '1002', '7460000000028'), ('0001', '2001', '7460000000035'), ('0001', '2002', '7460000000042'), ('0001', '1003', '7460000000059');
+-- the user's departments (restaurant product search)
+INSERT INTO sis_usu_departamento (cia_codigo, depa_codigo, usua_item) VALUES ('0001', '01', 1), ('0001', '02', 1);
 INSERT INTO inv_unidadest (cia_codigo, prod_referencia, id_unidad, unid_codigo, unid_barra, unid_precio1, unid_precio2, unid_precio3, unid_precio4, unid_factor, unid_activa)
 VALUES ('0001', '2001', 2, 'PACA', '7460000000134', 280, 280, 280, 280, 12, true);
 
@@ -124,7 +143,17 @@ INSERT INTO dgii.tipos_modificacionecf (id, nombre) VALUES (1, 'Anulacion'), (2,
 
 -- return types, card types, credit note types
 INSERT INTO sis_tipos_devoluciones (tipo_dev_id, tipo_dev_nombre, tipo_dev_nota, tipo_dev_fecha) VALUES (1, 'DEVOLUCION', '', '2024-01-01');
-INSERT INTO sis_tipo_tarjeta (cia_codigo, codigo, descripcion, nombre_cardnet, nombre_quaberix) VALUES ('0001', 1, 'VISA', 'VISA', 'VISA'), ('0001', 2, 'MASTERCARD', 'MASTERCARD', 'MASTERCARD');
+INSERT INTO sis_tipo_tarjeta (cia_codigo, codigo, descripcion, nombre_cardnet, nombre_quaberix) VALUES ('0001', 1, 'VISA', 'VISA', 'VISA'), ('0001', 2, 'MASTERCARD', 'MASTERCARD', 'MASTERCARD'),
+       ('0001', 3, 'EBT', 'EBT', 'EBT');
+-- the SNAP/EBT program: eligible lines paid without their tax, partial payments allowed, card type EBT
+INSERT INTO pos.programa_configuracion (id_configuracion, programa, codigo_estado, aplica_impuesto, aplicar_auto_primero, permitir_pago_parcial, validar_wic_apl, accion_falta_wic, codigo_tipo_tarjeta)
+VALUES (1, 'SNAP/EBT', '', false, false, true, false, '', 3);
+-- banks (card, cheque) and the company's bank accounts (transfers)
+INSERT INTO cxc_bancos (cia_codigo, banc_codigo, banc_nombre) VALUES ('0001', '01', 'BANCO NACIONAL DEMO'), ('0001', '02', 'BANCO DEL CARIBE DEMO');
+INSERT INTO cntrebat (cia_codigo, cueban, nomban, id_moneda, activo) VALUES ('0001', '100-200300-1', 'BANCO NACIONAL DEMO', 1, 1), ('0001', '200-400500-2', 'BANCO DEL CARIBE DEMO', 2, 1);
 INSERT INTO cxc_tiposdoc (cia_codigo, tdoc_codigo, tdoc_nombre, tdoc_tipo, tdoc_debito, tdoc_credito, genera_ncf) VALUES ('0001', 'NC', 'NOTA DE CREDITO', 'NC', '', 'S', 1);
 INSERT INTO cxc_cobradores (cia_codigo, cobr_codigo, cobr_nombre) VALUES ('0001', '01', 'COBRADOR OFICINA');
-INSERT INTO cxc_secuencias (cia_codigo, numcen, sec_adelantos, sec_ncreditos, sec_letra, ncfdescri) VALUES ('0001', '01', 1, 1, 0, 0);
+INSERT INTO cxc_secuencias (cia_codigo, numcen, sec_adelantos, sec_ncreditos, sec_letra, ncfdescri) VALUES ('0001', '01', 1, 2, 0, 0);
+-- a credit note of customer 000003 with RD$500.00 left to use (the first of the credit note sequence)
+INSERT INTO cxc_mov_head (cia_codigo, mov_transaccion, mov_codigo, mov_fecha, clie_codigo, clie_nombre, mov_monto, mov_balance, numcen, id_moneda, mov_tasa, caja, mov_status)
+VALUES ('0001', 'NC', '0100000001', '2024-01-15', '000003', 'JUAN PEREZ', 500, 500, '01', 1, 1, '01', '');

@@ -95,30 +95,22 @@ namespace DorneRo.Tests
         public void ProductSearchForm_AddsAUnitPerClickAndGivesBackTheProductsWithTheirQuantities()
         {
             Session.LogIn();
-            Session.Sql($"INSERT INTO sis_usu_departamento (cia_codigo, depa_codigo, usua_item) VALUES ('{AppRepository.company.CompanyCatalogCode}', '02', {AppRepository.user.UserId})");
-            try
+            var form = new ProductSearchForm("", true);
+            var result = Ui.ShowDialog(form, top =>
             {
-                var form = new ProductSearchForm("", true);
-                var result = Ui.ShowDialog(form, top =>
-                {
-                    var cards = Ui.Find<FlowLayoutPanel>(form, "productsPanel").Controls.OfType<ProductCardSmall>().ToList();
-                    if (top != form || cards.Count < 2) return false;
-                    var water = cards.First(c => c.product.Reference.Trim() == "2001");
-                    var cola = cards.First(c => c.product.Reference.Trim() == "2002");
-                    InvokeClick(water);
-                    InvokeClick(water);
-                    InvokeClick(cola);
-                    Ui.Click(form, "btnAccept");
-                    return true;
-                });
+                var cards = Ui.Find<FlowLayoutPanel>(form, "productsPanel").Controls.OfType<ProductCardSmall>().ToList();
+                if (top != form || cards.Count < 2) return false;
+                var water = cards.First(c => c.product.Reference.Trim() == "2001");
+                var cola = cards.First(c => c.product.Reference.Trim() == "2002");
+                InvokeClick(water);
+                InvokeClick(water);
+                InvokeClick(cola);
+                Ui.Click(form, "btnAccept");
+                return true;
+            });
 
-                Assert.True(DialogResult.OK == result, Ui.LastSeen);
-                Assert.Equal(new[] { ("2001", 2m), ("2002", 1m) }, form.SelectedProducts.Select(p => (p.Reference.Trim(), p.Quantity)));
-            }
-            finally
-            {
-                Session.Sql("DELETE FROM sis_usu_departamento WHERE depa_codigo = '02'");
-            }
+            Assert.True(DialogResult.OK == result, Ui.LastSeen);
+            Assert.Equal(new[] { ("2001", 2m), ("2002", 1m) }, form.SelectedProducts.Select(p => (p.Reference.Trim(), p.Quantity)));
         }
 
         private static void InvokeClick(Control control) =>
