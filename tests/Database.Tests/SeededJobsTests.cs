@@ -44,6 +44,27 @@ namespace Database.Tests
         }
 
         [Fact]
+        public async Task ACreditNoteTypedByItsNumber_IsReducedByTheAmountApplied()
+        {
+            await LogIn();
+            var filter = new Filter(AppRepository.company.CompanyCode, AppRepository.costCenter.CostCenterCode) { TransactionCode = "NC", SearchByCodeOrId = 1, DocumentCode = "0100000001" };
+            var note = (await PaymentDocumentsRepository.GetDocument(filter, AppRepository.DocumentType.CreditNotes)).ReturnedObject;
+            decimal balance = note.Balance;
+            try
+            {
+                note.AmountToApply = 100m;
+                AppRepository.invoiceHeaderTemporary.PaymentDocuments = new List<PaymentDocument> { note };
+                await PaymentDocumentsRepository.UpdateAllPaymentDocumentsBalance();
+
+                Assert.Equal(balance - 100m, (decimal)Scalar("SELECT mov_balance FROM cxc_mov_head WHERE mov_transaccion = 'NC' AND mov_codigo = @code", ("code", note.DocumentCode)));
+            }
+            finally
+            {
+                Scalar("UPDATE cxc_mov_head SET mov_balance = @balance WHERE mov_transaccion = 'NC' AND mov_codigo = @code", ("balance", balance), ("code", note.DocumentCode));
+            }
+        }
+
+        [Fact]
         public async Task EachGiftCardSold_GetsItsOwnId()
         {
             await LogIn();

@@ -216,7 +216,7 @@ namespace BusinessLayer.Models.POS
         public Task<Response<PaymentDocument>> GetDocument(Filter filter, DocumentType documentType)
         {
             string transactionType = documentType == DocumentType.GiftCard ? "5" : documentType == DocumentType.CreditNotes ? "3" : documentType == DocumentType.PaymentAdvances ? "2" : "";
-            string q = @"SELECT cia_codigo as DocumentCompanyCode, mov_transaccion as TransactionType, mov_codigo as DocumentCode, mov_fecha as DocumentDate, mov_monto as Amount, mov_balance as Balance, numcen as DocumentCostCenterCode, numero_giftcard as GiftCardNumber, clie_nombre as CustomerName, clie_codigo as CustomerCode, '" + transactionType + "'::char(1) as TransactionType, id_moneda as CurrencyID, mov_tasa as CurrencyRate FROM cxc_mov_head WHERE cia_codigo = '" + Escape(filter.CompanyCode) + "' AND numcen = '" + Escape(filter.CostCenterCode) + "' AND mov_transaccion = '" + Escape(filter.TransactionCode) + "'";
+            string q = @"SELECT cia_codigo as DocumentCompanyCode, mov_transaccion as DocumentTypeCode, mov_codigo as DocumentCode, mov_fecha as DocumentDate, mov_monto as Amount, mov_balance as Balance, numcen as DocumentCostCenterCode, numero_giftcard as GiftCardNumber, clie_nombre as CustomerName, clie_codigo as CustomerCode, '" + transactionType + "'::char(1) as TransactionType, id_moneda as CurrencyID, mov_tasa as CurrencyRate FROM cxc_mov_head WHERE cia_codigo = '" + Escape(filter.CompanyCode) + "' AND numcen = '" + Escape(filter.CostCenterCode) + "' AND mov_transaccion = '" + Escape(filter.TransactionCode) + "'";
 
             if (documentType == DocumentType.PaymentAdvances || documentType == DocumentType.CreditNotes)
             {
