@@ -85,6 +85,21 @@ namespace Database.Tests
         }
 
         /// <summary>
+        /// A weight barcode names no product by itself: the search answers with nothing, and no
+        /// error, so the sale screen goes on to read the barcode as a weighed product's.
+        /// </summary>
+        [Fact]
+        public async Task AWeightBarcode_FindsNoProductAndNoError()
+        {
+            await LogIn();
+
+            var found = await ProductRepository.Get("2003001012506", "p.prod_precio1");
+
+            Assert.False(found.Error, found.ResponseError?.Message);
+            Assert.Empty(found.ReturnedObjectList ?? new List<Product>());
+        }
+
+        /// <summary>
         /// A sale of the exempt product beside a taxed one is signed for the whole invoice total.
         /// The stand-in signing service keeps every e-NCF it signed, so the test signs a number
         /// taken from the clock.

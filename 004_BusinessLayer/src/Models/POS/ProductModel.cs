@@ -100,6 +100,10 @@ namespace BusinessLayer.Models.POS
                 }
             }
             
+            // A code that names no product (a weight barcode, a typo) finds nothing to query.
+            if (query.Length == 0)
+                return new Response<Product>();
+
             return await BaseModel.GetList<Product>(AppRepository.GetSettings(), query, true);
         }
 
