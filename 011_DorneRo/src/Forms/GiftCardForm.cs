@@ -154,20 +154,17 @@ namespace DorneRo.Forms
                 return;
             }
 
-            GiftCard giftCard = new GiftCard()
-            {
-                CompanyCode = AppRepository.company.CompanyCustomerCatalogCode,
-                GiftCardStatus = "A",
-                Addressee = addresseeTxt.Text.Trim(),
-                Amount = amount,
-                Expires = giftCardExpiresCb.Checked,
-                Expirationdate = giftCardExpiresCb.Checked ? expirationDateDtp.Value : DateTime.Now.AddYears(1)
-            };
-
             for (int i = 0; i < quantity; i++)
             {
-                // The same GiftCard instance is added once per unit of quantity, so the list may
-                // hold one object several times and every copy shares any later change to it.
+                GiftCard giftCard = new GiftCard()
+                {
+                    CompanyCode = AppRepository.company.CompanyCustomerCatalogCode,
+                    GiftCardStatus = "A",
+                    Addressee = addresseeTxt.Text.Trim(),
+                    Amount = amount,
+                    Expires = giftCardExpiresCb.Checked,
+                    Expirationdate = giftCardExpiresCb.Checked ? expirationDateDtp.Value : DateTime.Now.AddYears(1)
+                };
                 giftCards.Add(giftCard);
                 GiftCardItem giftCardItem = new GiftCardItem(giftCard);
                 giftCardPanel.Controls.Add(giftCardItem);
