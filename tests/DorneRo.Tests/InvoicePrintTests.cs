@@ -21,7 +21,7 @@ namespace DorneRo.Tests
             AppRepository.company = new Company { Name = "Colmado La Esquina", Address = "Calle 1", Phones = "809-555-0101", Rnc = "101000001" };
             AppRepository.costCenter = new CostCenter { CostCenterCode = "01", Description = "Principal" };
             AppRepository.cashier = new Cashier { Name = "Ana" };
-            AppRepository.cashbox = new Cashbox { CashboxCode = "001", PrintFormat = "inv_r_express_factura" };
+            AppRepository.cashbox = new Cashbox { CashboxCode = "01", PrintFormat = "inv_r_express_factura" };
             AppRepository.generalSettings = new GeneralSettings();
             AppRepository.companySettings = new CompanySettings();
             AppRepository.taxClassifications = new List<TaxClassification>();
