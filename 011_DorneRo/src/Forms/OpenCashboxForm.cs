@@ -237,7 +237,7 @@ namespace DorneRo.Forms
                         txtIdCashier.Text.Trim(),
                         txtIdCashbox.Text.Trim(),
                         txtNameCashier.Text.Trim(),
-                        Convert.ToDateTime(ucCalendar1.GetDateString("dd/MM/yyyy")),
+                        Convert.ToDateTime(ucCalendar1.GetDateString("yyyy-MM-dd"), System.Globalization.CultureInfo.InvariantCulture),
                         Convert.ToDecimal(txtCashboxBalancing.Text),
                         Environment.MachineName,
                         Environment.UserName,
