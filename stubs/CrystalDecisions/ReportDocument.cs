@@ -112,7 +112,7 @@ namespace CrystalDecisions.CrystalReports.Engine
                         page = XGraphics.FromPdfPage(document.AddPage());
                         y = 40;
                     }
-                    page.DrawString(line.TrimEnd('\r'), font, XBrushes.Black, 30, y);
+                    page.DrawString(line.TrimEnd('\r').Replace("\t", "  "), font, XBrushes.Black, 30, y);
                     y += 11;
                 }
                 page?.Dispose();
