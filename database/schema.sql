@@ -441,7 +441,7 @@ CREATE TABLE cxc_mov_item (
 );
 
 CREATE TABLE cxc_mov_tarpref (
-    balance_ptos numeric(18,4) DEFAULT 0,
+    balance_ptos integer DEFAULT 0,
     cia_codigo varchar DEFAULT '',
     clie_codigo varchar DEFAULT '',
     codigo_tarjeta integer DEFAULT 0,
@@ -451,7 +451,7 @@ CREATE TABLE cxc_mov_tarpref (
     mov_fecha date,
     mov_transaccion varchar DEFAULT '',
     numcen varchar DEFAULT '',
-    ptos_generados numeric(18,4) DEFAULT 0
+    ptos_generados integer DEFAULT 0
 );
 
 CREATE TABLE cxc_rnc_clientes (
@@ -1739,7 +1739,7 @@ CREATE TABLE vouchers_tarjetas (
     codigo_original integer DEFAULT 0,
     devuelto boolean DEFAULT false,
     fecha_hora timestamp,
-    fecha_hora_servidor timestamp,
+    fecha_hora_servidor timestamp DEFAULT now(),
     firma_digital varchar DEFAULT '',
     forma_pago integer DEFAULT 0,
     host integer DEFAULT 0,
@@ -2055,9 +2055,9 @@ $$;
 
 -- Points balance of a loyalty card on a date: available points, and points not yet available.
 CREATE FUNCTION cxc_balance_tarpref(pcia varchar, ptarjeta integer, pfecha date)
-RETURNS TABLE (vbalance numeric, vno_disponibles numeric) LANGUAGE sql AS $$
-    SELECT COALESCE(SUM(CASE WHEN m.mov_fecha <= pfecha THEN (CASE WHEN m.es_suma THEN 1 ELSE -1 END) * m.ptos_generados ELSE 0 END), 0),
-           COALESCE(SUM(CASE WHEN m.mov_fecha > pfecha THEN (CASE WHEN m.es_suma THEN 1 ELSE -1 END) * m.ptos_generados ELSE 0 END), 0)
+RETURNS TABLE (vbalance integer, vno_disponibles integer) LANGUAGE sql AS $$
+    SELECT COALESCE(SUM(CASE WHEN m.mov_fecha <= pfecha THEN (CASE WHEN m.es_suma THEN 1 ELSE -1 END) * m.ptos_generados ELSE 0 END), 0)::integer,
+           COALESCE(SUM(CASE WHEN m.mov_fecha > pfecha THEN (CASE WHEN m.es_suma THEN 1 ELSE -1 END) * m.ptos_generados ELSE 0 END), 0)::integer
     FROM cxc_mov_tarpref m
     WHERE m.cia_codigo = pcia AND m.codigo_tarjeta = ptarjeta AND m.mov_estado <> '*';
 $$;

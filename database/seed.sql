@@ -47,14 +47,14 @@ INSERT INTO sis_usu_centros (cia_codigo, numcen, usua_item) VALUES ('0001', '01'
 INSERT INTO inv_almacenes (cia_codigo, alma_codigo, alma_nombre, alma_status) VALUES ('0001', '001', 'ALMACEN PRINCIPAL', 'A');
 INSERT INTO sis_usu_almacen (cia_codigo, alma_codigo, usua_item, predeterminado) VALUES ('0001', '001', 1, true);
 
--- cashier, cashbox and their links to the user; the cash drawer opens through the default printer (caja_cajon_conexion 1)
+-- cashier, cashbox and their links to the user; the cash drawer opens through the default printer (caja_cajon_conexion 1), on a fiscal printer drawer 1 (caja_puertoserie)
 INSERT INTO inv_cajeros (cia_codigo, caje_codigo, caje_nombre, caje_maxpordesc, caje_solclaveqprodpv, caje_solclavedev, caje_ponerfactespera, caje_quitarfactespera,
                          caje_borrarfactespera, caje_f1_puntoventa, caje_cambiar_cantidad, caje_abrir_cajon, caje_reimpfactura, caje_egreso_caja, caje_cambiar_precio, cajero_status, factura_credito)
 VALUES ('0001', '01', 'CAJERO PRINCIPAL', 10, 0, 0, false, false, false, true, false, false, false, false, false, 'A', false);
 INSERT INTO inv_cajas (cia_codigo, codigo, caja_cod, caja_nom, impresora, numcen, caja_almacen, caja_imprimefco, caja_imprimefcr, caja_copiasfco, caja_copiasfcr, caja_imprimencf,
                        caja_tiponcfdefault, caja_maxventaespera, caja_fiscal, caja_facturacionelectronica, caja_seccuadreexpress, caja_clientecontado, inv_precioventaexpress, caja_formatoimp,
-                       caja_cajon_conexion, caja_pos_conectado_quaberix)
-VALUES ('0001', 1, '01', 'CAJA 01', 'DorneRo', '01', '001', 1, 1, 1, 1, 1, 2, 10, 0, false, 0, '', '1', 'inv_r_express_factura', 1, true);
+                       caja_cajon_conexion, caja_pos_conectado_quaberix, caja_puertoserie)
+VALUES ('0001', 1, '01', 'CAJA 01', 'DorneRo', '01', '001', 1, 1, 1, 1, 1, 2, 10, 0, false, 0, '', '1', 'inv_r_express_factura', 1, true, 1);
 INSERT INTO inv_cajas_opciones (cia_codigo, caja_codigo) VALUES ('0001', 1);
 -- the cashbox's Quaberix terminal (the cashbox is connected to it above); the local settings screen sets it up
 INSERT INTO vtas.configuracion_quaberix (cia_codigo, caja_codigo, merchant_id, terminal_id, url_1, url_2, auth_1, auth_2, connect_timeout, send_timeout, receive_timeout)
@@ -115,6 +115,9 @@ VALUES ('0001', '1001', '7460000000011'), ('0001', '1002', '7460000000028'), ('0
 INSERT INTO sis_usu_departamento (cia_codigo, depa_codigo, usua_item) VALUES ('0001', '01', 1), ('0001', '02', 1);
 INSERT INTO inv_unidadest (cia_codigo, prod_referencia, id_unidad, unid_codigo, unid_barra, unid_precio1, unid_precio2, unid_precio3, unid_precio4, unid_factor, unid_activa)
 VALUES ('0001', '2001', 2, 'PACA', '7460000000134', 280, 280, 280, 280, 12, true);
+-- combo C01 (Alt+Y on the sale screen): a bag of rice and a cola, RD$320.00
+INSERT INTO inv_kit_head (cia_codigo, kit_codigo, kit_nombre, kit_fecha, kit_precio, kit_modificable, kit_imprim) VALUES ('0001', 'C01', 'COMBO ARROZ Y REFRESCO', '2024-01-01', 320, true, true);
+INSERT INTO inv_kit_item (cia_codigo, kit_codigo, prod_referencia, prod_cantidad, prod_precio, prod_preciov) VALUES ('0001', 'C01', '1001', 1, 190.678, 225), ('0001', 'C01', '2002', 1, 80.5085, 95);
 
 -- customers (B01 needs an RNC; the others buy with B02)
 INSERT INTO cxc_clientes (cia_codigo, clie_codigo, clie_nombre, clie_razonsocial, clie_cedula, clie_direccion, clie_ciudad, clie_telefonos, clie_mail,
@@ -124,6 +127,11 @@ VALUES ('0001', '000001', 'CLIENTE CONTADO', 'CLIENTE CONTADO', '', 'Santo Domin
        ('0001', '000003', 'JUAN PEREZ', 'JUAN PEREZ', '00100000001', 'C/ 2 #5', 'Santo Domingo', '809-555-0300', 'juan@correo.example', '02', 'A', 10000, 0, 5, 15, 'V01', '01', 'N');
 INSERT INTO cxc_clientes_centro (cia_codigo, clie_codigo, numcen) VALUES ('0001', '000001', '01'), ('0001', '000002', '01'), ('0001', '000003', '01');
 INSERT INTO cxc_rnc_clientes (rnc, nombre, direccion, telefono, tipo_ncf) VALUES ('101000002', 'FERRETERIA EL MARTILLO SRL', 'Av. Duarte #20', '809-555-0200', 1);
+-- loyalty card 7000000001 of JUAN PEREZ; its type 1 earns a point for each RD$100 of a cash sale's net amount
+INSERT INTO cxc_config_tarpref (cia_codigo, codigo_tiptar, generar_puntos, puntos_o_porc, ptos_x_monto, montofactura, puntos_generados, monto_brutoneto)
+VALUES ('0001', 1, true, 1, true, 100, 1, 2);
+INSERT INTO cxc_tarjeta_pref (cia_codigo, codigo, id_tarjeta, codigo_tiptar, estado, clie_codigo, fecha_asignacion) VALUES ('0001', 1, '7000000001', 1, 'A', '000003', '2024-01-01');
+UPDATE cxc_clientes SET codigo_tarjeta = 1 WHERE cia_codigo = '0001' AND clie_codigo = '000003';
 
 -- NCF ranges: B01 (credito fiscal), B02 (consumo), B04 (notas de credito), company-wide and for cashbox 01
 INSERT INTO dgii.h_secuenciancf (id, cia_codigo, numero_solicitud, fecha_emision, fecha_vencimiento, distribuir_por_caja)

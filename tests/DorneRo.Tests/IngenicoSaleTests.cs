@@ -29,17 +29,26 @@ namespace DorneRo.Tests
                 AppRepository.cashbox.QuaberixConnected = true;
                 AppRepository.cashbox.CashboxPOSOperations = Task.Run(() => CashboxRepository.GetCashboxPOSOperations()).Result.ReturnedObjectList;
                 var form = new CardForm(100m);
-                bool charged = false;
+                bool charged = false, cobrarShown = false;
                 string failure = null;
 
                 var result = Ui.ShowDialog(form, top =>
                 {
                     if (top is MessageDialogV1) { failure = Ui.LastSeen; top.Close(); form.Close(); return true; }
-                    if (top == form && !charged && Ui.Find<Control>(form, "cPanelVerifone1").Visible) { charged = true; Ui.Click(form, "btnCobrar"); }
+                    var terminal = Ui.Find<Control>(form, "cPanelVerifone1");
+                    if (top == form && !charged && terminal.Visible)
+                    {
+                        var cobrar = Ui.Find<Control>(form, "btnCobrar");
+                        cobrarShown = terminal.ClientRectangle.Contains(terminal.RectangleToClient(cobrar.RectangleToScreen(cobrar.ClientRectangle)));
+                        charged = true;
+                        Ui.Click(form, "btnCobrar");
+                    }
                     return false;
                 });
 
                 Assert.True(DialogResult.Yes == result, failure ?? Ui.LastSeen);
+                // The operations the cashbox offers show in the terminal panel's place, without scrolling.
+                Assert.True(cobrarShown);
                 var voucher = VerifoneRepository.currentVoucher;
                 var payment = Assert.Single(form.paymentDetails);
                 Assert.Equal(100m, payment.Amount);
@@ -48,6 +57,9 @@ namespace DorneRo.Tests
                 Assert.Equal(voucher.AuthorizationNumber, Session.Sql($"SELECT numero_autorizacion FROM vouchers_tarjetas WHERE codigo = {voucher.ID}"));
                 string journaled = File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/run/IngenicoTerminal.journal")).Last();
                 Assert.Contains($"SALE\tstatus=00\tinvoice={voucher.ReferenceRecoveringID}\tamount=100.00\tauth={voucher.AuthorizationNumber}\t", journaled);
+                // The card terminal operations list the day's voucher, so it can be picked to void.
+                var today = DateTime.Today.ToString("yyyy-MM-dd");
+                Assert.Contains(Task.Run(() => CardReaderRepository.GetAll(today, today)).Result.ReturnedObjectList, v => v.Code == voucher.ID);
                 Session.Sql($"DELETE FROM vouchers_tarjetas WHERE codigo = {voucher.ID}");
             }
             finally

@@ -17,12 +17,15 @@ namespace DorneRo.Tests
     /// </summary>
     public class SaleScreenJobsTests
     {
+        private static void Key(Control control, Keys keys) =>
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new KeyEventArgs(keys) });
+
         private static void Scan(PosFormDemo sale, string code)
         {
             var searchBox = Ui.Find<TextBox>(sale, "searchTxt");
             searchBox.Text = code;
-            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(searchBox, new object[] { new KeyEventArgs(Keys.Enter) });
+            Key(searchBox, Keys.Enter);
         }
 
         /// <summary>The record numbers of the sale's lines on screen and in inv_factura_temporal.</summary>
@@ -212,6 +215,112 @@ namespace DorneRo.Tests
             {
                 Session.Sql("DELETE FROM inv_mov_headx WHERE mov_codigo = 'T900000002'; DELETE FROM inv_cuadres WHERE caja_cod = 'T90'");
             }
+        }
+
+        /// <summary>
+        /// The seeded weight barcode: prefix 20, product 03001, 1.250 pounds at RD$180.00.
+        /// </summary>
+        [Fact]
+        public void AWeightBarcodeAddsTheWeighedProductForItsWeight()
+        {
+            Session.LogIn();
+            bool scanned = false;
+            string told = null;
+            DateTime addedAt = DateTime.MaxValue;
+            try
+            {
+                Ui.Run(new PosFormDemo(), top =>
+                {
+                    if (top is MessageDialogV1 || top is MessageDialogV2) { told = Ui.LastSeen; top.Close(); }
+                    else if (top is PosFormDemo sale && !scanned) { scanned = true; Scan(sale, "2003001012506"); }
+                    if (addedAt == DateTime.MaxValue && AppRepository.invoiceHeaderTemporary.Details.Any(d => d.Reference.Trim() == "3001")) addedAt = DateTime.Now;
+                    return told != null || DateTime.Now > addedAt.AddSeconds(2);
+                });
+
+                Assert.Null(told);
+                var line = AppRepository.invoiceHeaderTemporary.Details.Single(d => d.Reference.Trim() == "3001");
+                Assert.Equal((1.25m, 225m), (line.Quantity, Math.Round(line.Amount, 2)));
+            }
+            finally
+            {
+                Session.Sql("DELETE FROM inv_factura_temporal WHERE prod_referencia = '3001'");
+            }
+        }
+
+        /// <summary>
+        /// The seeded combo chosen with Alt+Y and a product scanned after it, then the combo's
+        /// quantity changed to 2 (F3 on its line, Cambiar): the combo is built again for two, and
+        /// no other line is updated after it.
+        /// </summary>
+        [Fact]
+        public void ChangingACombosQuantityBuildsItAgainForTheNewCount()
+        {
+            Session.LogIn();
+            int step = 0;
+            string told = null;
+            DateTime builtAt = DateTime.MaxValue;
+            try
+            {
+                Ui.Run(new PosFormDemo(), top =>
+                {
+                    var lines = AppRepository.invoiceHeaderTemporary.Details;
+                    switch (top)
+                    {
+                        case MessageDialogV1 _: case MessageDialogV2 _: told = Ui.LastSeen; top.Close(); break;
+                        case CustomLibrary.Controls.Forms.GenericSearchForm combos: Ui.Click(combos, "acceptBtn"); break;
+                        case YesNoDialogV1 question: Ui.Click(question, "btnYes"); break;
+                        case PosFormDemo sale when step == 0: step = 1; Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.Alt | Keys.Y); break;
+                        case PosFormDemo sale when step == 1 && lines.Count == 2: step = 2; Scan(sale, "7460000000028"); break;
+                        case PosFormDemo sale when step == 2 && lines.Count == 3:
+                            step = 3;
+                            var grid = Ui.Find<DataGridView>(sale, "dgvProducts");
+                            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.F3);
+                            break;
+                        case PosFormDemo sale when step == 3 && Ui.Find<TextBox>(sale, "txtQuantity").Visible:
+                            step = 4;
+                            var quantity = Ui.Find<TextBox>(sale, "txtQuantity");
+                            quantity.Text = "2";
+                            Key(quantity, Keys.Return);
+                            break;
+                        case PosFormDemo _ when step == 4:
+                            if (builtAt == DateTime.MaxValue && lines.Where(l => l.Kit == "C01").All(l => l.Quantity == 2)) builtAt = DateTime.Now;
+                            return told != null || DateTime.Now > builtAt.AddSeconds(2);
+                    }
+                    return false;
+                });
+
+                Assert.Null(told);
+                Assert.Equal(900m, AppRepository.invoiceHeaderTemporary.Amount);
+                Assert.Equal(4m, Session.Sql("SELECT sum(item_cantidad) FROM inv_factura_temporal WHERE item_kit = 'C01'"));
+                Assert.Equal(1m, Session.Sql("SELECT sum(item_cantidad) FROM inv_factura_temporal WHERE prod_referencia = '1002'"));
+            }
+            finally
+            {
+                Session.Sql("DELETE FROM inv_factura_temporal WHERE item_kit = 'C01' OR prod_referencia = '1002'");
+            }
+        }
+
+        /// <summary>
+        /// The drawer of the seeded cashbox on a vMax fiscal printer is drawer 1, which the printer
+        /// numbers from 0; the screen goes on once it is open.
+        /// </summary>
+        [Fact]
+        public void TheCashDrawerOnAVmaxFiscalPrinterOpensTheCashboxsDrawer()
+        {
+            Session.LogIn();
+            AppRepository.cashbox.Fiscal = 1;
+            AppRepository.cashbox.PrinterBrand = 2;
+            string journal = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VMAX_RD.journal");
+            int seen = File.Exists(journal) ? File.ReadAllLines(journal).Length : 0;
+            bool opened = false;
+            Ui.Run(new PosFormDemo(), top =>
+            {
+                if (top is PosFormDemo sale && !opened) { opened = true; Ui.Click(sale, "btnCashDrawer"); return false; }
+                return top is PosFormDemo;
+            });
+
+            Assert.Contains(File.ReadAllLines(journal).Skip(seen), line => line.EndsWith("AbrirGaveta gaveta=0"));
         }
     }
 }

@@ -25,6 +25,7 @@ namespace DorneRo.Tests
                     host.Text = "127.0.0.1";
                     ((Button)form.Controls.Find("btnAccept", true).Single()).PerformClick();
                     Assert.False(form.Visible);
+                    Assert.Equal("127.0.0.1", BusinessLayer.Repositories.POS.AppRepository.GetSettings().Connection.Server);
                 }
 
                 Settings.Default.Reload();

@@ -11,7 +11,7 @@ namespace CustomLibrary.Controls.User
     /// Number entry of the point of sale's numpad panel. Row 0 of tlpBase shows the action under
     /// way, row 1 the product or line being edited, row 2 the number box and row 3 the keypad.
     /// The screens collapse rows by setting their height to 0. The box stays disabled until one of
-    /// the Set/Enable methods opens it for a value, and Clear closes it again.
+    /// the Set/Enable methods opens it for a value, showing it, and Clear closes it again.
     /// </summary>
     public class ucQuantityChangeDemo : UserControl
     {
@@ -90,6 +90,7 @@ namespace CustomLibrary.Controls.User
             ucNumericKeyBoard1.UseDecimal = useDecimal;
             txtQuantity.Text = value;
             txtQuantity.Enabled = true;
+            txtQuantity.Visible = true;
             txtQuantity.Focus();
             txtQuantity.SelectAll();
         }

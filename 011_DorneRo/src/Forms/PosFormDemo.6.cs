@@ -640,10 +640,13 @@ namespace DorneRo.Forms {
                 return;
 
             // Combo lines are rebuilt through AddComboToList with the quantity truncated to an
-            // integer, since combos are counted in whole units. Execution then continues into the
-            // bonification check below for the same line.
+            // integer, since combos are counted in whole units. The rebuild replaces the edited
+            // line, so nothing is left to update here.
             if (!string.IsNullOrEmpty(editingDetail.Kit))
+            {
                 await AddComboToList(editingDetail.Kit, Convert.ToInt32(newQuantity));
+                return;
+            }
 
             if (editingDetail.BonificationCode > 0)
             {

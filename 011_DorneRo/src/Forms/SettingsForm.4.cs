@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using BusinessLayer.Repositories.POS;
 using CustomLibrary.Controls.Forms;
 using CustomLibrary.Properties;
 using MaterialSkin.Controls;
@@ -56,7 +57,7 @@ namespace DorneRo.Forms
         }
 
         /// <summary>
-        /// Accept writes every page into Settings.Default and saves it; Reset restores the
+        /// Accept writes every page into Settings.Default, saves it and applies it; Reset restores the
         /// defaults and shows them; Cancel and Exit close without applying anything.
         /// </summary>
         private void Button_Click(object sender, EventArgs e)
@@ -75,6 +76,8 @@ namespace DorneRo.Forms
                 foreach (System.Configuration.SettingsProperty property in Settings.Default.Properties)
                     Settings.Default[property.Name] = Settings.Default[property.Name];
                 Settings.Default.Save();
+                // The program reads the settings loaded from Settings.Default, so they are loaded again.
+                SettingsRepository.SetSettings();
                 Close();
             }
             else if (sender == btnReset)

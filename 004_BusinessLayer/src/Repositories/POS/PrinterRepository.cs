@@ -103,8 +103,7 @@ namespace BusinessLayer.Repositories.POS
 
             if (resultado.Equals(0))
             {
-                // No ShowProgressDialog precedes this block, so the Close call below acts on a
-                // dialog already closed after the retry loop.
+                ShowProgressDialog();
                 vMaxFiscalPrinter.abrir_cajon_dinero((short)cashbox.SerialPort);
                 vMaxFiscalPrinter.cierrapuerto();
                 HideProgressDialog();

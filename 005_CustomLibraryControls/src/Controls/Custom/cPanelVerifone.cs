@@ -19,15 +19,20 @@ namespace CustomLibrary.Controls.Custom
 
         public cPanelVerifone()
         {
-            FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
+            // Three columns by two rows share the panel, so every button shows in it without scrolling.
+            TableLayoutPanel grid = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = 2 };
+            for (int column = 0; column < grid.ColumnCount; column++)
+                grid.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F / grid.ColumnCount));
+            for (int row = 0; row < grid.RowCount; row++)
+                grid.RowStyles.Add(new RowStyle(SizeType.Percent, 100F / grid.RowCount));
             btnConsultarTarjeta = NewButton("btnConsultarTarjeta", "Consultar tarjeta", "CONSULTAR TARJETA");
             btnCobrar = NewButton("btnCobrar", "Cobrar", "COBRAR");
             btnCobroDiferido = NewButton("btnCobroDiferido", "Cobro diferido", "COBRO DIFERIDO");
             btnVentaTPAGO = NewButton("btnVentaTPAGO", "Venta TPAGO", "VENTA TPAGO");
             btnLealtad = NewButton("btnLealtad", "Lealtad", "LEALTAD");
-            btnConsultarUltTrans = NewButton("btnConsultarUltTrans", "Consultar última transacción", "CONSULTAR ULTIMA TRANSACCION");
-            flow.Controls.AddRange(new Control[] { btnConsultarTarjeta, btnCobrar, btnCobroDiferido, btnVentaTPAGO, btnLealtad, btnConsultarUltTrans });
-            Controls.Add(flow);
+            btnConsultarUltTrans = NewButton("btnConsultarUltTrans", "Última transacción", "CONSULTAR ULTIMA TRANSACCION");
+            grid.Controls.AddRange(new Control[] { btnConsultarTarjeta, btnCobrar, btnCobroDiferido, btnVentaTPAGO, btnLealtad, btnConsultarUltTrans });
+            Controls.Add(grid);
             Visible = false;
         }
 
@@ -38,7 +43,8 @@ namespace CustomLibrary.Controls.Custom
                 Name = name,
                 Text = text,
                 Tag = operation,
-                Size = new Size(200, 40),
+                Dock = DockStyle.Fill,
+                Margin = new Padding(1),
                 BackColor = Color.White,
                 ForeColor = Color.FromArgb(64, 64, 64),
                 UseVisualStyleBackColor = false
