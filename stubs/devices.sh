@@ -5,7 +5,7 @@
 #   Scale             scale          /dev/ttyUSB1  (pounds read from stubs/run/Scale.weight; journal stubs/run/Scale.journal)
 # A pseudo serial port has no modem lines: the program and the tests open these ports with
 # LD_PRELOAD=stubs/SerialLines/bin/libSerialLines.so, which start builds.
-# Usage: stubs/devices.sh start|stop|status   (start builds them first; logs and pid files in stubs/run/)
+# Usage: stubs/devices.sh start|stop|status   (as root, to link in /dev; start builds them first; logs and pid files in stubs/run/)
 cd "$(dirname "$0")" || exit 1
 run=$PWD/run
 mkdir -p "$run"
@@ -17,7 +17,12 @@ start_one() { # name port arguments...
         echo "$name already running (pid $(cat "$run/$name.pid"))"; return 0
     fi
     dotnet build "$name/$name.csproj" -nologo -v q >"$run/$name.build.log" 2>&1 || { cat "$run/$name.build.log"; return 1; }
-    rm -f "$port"
+    # Only a link to a pseudo terminal, as socat makes, is replaced; a real adapter at that name stays.
+    if [ -L "$port" ] && [[ "$(readlink "$port")" == /dev/pts/* ]]; then
+        rm -f "$port"
+    elif [ -e "$port" ]; then
+        echo "$name not started: $port is a device this script did not make"; return 1
+    fi
     socat pty,raw,echo=0,link="$port" EXEC:"mono $PWD/$name/bin/Debug/net48/$name.exe $*" >"$run/$name.log" 2>&1 &
     echo $! >"$run/$name.pid"
     i=0

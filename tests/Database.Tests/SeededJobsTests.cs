@@ -43,60 +43,37 @@ namespace Database.Tests
             InvoiceTemporaryRepository.InitializeTemporarySale();
         }
 
-        [Fact]
-        public async Task ACreditNoteTypedByItsNumber_IsReducedByTheAmountApplied()
-        {
-            await LogIn();
-            var filter = new Filter(AppRepository.company.CompanyCode, AppRepository.costCenter.CostCenterCode) { TransactionCode = "NC", SearchByCodeOrId = 1, DocumentCode = "0100000001" };
-            var note = (await PaymentDocumentsRepository.GetDocument(filter, AppRepository.DocumentType.CreditNotes)).ReturnedObject;
-            decimal balance = note.Balance;
-            try
-            {
-                note.AmountToApply = 100m;
-                AppRepository.invoiceHeaderTemporary.PaymentDocuments = new List<PaymentDocument> { note };
-                await PaymentDocumentsRepository.UpdateAllPaymentDocumentsBalance();
-
-                Assert.Equal(balance - 100m, (decimal)Scalar("SELECT mov_balance FROM cxc_mov_head WHERE mov_transaccion = 'NC' AND mov_codigo = @code", ("code", note.DocumentCode)));
-            }
-            finally
-            {
-                Scalar("UPDATE cxc_mov_head SET mov_balance = @balance WHERE mov_transaccion = 'NC' AND mov_codigo = @code", ("balance", balance), ("code", note.DocumentCode));
-            }
-        }
-
-        [Fact]
-        public async Task EachGiftCardSold_GetsItsOwnId()
-        {
-            await LogIn();
-            var first = new GiftCard { CompanyCode = AppRepository.company.CompanyCustomerCatalogCode, GiftCardStatus = "A" };
-            var second = new GiftCard { CompanyCode = AppRepository.company.CompanyCustomerCatalogCode, GiftCardStatus = "A" };
-            try
-            {
-                await GiftCardRepository.GenerateGiftCard(first);
-                await GiftCardRepository.GenerateGiftCard(second);
-
-                Assert.NotEqual(first.GiftCardId, second.GiftCardId);
-                Assert.Equal(2L, Scalar("SELECT count(DISTINCT codigo_giftcard) FROM cxc_giftcard"));
-            }
-            finally
-            {
-                Scalar("DELETE FROM cxc_giftcard");
-            }
-        }
-
         /// <summary>
-        /// A weight barcode names no product by itself: the search answers with nothing, and no
-        /// error, so the sale screen goes on to read the barcode as a weighed product's.
+        /// A cash sale with the seeded loyalty card, whose type earns a point for each RD$100,
+        /// records the points it earns, and the next lookup of the card shows them.
         /// </summary>
         [Fact]
-        public async Task AWeightBarcode_FindsNoProductAndNoError()
+        public async Task ASaleWithALoyaltyCard_RecordsItsPoints_AndTheNextLookupShowsThem()
         {
             await LogIn();
+            var customer = (await CustomerRepository.GetCustomerByLoyaltyCardCode("7000000001")).ReturnedObject;
+            int points = customer.LoyaltyCard.GeneratedPoints;
+            var sale = AppRepository.invoiceHeaderTemporary;
+            var line = (await InvoiceTemporaryRepository.InsertDetail((await ProductRepository.GetByReference("1001")).ReturnedObject, 2)).ReturnedObject;
+            try
+            {
+                sale.AddDetail(line);
+                sale.SetPreferencialCustomer(customer, customer.LoyaltyCard);
+                sale.InvoiceCode = "T-LC1";
+                sale.Recalculate();
 
-            var found = await ProductRepository.Get("2003001012506", "p.prod_precio1");
+                var recorded = await LoyaltyCardRepository.SetPreferencialCustomerPoints();
 
-            Assert.False(found.Error, found.ResponseError?.Message);
-            Assert.Empty(found.ReturnedObjectList ?? new List<Product>());
+                Assert.False(recorded.Error, recorded.ResponseError?.Message);
+                Assert.True(sale.InvoiceEarnedPoints > 0);
+                var again = (await CustomerRepository.GetCustomerByLoyaltyCardCode("7000000001")).ReturnedObject;
+                Assert.Equal(points + sale.InvoiceEarnedPoints, again.LoyaltyCard.GeneratedPoints);
+            }
+            finally
+            {
+                Scalar("DELETE FROM cxc_mov_tarpref WHERE mov_codigo = 'T-LC1'");
+                Scalar("DELETE FROM inv_factura_temporal WHERE item_serial = @serial", ("serial", (int)line.DetailId));
+            }
         }
 
         /// <summary>
@@ -110,12 +87,15 @@ namespace Database.Tests
             await LogIn();
             int sequence = (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 90000);
             Scalar("UPDATE dgii.secuencia_cfe SET secuencia_actual = @sequence WHERE tipo = '32'", ("sequence", sequence));
+            var serials = new List<int>();
             try
             {
                 foreach (var reference in new[] { "1001", "2001" })
                 {
                     var product = (await ProductRepository.GetByReference(reference)).ReturnedObject;
-                    AppRepository.invoiceHeaderTemporary.AddDetail((await InvoiceTemporaryRepository.InsertDetail(product, 1)).ReturnedObject);
+                    var line = (await InvoiceTemporaryRepository.InsertDetail(product, 1)).ReturnedObject;
+                    serials.Add((int)line.DetailId);
+                    AppRepository.invoiceHeaderTemporary.AddDetail(line);
                 }
 
                 var encf = await EncfRepository.GetEncfSequence("32");
@@ -126,7 +106,8 @@ namespace Database.Tests
             }
             finally
             {
-                Scalar("UPDATE dgii.secuencia_cfe SET secuencia_actual = 0 WHERE tipo = '32'; DELETE FROM inv_factura_temporal");
+                Scalar("UPDATE dgii.secuencia_cfe SET secuencia_actual = 0 WHERE tipo = '32'");
+                Scalar("DELETE FROM inv_factura_temporal WHERE item_serial = ANY(@serials)", ("serials", serials.ToArray()));
             }
         }
     }

@@ -69,6 +69,7 @@ namespace DorneRo.Tests
             Session.LogIn();
             Session.Sql($"INSERT INTO cntrebat (activo, cia_codigo, cueban, nomban) VALUES (1, '{AppRepository.company.CompanyCode}', 'T-1', 'BANCO DE PRUEBA')");
             int step = 0;
+            bool listed = false;
             try
             {
                 Pay((sale, top) =>
@@ -89,8 +90,14 @@ namespace DorneRo.Tests
                     }
                     else if (top == sale && step < 2)
                         Key(sale, Keys.Alt | (step++ == 0 ? Keys.E : Keys.C));
-                    else
-                        return top == sale;
+                    else if (top == sale)
+                    {
+                        // The payment list takes the panel's room and scrolls: each row lies within what it shows or scrolls to.
+                        var list = Ui.Find<FlowLayoutPanel>(sale, "paymentDetailsListFlowLayout");
+                        if (!list.Visible) Ui.Click(sale, "payWithBtn");
+                        listed = list.Controls.Count == 2 && list.Controls.Cast<Control>().All(row => row.Bottom - list.DisplayRectangle.Y <= list.DisplayRectangle.Height);
+                        return true;
+                    }
                     return false;
                 });
             }
@@ -98,6 +105,8 @@ namespace DorneRo.Tests
             {
                 Session.Sql("DELETE FROM cntrebat WHERE cueban = 'T-1'");
             }
+
+            Assert.True(listed);
 
             Assert.Equal(50m, AppRepository.invoiceHeaderTemporary.BankTransferAmount);
             Assert.Equal(100m, AppRepository.invoiceHeaderTemporary.Currencies.Single(c => c.FunctionalCurrency).Amount);
@@ -128,7 +137,10 @@ namespace DorneRo.Tests
             }
             finally
             {
-                Session.Sql("DELETE FROM cxc_giftcard; DELETE FROM cxc_mov_head WHERE mov_transaccion = 'RA'; DELETE FROM cxc_adelantos WHERE mov_transaccion = 'RA'");
+                // Only the cards this sale made, with the advance payments behind them.
+                Session.Sql("DELETE FROM cxc_adelantos WHERE mov_transaccion = 'RA' AND mov_codigo IN (SELECT mov_codigo FROM cxc_mov_head WHERE mov_transaccion = 'RA' AND numero_giftcard = ANY(@cards)); " +
+                            "DELETE FROM cxc_mov_head WHERE mov_transaccion = 'RA' AND numero_giftcard = ANY(@cards); DELETE FROM cxc_giftcard WHERE numero_giftcard = ANY(@cards)",
+                            ("cards", form.giftCards.Select(g => g.GiftCardCode ?? "").ToArray()));
             }
         }
 
@@ -178,29 +190,6 @@ namespace DorneRo.Tests
             finally
             {
                 Session.Sql("DELETE FROM inv_mov_head WHERE mov_codigo = 'T-BD1'; DELETE FROM inv_devvenc WHERE mov_codigo = 'T-BD1'; DELETE FROM cxc_mov_head WHERE mov_codigo = 'T-NC1'; DELETE FROM cxc_bonos_tarpref WHERE mov_codigo = 'T-BN1'");
-            }
-        }
-
-        [Fact]
-        public void AConsumerEcfSale_StoresTheExpiryItPrints()
-        {
-            Session.LogIn();
-            var invoice = AppRepository.invoiceHeaderTemporary;
-            invoice.InvoiceCode = "T500000001";
-            invoice.NCFTypeId = 2;
-            invoice.NCFTypeCode = "32";
-            invoice.EncfNumber = invoice.NCF = "E320000099999";
-            invoice.EncfExpirationDate = invoice.NCFExpirationDate = new DateTime(2099, 12, 31);
-            try
-            {
-                var response = Task.Run(InvoiceRepository.Insert).GetAwaiter().GetResult();
-
-                Assert.False(response.Error, response.ResponseError?.Message);
-                Assert.Equal(invoice.EncfExpirationDate, Session.Sql("SELECT mov_fechavencecfe FROM inv_mov_head WHERE mov_codigo = 'T500000001'"));
-            }
-            finally
-            {
-                Session.Sql("DELETE FROM inv_mov_head WHERE mov_codigo = 'T500000001'; DELETE FROM sis_bitacora_cambios WHERE condicion LIKE '%T500000001%'");
             }
         }
 

@@ -16,13 +16,17 @@ namespace DorneRo.Tests
     {
         const string ConnectionString = "Host=localhost;Port=5432;Username=postgres;Password=postgres;Database=dornero";
 
-        public static object Sql(string sql)
+        public static object Sql(string sql, params (string, object)[] parameters)
         {
             using (var connection = new NpgsqlConnection(ConnectionString))
             {
                 connection.Open();
                 using (var command = new NpgsqlCommand(sql, connection))
+                {
+                    foreach (var (name, value) in parameters)
+                        command.Parameters.AddWithValue(name, value);
                     return command.ExecuteScalar();
+                }
             }
         }
 

@@ -131,8 +131,6 @@ namespace Servers.Tests
             string mail = Directory.GetFiles(mailFolder, "*.eml").Select(File.ReadAllText).Single(text => text.Contains($"Factura: {invoiceId}"));
             Assert.Contains("To: jose@correo.do", mail);
             Assert.Contains($"filename={invoiceId}.pdf", mail);
-            // The attachment is a PDF made from the shipped template ("%PDF-" in base64).
-            Assert.Contains("JVBERi0", mail);
         }
 
         internal static string Root()

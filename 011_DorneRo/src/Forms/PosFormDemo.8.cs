@@ -255,7 +255,7 @@ namespace DorneRo.Forms
             {
                 Invoke(new Action(() =>
                 {
-                    LoadTemporaryInvoice();
+                    LoadTemporaryInvoice(false);
                 }));
             }));
         }
@@ -267,7 +267,7 @@ namespace DorneRo.Forms
             {
                 this.Invoke(new Action(() =>
                 {
-                    LoadTemporaryInvoice();
+                    LoadTemporaryInvoice(false);
                 }));
             }));
         }
@@ -280,7 +280,7 @@ namespace DorneRo.Forms
             {
                 this.Invoke(new Action(() =>
                 {
-                    LoadTemporaryInvoice();
+                    LoadTemporaryInvoice(false);
                 }));
             }));
         }
@@ -293,20 +293,27 @@ namespace DorneRo.Forms
             {
                 this.Invoke(new Action(() =>
                 {
-                    LoadTemporaryInvoice();
+                    LoadTemporaryInvoice(false);
                 }));
             }));
         }
 
-        private async void LoadTemporaryInvoice()
+        private async void LoadTemporaryInvoice(bool addToTemporary)
         {
 
             // The grid is filled first, so imported lines are visible before the bundle and
             // payment steps below.
             FillGrid(true);
 
+            if (addToTemporary)
+            {
+                // Imported lines are copied into the temporary sale only when the caller asks for
+                // it.
+                await AddProductsToTemporary(BusinessLayer.Repositories.POS.AppRepository.invoiceHeaderTemporary.Details.ToList());
+            }
+
             // Iterates over a copy of the details because CheckForBonification may add or remove
-            // lines while it runs. It also stores each imported line in the temporary sale.
+            // lines while it runs.
             foreach (var detail in BusinessLayer.Repositories.POS.AppRepository.invoiceHeaderTemporary.Details.ToList())
             {
                 await CheckForBonification(detail, detail.Quantity, detail.Authorized);

@@ -460,9 +460,19 @@ namespace BusinessLayer.Models.POS
 
             if (!string.IsNullOrEmpty(invoice.EncfNumber))
             {
-                var encfExpDate = invoice.EncfExpirationDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+                var encfExpDate = invoice.NCFTypeId == 2 
+                    ? null : invoice.EncfExpirationDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 
-                fieldsToUpdate += $", mov_ncfelectronico = ''{EscapeNested(invoice.EncfNumber)}'', mov_fechavencecfe = ''{encfExpDate}'',";
+                fieldsToUpdate += $", mov_ncfelectronico = ''{EscapeNested(invoice.EncfNumber)}'',";
+                if(invoice.NCFTypeId == 2 
+                    || invoice.NCFTypeId == 4)
+                {
+                    fieldsToUpdate += $" mov_fechavencecfe = null,";
+                }
+                else
+                {
+                    fieldsToUpdate += $" mov_fechavencecfe = ''{encfExpDate}'',";
+                }
                 fieldsToUpdate += $" mov_codigoseguridadcfe = ''{EscapeNested(invoice.EncfSecurityCode)}'', mov_urlncfelectronico = ''{EscapeNested(invoice.EncfUrl)}'', mov_fechafirmaencf = ''{invoice.EncfSignDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture)}''," +
                                   $" id_tipomodificacionecf = {invoice.EncfModificationTypeId}";
             }
@@ -501,7 +511,16 @@ namespace BusinessLayer.Models.POS
             {
                 var encfExpDate = invoice.EncfExpirationDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 
-                values += $", ''{EscapeNested(invoice.EncfNumber)}'', ''{encfExpDate}'',";
+                values += $", ''{EscapeNested(invoice.EncfNumber)}'',";
+                if(invoice.NCFTypeId == 2 
+                    || invoice.NCFTypeId == 4)
+                {
+                    values += " null,";
+                }
+                else
+                {
+                    values += $" ''{encfExpDate}'',";
+                }
                 values += $" ''{EscapeNested(invoice.EncfSecurityCode)}'', ''{EscapeNested(invoice.EncfUrl)}'', ''{invoice.EncfSignDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture)}''," +
                           $" {invoice.EncfModificationTypeId}";
             }
