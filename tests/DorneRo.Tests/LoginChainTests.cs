@@ -53,8 +53,7 @@ namespace DorneRo.Tests
                         case PosFormDemo sale when !scanned:
                             var searchBox = Ui.Find<TextBox>(sale, "searchTxt");
                             searchBox.Text = "7460000000011";
-                            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                                .Invoke(searchBox, new object[] { new KeyEventArgs(Keys.Enter) });
+                            Ui.Key(searchBox, Keys.Enter);
                             scanned = true;
                             break;
                         case PosFormDemo sale:

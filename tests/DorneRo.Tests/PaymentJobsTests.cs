@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using BusinessLayer.Repositories.POS;
@@ -17,9 +16,6 @@ namespace DorneRo.Tests
     /// </summary>
     public class PaymentJobsTests
     {
-        private static void Key(Control control, Keys keys) =>
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(keys) });
-
         /// <summary>
         /// Opens the sale screen, scans a product and presses End to pay; every form on top is
         /// then handed to the step until it says it is done.
@@ -36,8 +32,8 @@ namespace DorneRo.Tests
                     var search = Ui.Find<TextBox>(sale, "searchTxt");
                     if (state == 2) return step(sale, top);
                     if (top != sale) return false;
-                    if (state == 0) { search.Text = "7460000000011"; Key(search, Keys.Enter); state = 1; }
-                    else if (AppRepository.invoiceHeaderTemporary.Details.Count == 1) { Key(sale, Keys.End); state = 2; }
+                    if (state == 0) { search.Text = "7460000000011"; Ui.Key(search, Keys.Enter); state = 1; }
+                    else if (AppRepository.invoiceHeaderTemporary.Details.Count == 1) { Ui.Key(sale, Keys.End); state = 2; }
                     return false;
                 });
             }
@@ -56,7 +52,7 @@ namespace DorneRo.Tests
                 if (top is BonusForm bonus) { Ui.Find<TextBox>(bonus, "amountTxt").Text = "100"; Ui.Click(bonus, "acceptBtn"); return false; }
                 if (top != sale || asked) return top == sale;
                 asked = true;
-                Key(sale, Keys.Alt | Keys.O);
+                Ui.Key(sale, Keys.Alt | Keys.O);
                 return false;
             });
 
@@ -77,19 +73,19 @@ namespace DorneRo.Tests
                     if (top is CashFormV2 cash)
                     {
                         Ui.Find<TextBox>(cash, "amountTxt").Text = "100";
-                        Key(Ui.Find<TextBox>(cash, "amountTxt"), Keys.Return);
+                        Ui.Key(Ui.Find<TextBox>(cash, "amountTxt"), Keys.Return);
                         Ui.Click(cash, "acceptBtn");
                     }
                     else if (top is BankTransferForm transfer && Ui.Find<ComboBox>(transfer, "bankAccountDropDown").Items.Count > 0)
                     {
                         Ui.Find<TextBox>(transfer, "amountTxt").Text = "50";
-                        Key(Ui.Find<TextBox>(transfer, "amountTxt"), Keys.Return);
+                        Ui.Key(Ui.Find<TextBox>(transfer, "amountTxt"), Keys.Return);
                         Ui.Find<TextBox>(transfer, "referenceTxt").Text = "TRF-1";
                         Ui.Find<ComboBox>(transfer, "bankAccountDropDown").SelectedIndex = 0;
                         Ui.Click(transfer, "acceptBtn");
                     }
                     else if (top == sale && step < 2)
-                        Key(sale, Keys.Alt | (step++ == 0 ? Keys.E : Keys.C));
+                        Ui.Key(sale, Keys.Alt | (step++ == 0 ? Keys.E : Keys.C));
                     else if (top == sale)
                     {
                         // The payment list takes the panel's room and scrolls: each row lies within what it shows or scrolls to.
@@ -175,7 +171,7 @@ namespace DorneRo.Tests
                     {
                         Ui.Find<RadioButton>(form, new[] { "returnBonusesRB", "creditNotesRB", "loyaltyCardBonusesRB" }[step]).Checked = true;
                         number.Text = new[] { "T-BD1", "T-NC1", "T-BN1" }[step++];
-                        Key(number, Keys.Return);
+                        Ui.Key(number, Keys.Return);
                     }
                     return false;
                 });

@@ -17,15 +17,11 @@ namespace DorneRo.Tests
     /// </summary>
     public class SaleScreenJobsTests
     {
-        private static void Key(Control control, Keys keys) =>
-            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(control, new object[] { new KeyEventArgs(keys) });
-
         private static void Scan(PosFormDemo sale, string code)
         {
             var searchBox = Ui.Find<TextBox>(sale, "searchTxt");
             searchBox.Text = code;
-            Key(searchBox, Keys.Enter);
+            Ui.Key(searchBox, Keys.Enter);
         }
 
         /// <summary>The record numbers of the sale's lines on screen and in inv_factura_temporal.</summary>
@@ -269,19 +265,19 @@ namespace DorneRo.Tests
                         case MessageDialogV1 _: case MessageDialogV2 _: told = Ui.LastSeen; top.Close(); break;
                         case CustomLibrary.Controls.Forms.GenericSearchForm combos: Ui.Click(combos, "acceptBtn"); break;
                         case YesNoDialogV1 question: Ui.Click(question, "btnYes"); break;
-                        case PosFormDemo sale when step == 0: step = 1; Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.Alt | Keys.Y); break;
+                        case PosFormDemo sale when step == 0: step = 1; Ui.Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.Alt | Keys.Y); break;
                         case PosFormDemo sale when step == 1 && lines.Count == 2: step = 2; Scan(sale, "7460000000028"); break;
                         case PosFormDemo sale when step == 2 && lines.Count == 3:
                             step = 3;
                             var grid = Ui.Find<DataGridView>(sale, "dgvProducts");
                             grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                            Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.F3);
+                            Ui.Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.F3);
                             break;
                         case PosFormDemo sale when step == 3 && Ui.Find<TextBox>(sale, "txtQuantity").Visible:
                             step = 4;
                             var quantity = Ui.Find<TextBox>(sale, "txtQuantity");
                             quantity.Text = "2";
-                            Key(quantity, Keys.Return);
+                            Ui.Key(quantity, Keys.Return);
                             break;
                         case PosFormDemo _ when step == 4:
                             if (builtAt == DateTime.MaxValue && lines.Where(l => l.Kit == "C01").All(l => l.Quantity == 2)) builtAt = DateTime.Now;

@@ -27,6 +27,10 @@ namespace DorneRo.Tests
 
         public static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).FirstOrDefault();
 
+        /// <summary>Presses a key on a control, as the keyboard would.</summary>
+        public static void Key(Control control, Keys keys) =>
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(keys) });
+
         private static string[] Labels(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => ((c is Label || c is TextBoxBase) && c.Text.Length > 0 ? new[] { c.Text } : new string[0]).Concat(Labels(c))).ToArray();
 
