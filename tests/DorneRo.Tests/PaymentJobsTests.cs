@@ -88,10 +88,12 @@ namespace DorneRo.Tests
                         Ui.Key(sale, Keys.Alt | (step++ == 0 ? Keys.E : Keys.C));
                     else if (top == sale)
                     {
-                        // The payment list takes the panel's room and scrolls: each row lies within what it shows or scrolls to.
+                        // The payment list takes the panel's room and scrolls: each row lies within what it shows or scrolls to,
+                        // and fits beside the vertical scroll bar.
                         var list = Ui.Find<FlowLayoutPanel>(sale, "paymentDetailsListFlowLayout");
                         if (!list.Visible) Ui.Click(sale, "payWithBtn");
-                        listed = list.Controls.Count == 2 && list.Controls.Cast<Control>().All(row => row.Bottom - list.DisplayRectangle.Y <= list.DisplayRectangle.Height);
+                        listed = list.Controls.Count == 2 && list.Controls.Cast<Control>().All(row => row.Bottom - list.DisplayRectangle.Y <= list.DisplayRectangle.Height
+                            && row.Right + row.Margin.Right <= list.Width - SystemInformation.VerticalScrollBarWidth);
                         return true;
                     }
                     return false;
