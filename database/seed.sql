@@ -67,9 +67,15 @@ INSERT INTO inv_cajeros_cajas (cia_codigo, caje_codigo, caja_codigo, predetermin
 INSERT INTO cajavspos (cia_codigo, caja_cod, descripcion)
 VALUES ('0001', '01', 'COBRAR'), ('0001', '01', 'CONSULTAR TARJETA'), ('0001', '01', 'COBRO DIFERIDO'),
        ('0001', '01', 'VENTA TPAGO'), ('0001', '01', 'LEALTAD'), ('0001', '01', 'CONSULTAR ULTIMA TRANSACCION');
--- card voucher formats (type 1) of CardNet (provider 1) and Quaberix (provider 2); each names a file in 011_DorneRo/Reports
+-- card voucher suppliers, numbered as Cashbox.VoucherSupplierId numbers them
+INSERT INTO proveedores_vouchers (codigo, nombre) VALUES (1, 'CARDNET'), (2, 'QUABERIX');
+-- card voucher formats of CardNet (provider 1) and Quaberix (provider 2): sale (type 1), refund (2), closure (3) and
+-- annulment (4), as the card operation dialog asks for them; each names a file in 011_DorneRo/Reports
 INSERT INTO formatos_impresion_pos (codigo, reporte_nombre, tipo, descripcion, codigo_proveedor)
-VALUES (1, 'inv_r_express_voucher', 1, 'Voucher de tarjeta', 1), (2, 'inv_r_express_voucher', 1, 'Voucher de tarjeta', 2);
+VALUES (1, 'inv_r_express_voucher', 1, 'Voucher de tarjeta', 1), (2, 'inv_r_express_voucher', 1, 'Voucher de tarjeta', 2),
+       (3, 'inv_r_express_voucher', 2, 'Voucher de devolución', 1), (4, 'inv_r_express_voucher', 2, 'Voucher de devolución', 2),
+       (5, 'inv_r_express_voucher', 3, 'Voucher de cierre', 1), (6, 'inv_r_express_voucher', 3, 'Voucher de cierre', 2),
+       (7, 'inv_r_express_voucher', 4, 'Voucher de anulación', 1), (8, 'inv_r_express_voucher', 4, 'Voucher de anulación', 2);
 INSERT INTO sysforma (id_forma, prg_codigo, descripcion_rep, nombre_rep, nota_rep, predeterminado) VALUES (1, 'POS', 'Formato factura', 'inv_r_express_factura.RPT', '', true);
 
 -- seller and supervisor (password "9999")

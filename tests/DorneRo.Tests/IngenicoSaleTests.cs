@@ -57,9 +57,12 @@ namespace DorneRo.Tests
                 Assert.Equal(voucher.AuthorizationNumber, Session.Sql($"SELECT numero_autorizacion FROM vouchers_tarjetas WHERE codigo = {voucher.ID}"));
                 string journaled = File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/run/IngenicoTerminal.journal")).Last();
                 Assert.Contains($"SALE\tstatus=00\tinvoice={voucher.ReferenceRecoveringID}\tamount=100.00\tauth={voucher.AuthorizationNumber}\t", journaled);
-                // The card terminal operations list the day's voucher, so it can be picked to void.
+                // The card terminal operations list the day's voucher, so it can be picked to void, under the cashbox's
+                // supplier and with its merchant and reference numbers read back whole, as the void voucher prints them.
                 var today = DateTime.Today.ToString("yyyy-MM-dd");
-                Assert.Contains(Task.Run(() => CardReaderRepository.GetAll(today, today)).Result.ReturnedObjectList, v => v.Code == voucher.ID);
+                var listed = Assert.Single(Task.Run(() => CardReaderRepository.GetAll(today, today)).Result.ReturnedObjectList, v => v.Code == voucher.ID);
+                Assert.Equal($"{(long)listed.CommerceId} {(long)listed.ReferenceNumber}", $"{listed.CommerceId} {listed.ReferenceNumber}");
+                Assert.Contains(Task.Run(() => VoucherSupplierRepository.Get()).Result.ReturnedObjectList, s => s.VoucherSupplierId == AppRepository.cashbox.VoucherSupplierId);
                 Session.Sql($"DELETE FROM vouchers_tarjetas WHERE codigo = {voucher.ID}");
             }
             finally

@@ -115,22 +115,25 @@ namespace Servers.Tests
             AppRepository.settings.ShareSettings.ShareInvoiceByEmailPassword = "clave";
             int invoiceId = new Random().Next(100000, 999999);
             var header = new InvoiceHeaderTemporary { InvoiceId = invoiceId, CustomerName = "JOSE RAMON DE LA CRUZ", CustomerEmail = "jose@correo.do" };
-            bool sent = false;
+            int sent = 0;
 
-            Drive(() => new ShareRepository().Share(header), top =>
-            {
-                if (top is ShareInvoiceForm) { Find<Button>(top, "shareByEmailBtn").PerformClick(); return false; }
-                sent = top is MessageDialogV1;
-                return true;
-            });
+            // Shared twice: the second export writes the same PDF the first mail attached.
+            for (int round = 0; round < 2; round++)
+                Drive(() => new ShareRepository().Share(header), top =>
+                {
+                    if (top is ShareInvoiceForm) { Find<Button>(top, "shareByEmailBtn").PerformClick(); return false; }
+                    if (top is MessageDialogV1) sent++;
+                    return true;
+                });
 
             string log = File.ReadAllText(Path.Combine(folder, "ShareLog.txt"));
             Directory.Delete(folder, true);
-            Assert.True(sent, log);
+            Assert.True(sent == 2, log);
             string mailFolder = Path.Combine(Root(), "stubs", "SmtpReceiver", "mail");
-            string mail = Directory.GetFiles(mailFolder, "*.eml").Select(File.ReadAllText).Single(text => text.Contains($"Factura: {invoiceId}"));
-            Assert.Contains("To: jose@correo.do", mail);
-            Assert.Contains($"filename={invoiceId}.pdf", mail);
+            var mails = Directory.GetFiles(mailFolder, "*.eml").Select(File.ReadAllText).Where(text => text.Contains($"Factura: {invoiceId}")).ToList();
+            Assert.Equal(2, mails.Count);
+            Assert.Contains("To: jose@correo.do", mails[0]);
+            Assert.Contains($"filename={invoiceId}.pdf", mails[0]);
         }
 
         internal static string Root()

@@ -105,8 +105,9 @@ namespace DorneRo.Repository
                         message.Body = body;
 
                         // The attachment reads the PDF written by ConvertToPdf from this same
-                        // path, so both steps must keep using attachmentPath.
-                        Attachment attachment = new Attachment(attachmentPath);
+                        // path, so both steps must keep using attachmentPath; it is closed once
+                        // the message has been sent, so the next export can write the file again.
+                        using Attachment attachment = new Attachment(attachmentPath);
                         message.Attachments.Add(attachment);
 
                         smtpClient.Send(message);
