@@ -90,10 +90,11 @@ namespace BellaDex.Helpers
             CurrentSession = Task.Run(async () => await DbSession.OpenAsync(connectionString, useTransaction: true).ConfigureAwait(false)).GetAwaiter().GetResult();
         }
 
-        public async Task BeginTransactionAsync()
+        public Task BeginTransactionAsync()
         {
-            if (CurrentSession != null) return;
-            CurrentSession = await DbSession.OpenAsync(connectionString, useTransaction: true).ConfigureAwait(false);
+            // The session must be set in the caller's own flow, so it is opened before returning.
+            BeginTransaction();
+            return Task.FromResult(0);
         }
 
         public void Commit()
