@@ -64,8 +64,8 @@ public class DatabaseHelperOld
                 if (dataTable.Columns.Contains(prop.Name) && row[prop.Name] != DBNull.Value)
                 {
                     // ChangeType needs the column value to be convertible to the property type, so
-                    // a nullable property such as int? makes this throw.
-                    prop.SetValue(item, Convert.ChangeType(row[prop.Name], prop.PropertyType));
+                    // a nullable property such as int? is converted to its underlying type.
+                    prop.SetValue(item, Convert.ChangeType(row[prop.Name], Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType));
                 }
             }
             list.Add(item);
