@@ -49,14 +49,11 @@ namespace BellaDex.Providers
             var content = new StringContent(transformedJson, Encoding.UTF8, "application/json");
 
             // Add API Key to headers
-            if (httpClient.DefaultRequestHeaders.Contains("api-Key"))
-            {
-                httpClient.DefaultRequestHeaders.Remove("api-Key");
-            }
-            httpClient.DefaultRequestHeaders.Add("api-Key", ecfSetting.ApiKey);
+            var request = new HttpRequestMessage(HttpMethod.Post, endpointUrl) { Content = content };
+            request.Headers.Add("api-Key", ecfSetting.ApiKey);
 
             // Send the request
-            var response = await httpClient.PostAsync(endpointUrl, content);
+            var response = await httpClient.SendAsync(request);
             var responseBody = await response.Content.ReadAsStringAsync();
 
             // Log the response
@@ -483,17 +480,14 @@ namespace BellaDex.Providers
                 var validationUrl = $"{endpointBaseUrl}/first?Filter={filterParam}";
 
                 // Add API Key to headers
-                if (httpClient.DefaultRequestHeaders.Contains("api-Key"))
-                {
-                    httpClient.DefaultRequestHeaders.Remove("api-Key");
-                }
-                httpClient.DefaultRequestHeaders.Add("api-Key", ecfSetting.ApiKey);
+                var request = new HttpRequestMessage(HttpMethod.Get, validationUrl);
+                request.Headers.Add("api-Key", ecfSetting.ApiKey);
 
                 // Log the validation request
                 LogUtil.WriteToFile($"\n****** VALIDATION REQUEST ******\nURL: {validationUrl}\nECF: {ecf}", "eNcfValidations", $"Etaxcore_eNCF_{ecf}");
 
                 // Make the GET request
-                var response = await httpClient.GetAsync(validationUrl);
+                var response = await httpClient.SendAsync(request);
                 var responseBody = await response.Content.ReadAsStringAsync();
 
                 // Log the response
