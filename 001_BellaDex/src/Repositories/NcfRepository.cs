@@ -79,14 +79,14 @@ namespace BellaDex.Repositories
                 // GetAvailableSequences returns them.
                 foreach (var ncfSequence in sequences.Where(s => s.CurrentSequence <= s.FinalSequence))
                 {
+                    var cashboxSequence = ncfSequence.DistributeByCashbox ? await ncfModel.GetCashboxSequence(cashbox_code, ncfSequence.Id, type) : null;
+
                     while (validated == false)
                     {
                         validateCount++;
 
                         if (ncfSequence.DistributeByCashbox)
                         {
-                            var cashboxSequence = await ncfModel.GetCashboxSequence(cashbox_code, ncfSequence.Id, type);
-
                             if (cashboxSequence == null)
                             {
                                 if (validateCount == validateLimit)
