@@ -108,9 +108,10 @@ namespace QUABERIX.Ingenico4
                         {
                             Utilities.Logger(LogFilePath, this.GetType().Name, $"Did not receive ACK from terminal");
                             Ingenico.Close();
+                            throw new IOException("Did not receive ACK from terminal");
                         }
-                        // This line is also logged on the no-ACK path, where HexResponse stays
-                        // empty.
+                        // This line is reached only on the ACK path, after a reply has been
+                        // read.
                         Utilities.Logger(LogFilePath, this.GetType().Name, $"{Ingenico.PortName} => ACK Sent and port closed");
                     }
                     else
