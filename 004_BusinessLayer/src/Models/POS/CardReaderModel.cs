@@ -11,6 +11,11 @@ namespace BusinessLayer.Models.POS
     /// </summary>
     public class CardReaderModel
     {
+        private static string EscapeSql(string value)
+        {
+            return value?.Replace("'", "''");
+        }
+
         public async Task<Response<CardReaderOperation>> GetAll(string companyCode, string fromDate, string toDate, string cardNumber = "", string cashboxCode = "", string lotNumber = "", string cardType = "", int returned = -1, int canceled = -1, int supplier = 0)
         {
             string query = "SELECT V.FECHA_HORA_SERVIDOR::DATE AS Date, " +
@@ -27,14 +32,14 @@ namespace BusinessLayer.Models.POS
                 "v.monto_itbis as TaxAmount,v.MODO_TRANSACCION as TransactionMode, V.CERRADO as Closed " +
                 "FROM VOUCHERS_TARJETAS V " +
                 "LEFT JOIN INV_CAJAS C ON C.CIA_CODIGO = V.CIA_CODIGO AND C.CAJA_COD = V.CAJA_COD " +
-                $"WHERE V.CIA_CODIGO = '{ companyCode }' AND V.CERRADO = false AND V.FECHA_HORA_SERVIDOR::DATE BETWEEN '{ fromDate }' AND '{ toDate }'";
+                $"WHERE V.CIA_CODIGO = '{ EscapeSql(companyCode) }' AND V.CERRADO = false AND V.FECHA_HORA_SERVIDOR::DATE BETWEEN '{ EscapeSql(fromDate) }' AND '{ EscapeSql(toDate) }'";
             if (!string.IsNullOrEmpty(cashboxCode))
             {
-                query += $" AND V.CAJA_COD = '{ cashboxCode }'";
+                query += $" AND V.CAJA_COD = '{ EscapeSql(cashboxCode) }'";
             }
             if (!string.IsNullOrEmpty(cardNumber))
             {
-                query += $" AND V.NUMERO_TARJETA LIKE '%{ cardNumber }%'";
+                query += $" AND V.NUMERO_TARJETA LIKE '%{ EscapeSql(cardNumber) }%'";
             }
             if (!string.IsNullOrEmpty(lotNumber))
             {
@@ -42,7 +47,7 @@ namespace BusinessLayer.Models.POS
             }
             if (!string.IsNullOrEmpty(cardType))
             {
-                query += $" AND UPPER('{ cardType }') LIKE UPPER('%' || V.TIPO_TARJETA || '%')";
+                query += $" AND UPPER('{ EscapeSql(cardType) }') LIKE UPPER('%' || V.TIPO_TARJETA || '%')";
             }
             if (returned != -1)
             {
