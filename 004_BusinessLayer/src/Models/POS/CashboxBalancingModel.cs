@@ -23,6 +23,11 @@ namespace BusinessLayer.Models.POS
                                         "cuad_diferencia as DifferenceAmount, cuad_vtaconno as SalesNoAmount, cuad_vtaconsi as SalesYesAmount, " +
                                         "cuad_rmac as Rma, cuad_cuadrado as Balanced";
 
+        private static string Sql(object value)
+        {
+            return Convert.ToString(value)?.Replace("'", "''");
+        }
+
         public async Task<Response<CashboxBalancing>> GetByUser(string companyCatalogCode, int userId, string status, SingleCashboxMode singleCashboxMode)
         {
             string query = "SELECT c.cia_codigo as CompanyCode, c.caje_codigo as CashierCode, c.caja_cod as CashboxCode, c.cuad_codigo as CashboxBalancingCode, " +
@@ -33,11 +38,11 @@ namespace BusinessLayer.Models.POS
                 $"FROM {table_name} c " +
                 "INNER JOIN sis_usuarios u ON (u.usua_cajero = c.caje_codigo) " +
                 "INNER JOIN inv_cajeros_cajas o ON (o.caja_codigo = c.caja_cod AND o.caje_codigo = c.caje_codigo) " +
-                $"WHERE c.cia_codigo = '{ companyCatalogCode }' AND c.cuad_cierre = '{ status }'" +
+                $"WHERE c.cia_codigo = '{ Sql(companyCatalogCode) }' AND c.cuad_cierre = '{ Sql(status) }'" +
                 $" AND u.usua_item = { userId }";
             if (singleCashboxMode.Active && !string.IsNullOrEmpty(singleCashboxMode.CashboxCode))
             {
-                 query += $" AND c.caja_cod = '{ singleCashboxMode.CashboxCode }'";
+                 query += $" AND c.caja_cod = '{ Sql(singleCashboxMode.CashboxCode) }'";
             }
             query += ";";
             return await BaseModel.Get<CashboxBalancing>(AppRepository.GetSettings(), query);
@@ -46,18 +51,18 @@ namespace BusinessLayer.Models.POS
         public async Task<Response<CashboxBalancing>> Get(string companyCatalogCode, string cashierCode, string cashboxBalancingCode, string status)
         {
             string query = $"SELECT {fields} FROM {table_name}" +
-                $" WHERE cia_codigo = '{ companyCatalogCode }'" +
-                $" AND caje_codigo = '{ cashierCode }'" +
-                $" AND cuad_codigo = '{ cashboxBalancingCode }'" +
-                $" AND cuad_cierre = '{ status }'";
+                $" WHERE cia_codigo = '{ Sql(companyCatalogCode) }'" +
+                $" AND caje_codigo = '{ Sql(cashierCode) }'" +
+                $" AND cuad_codigo = '{ Sql(cashboxBalancingCode) }'" +
+                $" AND cuad_cierre = '{ Sql(status) }'";
             return await BaseModel.Get<CashboxBalancing>(AppRepository.GetSettings(), query);
         }
 
         public async Task<Response<CashboxBalancing>> GetActive(string companyCatalogCode, string cashierCode)
         {
             string query = $"SELECT {fields} FROM {table_name}" +
-                $" WHERE cia_codigo = '{ companyCatalogCode }'" +
-                $" AND caje_codigo = '{ cashierCode }'" +
+                $" WHERE cia_codigo = '{ Sql(companyCatalogCode) }'" +
+                $" AND caje_codigo = '{ Sql(cashierCode) }'" +
                 $" AND cuad_cierre in ('A','P')";
             return await BaseModel.Get<CashboxBalancing>(AppRepository.GetSettings(), query);
         }
@@ -65,14 +70,14 @@ namespace BusinessLayer.Models.POS
         public async Task<Response<CashboxBalancing>> GetAll(string companyCatalogCode, string cashierCode = "", string cashboxCode = "")
         {
             string query = $"SELECT {fields} FROM {table_name}" +
-                    $" WHERE cia_codigo = '{ companyCatalogCode }'";
+                    $" WHERE cia_codigo = '{ Sql(companyCatalogCode) }'";
             if (cashierCode != string.Empty)
             {
-                query += $" AND caje_codigo = '{ cashierCode }'";
+                query += $" AND caje_codigo = '{ Sql(cashierCode) }'";
             }
             if (cashboxCode != string.Empty)
             {
-                query = $" { query } AND caja_cod = '{ cashboxCode }'";
+                query = $" { query } AND caja_cod = '{ Sql(cashboxCode) }'";
             }
 
             return await BaseModel.GetList<CashboxBalancing>(AppRepository.GetSettings(), query);
@@ -98,9 +103,9 @@ namespace BusinessLayer.Models.POS
                                             "cuad_secuencia, cuad_fondos, cuad_codigo, cuad_pc_apertura, cuad_apertura_usuario, cuad_apertura_hora, numcen) VALUES(" +
                                             "'{0}', '{1}', '{2}', '{3}', '{4}', '{5}', {6}, {7}, '{8}', '{9}', '{10}', '{11}', '{12}') RETURNING " + fields + " ",
                                              AppRepository.company.CompanyCatalogCode, cashboxBalancing.CashierCode, cashboxBalancing.CashboxCode,
-                                             cashboxBalancing.CashierName, cashboxBalancing.Date.ToString("yyyy-MM-dd"),
+                                             Sql(cashboxBalancing.CashierName), cashboxBalancing.Date.ToString("yyyy-MM-dd"),
                                              cashboxBalancing.Status, cashboxBalancing.Sequence, cashboxBalancing.Funds, cashboxBalancing.CashboxBalancingCode,
-                                             cashboxBalancing.PcOpening, cashboxBalancing.PcUserOpening, cashboxBalancing.OpeningDateTime, cashboxBalancing.CostCenterCode);
+                                             Sql(cashboxBalancing.PcOpening), Sql(cashboxBalancing.PcUserOpening), cashboxBalancing.OpeningDateTime, cashboxBalancing.CostCenterCode);
                 response = await BaseModel.Insert<CashboxBalancing>(AppRepository.GetSettings(), query);
             }
             catch (Exception ex)
@@ -117,7 +122,7 @@ namespace BusinessLayer.Models.POS
             string query = string.Format("UPDATE " + table_name + " SET cuad_cierre = 'C', cuad_cierre_hora = '{0}', " +
                                          "cuad_cierre_pc = '{1}', cuad_cierre_usuario = '{2}' WHERE cia_codigo = '{3}' AND caja_cod = '{4}' " +
                                          "AND caje_codigo = '{5}' AND cuad_secuencia = {6} RETURNING " + fields + " ", cashboxBalancing.OpeningDateTime,
-                                         cashboxBalancing.PcOpening, cashboxBalancing.PcUserOpening, AppRepository.company.CompanyCatalogCode,
+                                         Sql(cashboxBalancing.PcOpening), Sql(cashboxBalancing.PcUserOpening), AppRepository.company.CompanyCatalogCode,
                                          cashboxBalancing.CashboxCode, cashboxBalancing.CashierCode, cashboxBalancing.Sequence);
             return await BaseModel.Update<CashboxBalancing>(AppRepository.GetSettings(), query);
         }
