@@ -40,7 +40,7 @@ namespace BusinessLayer.Models.POS
             string query = $"SELECT {fields} FROM {table_name} c " +
                             "INNER JOIN inv_cajas_opciones o ON (c.cia_codigo = o.cia_codigo AND c.codigo = caja_codigo) " +
                             "LEFT JOIN sysforma f ON (c.caja_formatoimp||'.RPT' = TRIM(f.nombre_rep)) " +
-                $" WHERE c.cia_codigo = '{ companyCatalogCode }' AND c.caja_cod = '{ cashboxCode }'";
+                $" WHERE c.cia_codigo = '{ companyCatalogCode?.Replace("'", "''") }' AND c.caja_cod = '{ cashboxCode?.Replace("'", "''") }'";
             return await BaseModel.Get<Cashbox>(AppRepository.GetSettings(), query);
         }
 
@@ -49,7 +49,7 @@ namespace BusinessLayer.Models.POS
             string query = $"SELECT {fields} FROM {table_name} c " +
                             "INNER JOIN inv_cajas_opciones o ON (c.cia_codigo = o.cia_codigo AND c.codigo = caja_codigo) " +
                             "LEFT JOIN sysforma f ON (c.caja_formatoimp||'.RPT' = TRIM(f.nombre_rep)) " +
-                $" WHERE c.cia_codigo = '{ companyCatalogCode }'";
+                $" WHERE c.cia_codigo = '{ companyCatalogCode?.Replace("'", "''") }'";
             return await BaseModel.GetList<Cashbox>(AppRepository.GetSettings(), query);
         }
 
