@@ -17,7 +17,7 @@ namespace BusinessLayer.Models.POS
 
         public Task<Response<CashierCashbox>> Get(string companyCatalogCode, string cashierCode)
         {
-            string query = $"SELECT {fields} FROM {table_name} WHERE caje_codigo = '{ cashierCode }' AND cia_codigo = '{ companyCatalogCode }';";
+            string query = $"SELECT {fields} FROM {table_name} WHERE caje_codigo = '{ cashierCode?.Replace("'", "''") }' AND cia_codigo = '{ companyCatalogCode?.Replace("'", "''") }';";
             return BaseModel.GetList<CashierCashbox>(AppRepository.GetSettings(), query);
         }
     }
