@@ -23,13 +23,13 @@ namespace BusinessLayer.Models.POS
 
         public async Task<Response<Cashier>> Get(string companyCatalogCode, string cashierCode)
         {
-            string query = $"SELECT {fields} FROM {table_name} WHERE cia_codigo = '{ companyCatalogCode }' AND caje_codigo = '{ cashierCode }'";
+            string query = $"SELECT {fields} FROM {table_name} WHERE cia_codigo = '{ companyCatalogCode?.Replace("'", "''") }' AND caje_codigo = '{ cashierCode?.Replace("'", "''") }'";
             return await BaseModel.Get<Cashier>(AppRepository.GetSettings(), query);
         }
 
         public async Task<Response<Cashier>> GetAll(string companyCatalogCode)
         {
-            string query = $"SELECT {fields} FROM {table_name} WHERE cia_codigo = '{ companyCatalogCode }'";
+            string query = $"SELECT {fields} FROM {table_name} WHERE cia_codigo = '{ companyCatalogCode?.Replace("'", "''") }'";
             return await BaseModel.GetList<Cashier>(AppRepository.GetSettings(), query);
         }
 
