@@ -55,12 +55,12 @@ namespace BusinessLayer.Models.POS
         }
 
         /// <summary>
-        /// Unlike DeleteOtherCurrencies, this matches on company and balancing code only, so rows
-        /// with that code for every cashier are removed.
+        /// Like DeleteOtherCurrencies, this matches on company, cashier and balancing code, so only
+        /// this cashier's rows with that code are removed.
         /// </summary>
         public async Task<Response<CashboxBalancing>> DeleteBreakdown(CashboxBalancing cashboxBalancing)
         {
-            string query = $"DELETE FROM inv_desglose_cuadre WHERE cia_codigo = '{cashboxBalancing.CompanyCode?.Replace("'", "''")}' AND cuad_codigo = '{cashboxBalancing.CashboxBalancingCode?.Replace("'", "''")}'";
+            string query = $"DELETE FROM inv_desglose_cuadre WHERE cia_codigo = '{cashboxBalancing.CompanyCode?.Replace("'", "''")}' AND caje_codigo = '{cashboxBalancing.CashierCode?.Replace("'", "''")}' AND cuad_codigo = '{cashboxBalancing.CashboxBalancingCode?.Replace("'", "''")}'";
 
             Response<CashboxBalancing> Resp = await BaseModel.Delete<CashboxBalancing>(GetSettings(), query, true);
 
@@ -105,7 +105,7 @@ namespace BusinessLayer.Models.POS
 
             foreach (Currency currencie in currencies)
             {
-                query += $"INSERT INTO inv_cuadre_monedas (CIA_CODIGO,CAJE_CODIGO,CUAD_CODIGO,MON_CODIGO,MON_TASA,MONTO) VALUES('{cashboxBalancing.CompanyCode?.Replace("'", "''")}', '{cashboxBalancing.CashierCode?.Replace("'", "''")}', '{cashboxBalancing.CashboxBalancingCode?.Replace("'", "''")}', '{currencie.CurrencyCode?.Replace("'", "''")}', {currencie.Rate}, {currencie.Amount}); ";
+                query += $"INSERT INTO inv_cuadre_monedas (CIA_CODIGO,CAJE_CODIGO,CUAD_CODIGO,MON_CODIGO,MON_TASA,MONTO) VALUES('{cashboxBalancing.CompanyCode?.Replace("'", "''")}', '{cashboxBalancing.CashierCode?.Replace("'", "''")}', '{cashboxBalancing.CashboxBalancingCode?.Replace("'", "''")}', '{currencie.CurrencyCode?.Replace("'", "''")}', {currencie.Rate.ToString(CultureInfo.InvariantCulture)}, {currencie.Amount.ToString(CultureInfo.InvariantCulture)}); ";
             }
 
             Response<Currency> Resp = await BaseModel.Insert<Currency>(GetSettings(), query, true);
