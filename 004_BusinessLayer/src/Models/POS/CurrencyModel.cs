@@ -1,5 +1,6 @@
 using BusinessLayer.Repositories.POS;
 using System.Threading.Tasks;
+using System.Globalization;
 
 namespace BusinessLayer.Models.POS
 {
@@ -35,7 +36,7 @@ namespace BusinessLayer.Models.POS
                    $"SELECT DISTINCT ON (mon_id) mon_id, mon_fecha, mon_factor, mon_tasa " +
                    $"FROM inv_hist_mone " +
                    $"WHERE cia_codigo = '{EscapeSql(company.CompanyCode)}' " +
-                   $"ORDER BY mon_id, mon_fecha DESC, mon_datetime DESC LIMIT 1" +
+                   $"ORDER BY mon_id, mon_fecha DESC, mon_datetime DESC" +
                 $") h ON m.mon_id = h.mon_id " +
                 $"WHERE m.mon_estado = 'A' AND ({company.MultiCurrencyBilling} = TRUE OR m.mon_id = {company.FunctionalCurrencyId}) ORDER BY m.mon_id ASC;";
 
@@ -76,7 +77,7 @@ namespace BusinessLayer.Models.POS
                     valores += ",";
                 }
                 valores += $" ('{EscapeSql(invoice.CompanyCode)}','3','{EscapeSql(invoice.InvoiceCode)}','{EscapeSql(currency.CurrencyCode.Trim())}',"+
-                           string.Format("{0},{1},'{2}',{3})", currency.Rate, currency.Amount, EscapeSql(invoice.CostCenterCode), currency.CurrencyId);
+                           string.Format(CultureInfo.InvariantCulture, "{0},{1},'{2}',{3})", currency.Rate, currency.Amount, EscapeSql(invoice.CostCenterCode), currency.CurrencyId);
             }
 
             string query = $"INSERT INTO inv_mov_mone (cia_codigo, mov_transaccion, mov_codigo, mon_codigo, mon_tasa, mon_monto, numcen, mon_id) VALUES {valores};";
