@@ -106,7 +106,7 @@ namespace BusinessLayer.Models.POS
                     where = "c.clie_propietario";
                     break;
                 case (int)ESearchCriteria.TarjetaPreferencial:
-                    where = "c.clie_codigo";
+                    where = "(SELECT tp.id_tarjeta FROM CXC_TARJETA_PREF tp WHERE tp.cia_codigo = c.cia_codigo AND tp.codigo = c.codigo_tarjeta)";
                     break;
                 case (int)ESearchCriteria.RazónSocial:
                     where = "c.clie_razonsocial";
@@ -371,7 +371,7 @@ namespace BusinessLayer.Models.POS
             " ''" + EscapeNested(customerSetup.AreaCode.Trim()) + "'', ''N'', ''S''" +
             ",''" + EscapeNested(customerSetup.PriceType.Trim()) + "''" +
             ",''" + EscapeNested(customer.IdentificationCard.Trim()) + "''" +
-            ",''" + EscapeNested(customer.Rnc.Trim()) + "''" +
+            ",''" + EscapeNested(customer.Rnc?.Trim()) + "''" +
             ",''" + EscapeNested(customer.CityName.Trim()) + "''";
 
             string sql = "SELECT" + " FN_EDITAR(" + "'" + table_name + "'" + "," + "'" + update_set + "'" + ", '' " + ", '' " + ",'" + where + "'" + ",'" + insert_fields + "'" + ",'" + insert_set + "'" + ",'',''" + ")";
