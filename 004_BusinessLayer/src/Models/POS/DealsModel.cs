@@ -3,6 +3,7 @@ using Entities;
 using Entities.POS;
 using static BusinessLayer.Repositories.POS.AppRepository;
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 
@@ -37,7 +38,7 @@ namespace BusinessLayer.Models.POS
         {
             string sql = "SELECT " + fields + " FROM " + table_name +
             " WHERE cia_codigo = '" + Escape(companyCatalogCode) + "' AND ((prod_referencia = '" + Escape(Reference) + "'" +
-            String.Format(" AND cantidad <= {0})", Cantidad) +
+            String.Format(CultureInfo.InvariantCulture, " AND cantidad <= {0})", Cantidad) +
             " OR (prod_referencia2 = '" + Escape(Reference) + "')) AND estado = 'A' AND fecha_inicio <= NOW()::DATE AND COALESCE(FECHA_LIM,NOW()::DATE) >= NOW()::DATE AND tipo_oferta = 1" +
             String.Format(" AND id_unidad = {0}", UnitID);
 
@@ -73,7 +74,7 @@ namespace BusinessLayer.Models.POS
         {
             string sql = "SELECT xdescuento AS Discount, xcodigo AS DealId, COALESCE(xsolosegundoproducto, false) AS OnlySecondProduct FROM revisa_oferta_descuento('" + Escape(companyCode) + "'::VARCHAR, '" + Escape(cashBoxCode) + "'::VARCHAR, '"
              + Escape(Reference) + "'::VARCHAR, '" + Escape(customerCode) + "'::VARCHAR, NOW()::DATE, '" + Escape(companyCatalogCode) + "'::VARCHAR," +
-             String.Format(" {0}::NUMERIC, {1}::INTEGER)", ItemQuantity, UnitID);
+             String.Format(CultureInfo.InvariantCulture, " {0}::NUMERIC, {1}::INTEGER)", ItemQuantity, UnitID);
 
             return await BaseModel.Get<DealDiscount>(GetSettings(), sql);
         }
