@@ -759,7 +759,13 @@ namespace BusinessLayer.Models.POS
 
                 string editQuery = $"SELECT FN_EDITAR('{table_name_details}','{fieldsToUpdate}','','','{whereClause}','{fieldsToInsert}','{values}','','')";
 
-                await DataLayer.BaseModel.Insert<InvoiceDetailTemporary>(AppRepository.GetSettings(), editQuery, true);
+                var responseInsertDetail = await DataLayer.BaseModel.Insert<InvoiceDetailTemporary>(AppRepository.GetSettings(), editQuery, true);
+                if (responseInsertDetail.Error)
+                {
+                    responseInvoiceDetailTemporary.Error = responseInsertDetail.Error;
+                    responseInvoiceDetailTemporary.ResponseError = responseInsertDetail.ResponseError;
+                    return responseInvoiceDetailTemporary;
+                }
                 if (detail.InvoiceDetailId == 0)
                 {
                     editQuery = $"SELECT currval('inv_mov_item_item_serial_seq');";
