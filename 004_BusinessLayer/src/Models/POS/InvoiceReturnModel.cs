@@ -292,7 +292,14 @@ namespace BusinessLayer.Models.POS
                                          + fields + "','"
                                          + returnedValues + "','','')";
 
-                await BaseModel.Insert<InvoiceDetailTemporary>(AppRepository.GetSettings(), sql, true);
+                var insertDetailResponse = await BaseModel.Insert<InvoiceDetailTemporary>(AppRepository.GetSettings(), sql, true);
+                if (insertDetailResponse.Error)
+                {
+                    response.Error = insertDetailResponse.Error;
+                    response.ResponseError = insertDetailResponse.ResponseError;
+                    return response;
+                }
+
                 if (detail.ReturnDetailId == 0)
                 {
                     sql = "SELECT currval('inv_mov_item_item_serial_seq');";
