@@ -18,20 +18,25 @@ namespace BusinessLayer.Models.POS
         readonly string table_name_details = "inv_mov_itemx";
         readonly string fields_details = @"cia_codigo as CompanyCode, mov_transaccion as TransactionCode, mov_codigo as LayawayCode, TRIM(prod_referencia) as Reference, fact_codigo as BillCode, item_precio as ItemPrice, item_precio2 as ListPrice, item_recibida as ItemReceived, item_conduce as ItemPackingSlip, item_cantidad as Quantity, item_nombre as Name, COALESCE(item_fecha, NOW()::DATE) as Date, item_cosneto as ItemCost, alma_codigo as WarehouseCode, item_descuento as ItemDiscount, item_mitbis as ItemHandlesTaxes, item_unidad as ItemUnit, item_rebajar as ItemReduce, codigo_oferta as DealId, numcen as CostCenterCode, desc_config as ConfiguredDiscount, porc_desc_config as ConfiguredDiscountPercent, id_unidad as UnitId, item_itbisp as ItemTaxPercent, COALESCE(mov_secuencia, 0) as Sequence, prod_con_descuento as ProductWithDiscount, item_kit as ItemKit, cantidad_combo as ComboQuantity, nombre_kit as KitName, item_itbis as TaxAmount, item_serial as DetailId, item_marca as BrandName, mov_estado as Status";
 
+        private static string EscapeNested(string value)
+        {
+            return value?.Replace("'", "''''");
+        }
+
         public async Task<Response<Layaway>> Insert(InvoiceHeaderTemporary invoice)
         {
             string fieldsKey = "cia_codigo, mov_transaccion, mov_codigo, mov_cliesupl, mov_cliesupln, mov_cliesupld, mov_cliesuplc, mov_cliesuplt, mov_fecha, mov_notas1, mov_notas2, mov_bruto, mov_descuento, mov_itbis, mov_monto, vend_codigo, mov_itbisp, mov_descuentop, mov_crecon, mov_atencion, mov_precio, mov_condiciones, mov_monto_abono, numcen, mov_estado, mov_balance, id_moneda, mov_tasa, mov_ncftp, mov_ncf";
 
             string keys = $" cia_codigo = ''{invoice.CompanyCode}'' AND mov_transaccion = ''{transaction}'' AND mov_codigo = ''{invoice.Layaway.LayawayCode}'' AND numcen = ''{invoice.CostCenterCode}''";
 
-            string update_fields = $" mov_cliesupl = ''{invoice.Layaway.Customer.CustomerCode}'', mov_cliesupln = ''{invoice.Layaway.Customer.Name}'', mov_cliesupld = ''{invoice.Layaway.Customer.Address}'', mov_cliesuplc = ''{invoice.Layaway.Customer.CityName}'', mov_cliesuplt = ''{invoice.Layaway.Customer.Phones}'', mov_notas1 = ''{invoice.Layaway.NoteOne}'', mov_notas2 = ''{invoice.Layaway.NoteTwo}''," +
+            string update_fields = $" mov_cliesupl = ''{invoice.Layaway.Customer.CustomerCode}'', mov_cliesupln = ''{EscapeNested(invoice.Layaway.Customer.Name)}'', mov_cliesupld = ''{EscapeNested(invoice.Layaway.Customer.Address)}'', mov_cliesuplc = ''{EscapeNested(invoice.Layaway.Customer.CityName)}'', mov_cliesuplt = ''{EscapeNested(invoice.Layaway.Customer.Phones)}'', mov_notas1 = ''{EscapeNested(invoice.Layaway.NoteOne)}'', mov_notas2 = ''{EscapeNested(invoice.Layaway.NoteTwo)}''," +
                 $" mov_bruto = {invoice.GrossAmount}," +
                 $" mov_descuento = {invoice.DiscountAmount}," +
                 $" mov_descuentop = {invoice.DiscountPercent}," +
                 $" mov_itbis = {invoice.TaxAmount}," +
                 $" mov_itbisp = {invoice.TaxPercent}," +
                 $" mov_monto = {invoice.Amount}," +
-                $" vend_codigo = ''{invoice.SellerCode}'', mov_crecon = ''1'', mov_atencion = ''{invoice.CashierName}'', mov_precio = ''{invoice.ExpressSalePrice}''," +
+                $" vend_codigo = ''{invoice.SellerCode}'', mov_crecon = ''1'', mov_atencion = ''{EscapeNested(invoice.CashierName)}'', mov_precio = ''{invoice.ExpressSalePrice}''," +
                 $" mov_condiciones = {invoice.Layaway.Customer.CreditConditions}," +
                 $" mov_monto_abono = {invoice.Layaway.AdvancePaymentAmount}," +
                 $" numcen = ''{invoice.CostCenterCode}''," +
@@ -39,7 +44,7 @@ namespace BusinessLayer.Models.POS
                 $" mov_tasa = {invoice.CurrencyRate}," +
                 $" mov_ncftp = ''{invoice.NCFTypeId.ToString()}''";
 
-            string fields_value = $"''{invoice.CompanyCode}'', ''{transaction}'', ''{invoice.Layaway.LayawayCode}'', ''{invoice.Layaway.Customer.CustomerCode}'', ''{invoice.Layaway.Customer.Name}'', ''{invoice.Layaway.Customer.Address}'', ''{invoice.Layaway.Customer.CityName}'', ''{invoice.Layaway.Customer.Phones}'', ''{invoice.Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)}'', ''{invoice.Layaway.NoteOne}'', ''{invoice.Layaway.NoteTwo}''," +
+            string fields_value = $"''{invoice.CompanyCode}'', ''{transaction}'', ''{invoice.Layaway.LayawayCode}'', ''{invoice.Layaway.Customer.CustomerCode}'', ''{EscapeNested(invoice.Layaway.Customer.Name)}'', ''{EscapeNested(invoice.Layaway.Customer.Address)}'', ''{EscapeNested(invoice.Layaway.Customer.CityName)}'', ''{EscapeNested(invoice.Layaway.Customer.Phones)}'', ''{invoice.Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)}'', ''{EscapeNested(invoice.Layaway.NoteOne)}'', ''{EscapeNested(invoice.Layaway.NoteTwo)}''," +
                 $" {invoice.GrossAmount}," +
                 $" {invoice.DiscountAmount}," +
                 $" {invoice.TaxAmount}," +
@@ -47,7 +52,7 @@ namespace BusinessLayer.Models.POS
                 $" ''{invoice.SellerCode}''," +
                 $" {invoice.TaxPercent}," +
                 $" {invoice.DiscountPercent}," +
-                $" ''1'', ''{invoice.CashierName}'', ''{invoice.ExpressSalePrice}''," +
+                $" ''1'', ''{EscapeNested(invoice.CashierName)}'', ''{invoice.ExpressSalePrice}''," +
                 $" {invoice.Layaway.Customer.CreditConditions}," +
                 $" {invoice.Layaway.AdvancePaymentAmount}," +
                 $" ''{invoice.CostCenterCode}'', ''A''," +
@@ -83,7 +88,7 @@ namespace BusinessLayer.Models.POS
                 string keys = @"1 = 2";
 
                 string fields = "";
-                string fields_value = $"''{detail.CompanyCode}'', ''{transaction}'', ''{invoice.Layaway.LayawayCode}'', ''{detail.Reference.Trim()}'', {detail.GrossPrice}, {detail.Quantity}, ''{detail.Name}'', ''{detail.Date.ToString("yyyy-MM-dd")}'', ''{detail.UnitName}'', ''{detail.BrandName}'', ''{detail.Net}'', {detail.ListPrice}, ''{mitbis}'', {detail.Reduce}, {detail.ListPrice}, ''{detail.WarehouseCode}'', ''A'', ''{invoice.CostCenterCode}'', {detail.DealId}, {detail.DiscountPercent}, {detail.DiscountAmount}, {detail.UnitId}, {detail.TaxPercent}, {detail.TaxAmount}, {prod_con_descuento}";
+                string fields_value = $"''{detail.CompanyCode}'', ''{transaction}'', ''{invoice.Layaway.LayawayCode}'', ''{EscapeNested(detail.Reference.Trim())}'', {detail.GrossPrice}, {detail.Quantity}, ''{EscapeNested(detail.Name)}'', ''{detail.Date.ToString("yyyy-MM-dd")}'', ''{detail.UnitName}'', ''{EscapeNested(detail.BrandName)}'', ''{detail.Net}'', {detail.ListPrice}, ''{mitbis}'', {detail.Reduce}, {detail.ListPrice}, ''{detail.WarehouseCode}'', ''A'', ''{invoice.CostCenterCode}'', {detail.DealId}, {detail.DiscountPercent}, {detail.DiscountAmount}, {detail.UnitId}, {detail.TaxPercent}, {detail.TaxAmount}, {prod_con_descuento}";
 
                 string query = $"SELECT FN_EDITAR('{table_name_details}','{fields}','','','{keys}','{fieldsKey}','{fields_value}','','')";
 
@@ -141,7 +146,7 @@ namespace BusinessLayer.Models.POS
             }
             else if (!string.IsNullOrEmpty(filter.CustomerName))
             {
-                query = query + $" AND TRIM(h.mov_cliesupln) LIKE '%{filter.CustomerName.Trim()}%'";
+                query = query + $" AND TRIM(h.mov_cliesupln) LIKE '%{filter.CustomerName.Trim().Replace("'", "''")}%'";
             }
             if (!string.IsNullOrEmpty(filter.DocumentCode))
             {
