@@ -14,25 +14,25 @@ namespace BusinessLayer.Models.POS
 
         public async Task<Response<LayawaySequences>> Get(string companyCatalogCode)
         {
-            string query = $"SELECT {fields} FROM {table_name} WHERE cia_codigo = '{companyCatalogCode}' FOR UPDATE;";
+            string query = $"SELECT {fields} FROM {table_name} WHERE cia_codigo = '{companyCatalogCode?.Replace("'", "''")}' FOR UPDATE;";
             return await BaseModel.Get<LayawaySequences>(AppRepository.GetSettings(), query, true);
         }
 
         public async Task<Response<LayawaySequences>> Get(string companyCatalogCode, string costCenterCode)
         {
-            string query = $"SELECT {fields} FROM {table_name} WHERE cia_codigo = '{companyCatalogCode}' AND numcen = '{costCenterCode}' FOR UPDATE;";
+            string query = $"SELECT {fields} FROM {table_name} WHERE cia_codigo = '{companyCatalogCode?.Replace("'", "''")}' AND numcen = '{costCenterCode?.Replace("'", "''")}' FOR UPDATE;";
             return await BaseModel.Get<LayawaySequences>(AppRepository.GetSettings(), query, true);
         }
 
         public async Task<Response<LayawaySequences>> Update(double sequence, string companyCode)
         {
-            string query = $"UPDATE {table_name} SET sec_apartado = {sequence} WHERE cia_codigo = '{companyCode}' RETURNING *;";
+            string query = $"UPDATE {table_name} SET sec_apartado = {sequence} WHERE cia_codigo = '{companyCode?.Replace("'", "''")}' RETURNING *;";
             return await BaseModel.Update<LayawaySequences>(AppRepository.GetSettings(), query, true);
         }
 
         public async Task<Response<LayawaySequences>> Update(double sequence, string companyCode, string costCenterCode)
         {
-            string query = $"UPDATE {table_name} SET sec_apartado = {sequence} WHERE cia_codigo = '{companyCode}' AND numcen = '{costCenterCode}' RETURNING *;";
+            string query = $"UPDATE {table_name} SET sec_apartado = {sequence} WHERE cia_codigo = '{companyCode?.Replace("'", "''")}' AND numcen = '{costCenterCode?.Replace("'", "''")}' RETURNING *;";
             return await BaseModel.Update<LayawaySequences>(AppRepository.GetSettings(), query, true);
         }
     }
