@@ -15,11 +15,16 @@ namespace BusinessLayer.Models.POS
         readonly string table_name_loyalty_card_transaction = "cxc_mov_tarpref";
         readonly string fields = "codigo as LoyaltyCardId, cia_codigo as CompanyCode, id_tarjeta as LoyaltyCardCode, fecha_asignacion as AssignmentDate, estado as Status, balance as Balance, codigo_tiptar as CardTypeCode, clie_codigo as CustomerCode, coalesce(codigo_recepcion, 0) as ReceptionCode";
 
+        private static string Escape(string value)
+        {
+            return value?.Replace("'", "''");
+        }
+
         public async Task<Response<LoyaltyCard>> GetAll(string companyCode)
         {
             string query = $"SELECT " +
                 $"{fields} " +
-                $"FROM {table_name} WHERE cia_codigo = '{companyCode}'";
+                $"FROM {table_name} WHERE cia_codigo = '{Escape(companyCode)}'";
 
             return await BaseModel.GetList<LoyaltyCard>(AppRepository.GetSettings(), query, true);
         }
@@ -36,7 +41,7 @@ namespace BusinessLayer.Models.POS
         public async Task<Response<LoyaltyCard>> GetPoints(string companyCode, int loyaltycardid, string date)
         {
             string query = "SELECT vbalance AS BALANCE, (vbalance + vno_disponibles) as GeneratedPoints" +
-                $" FROM cxc_balance_tarpref('{companyCode}'::varchar,{loyaltycardid}::integer,'{date}'::date)";
+                $" FROM cxc_balance_tarpref('{Escape(companyCode)}'::varchar,{loyaltycardid}::integer,'{Escape(date)}'::date)";
 
             return await BaseModel.Get<LoyaltyCard>(AppRepository.GetSettings(), query, true);
         }
@@ -44,7 +49,7 @@ namespace BusinessLayer.Models.POS
         public async Task<Response<LoyaltyCard>> GetBonus(string companyCode, int loyaltycardid)
         {
             string query = "SELECT coalesce(sum(coalesce(mov_balance,0)),0) as AvailableBonus FROM " + table_name_bonus +
-                $" WHERE cia_codigo = '{companyCode}'" +
+                $" WHERE cia_codigo = '{Escape(companyCode)}'" +
                 $" AND codigo_tarjeta = '{loyaltycardid}'" +
                 $" AND mov_estado in('A','D')";
 
@@ -55,7 +60,7 @@ namespace BusinessLayer.Models.POS
         {
             string query = $"SELECT p.puntos AS PointsByProduct FROM inv_productos_puntos p INNER JOIN {table_name} t ON t.codigo_tiptar = p.codigo_tiptar" +
                 $" WHERE t.codigo = {loyaltycardid}" +
-                $" AND prod_referencia = '{productReference}'";
+                $" AND prod_referencia = '{Escape(productReference)}'";
 
             return await BaseModel.Get<LoyaltyCard>(AppRepository.GetSettings(), query, true);
         }
@@ -64,8 +69,8 @@ namespace BusinessLayer.Models.POS
         {
             string query = $"SELECT s.puntos AS PointsByProduct FROM inv_subdepa_tarpref s INNER JOIN {table_name} t ON t.codigo_tiptar = s.codigo_tiptar" +
                 $" WHERE t.codigo = {loyaltycardid}" +
-                $" AND s.depa_codigo = '{classificationcode}'" +
-                $" AND s.sdepa_codigo = '{subclassificationcode}'";
+                $" AND s.depa_codigo = '{Escape(classificationcode)}'" +
+                $" AND s.sdepa_codigo = '{Escape(subclassificationcode)}'";
 
             return await BaseModel.Get<LoyaltyCard>(AppRepository.GetSettings(), query, true);
         }
@@ -113,7 +118,7 @@ namespace BusinessLayer.Models.POS
 
         public async Task<Response<LoyaltyCardTransaction>> DeleteLoyaltyCardTransactionHistoric(string companyCode, string invoiceCode, string costCenterCode)
         {
-            string query = $"DELETE FROM {table_name_loyalty_card_transaction} WHERE cia_codigo = '{companyCode}' AND mov_codigo = '{invoiceCode}' AND numcen = '{costCenterCode}'";
+            string query = $"DELETE FROM {table_name_loyalty_card_transaction} WHERE cia_codigo = '{Escape(companyCode)}' AND mov_codigo = '{Escape(invoiceCode)}' AND numcen = '{Escape(costCenterCode)}'";
 
             return await BaseModel.Delete<LoyaltyCardTransaction>(AppRepository.GetSettings(), query, true);
         }
@@ -122,19 +127,19 @@ namespace BusinessLayer.Models.POS
         {
             string fieldsKey = "cia_codigo, codigo_tarjeta, clie_codigo, mov_codigo, mov_transaccion, ptos_generados, es_suma, mov_fecha, balance_ptos, mov_estado, numcen";
 
-            string keys = $" cia_codigo = ''{invoice.CompanyCode}'' AND mov_transaccion = ''3'' AND mov_codigo = ''{invoice.InvoiceCode}'' AND numcen = ''{invoice.CostCenterCode}''";
+            string keys = $" cia_codigo = ''{Escape(Escape(invoice.CompanyCode))}'' AND mov_transaccion = ''3'' AND mov_codigo = ''{Escape(Escape(invoice.InvoiceCode))}'' AND numcen = ''{Escape(Escape(invoice.CostCenterCode))}''";
 
             string updateFields = $" ptos_generados = {invoice.InvoiceEarnedPoints}," +
                 $" balance_ptos = {invoice.InvoiceEarnedPoints}";
 
-            string fieldsValue = $"''{invoice.CompanyCode}''," +
+            string fieldsValue = $"''{Escape(Escape(invoice.CompanyCode))}''," +
                 $" {invoice.LoyaltyCardId}," +
-                $" ''{invoice.CustomerCode}'', ''{invoice.InvoiceCode}'', ''3''," +
+                $" ''{Escape(Escape(invoice.CustomerCode))}'', ''{Escape(Escape(invoice.InvoiceCode))}'', ''3''," +
                 $" {invoice.InvoiceEarnedPoints}," +
                 $" {true}," +
                 $" ''{invoice.Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)}''," +
                 $" {invoice.InvoiceEarnedPoints}," +
-                $" ''A'', ''{invoice.CostCenterCode}''";
+                $" ''A'', ''{Escape(Escape(invoice.CostCenterCode))}''";
 
             string query = $"SELECT FN_EDITAR('{table_name_loyalty_card_transaction}','{updateFields}','','','{keys}','{fieldsKey}','{fieldsValue}','','')";
             return await BaseModel.Insert<LoyaltyCardTransaction>(AppRepository.GetSettings(), query, true);
