@@ -45,7 +45,7 @@ namespace BusinessLayer.Models.POS
                           "'" + Quote(invoice.InvoiceCode) + "'," +
                           "'" + Quote(x.DocumentType) + "'," +
                           "'" + Quote(x.DocumentNumber) + "'," +
-                          "" + x.Amount + "," +
+                          "" + System.Convert.ToString(x.Amount, System.Globalization.CultureInfo.InvariantCulture) + "," +
                           "'" + Quote(x.BankCode) + "'," +
                           "'" + Quote(x.CardTypeId) + "'," +
                           "'" + Quote(x.CardExpiration) + "'," +
