@@ -36,8 +36,8 @@ namespace BusinessLayer.Models.POS
                          $"'{voucher.ServerDateTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)}'," +
                          $"'{Escape(voucher.AuthorizationNumber)}',{voucher.TerminalID},{voucher.ReferenceNumber},'{Escape(voucher.ReferenceRecoveringID)}',{voucher.TransactionID}," +
                          $"'{Escape(voucher.ApplicationVersion)}','{companyCode?.Replace("'", "''")}','{casxhBoxCode?.Replace("'", "''")}',{UserID},'{UserName?.Replace("'", "''")}'," +
-                         $"'{Escape(voucher.OwnerName)}',{voucher.AppliedAmount},{voucher.Host}," +
-                         $"{voucher.PaymentWay},{voucher.Provider},'{Escape(voucher.Printing)}','{Escape(voucher.DigitalSign)}',{voucher.TaxAmount},{voucher.MerchandID},{voucher.Lot}) " +
+                         $"'{Escape(voucher.OwnerName)}',{Convert.ToString(voucher.AppliedAmount, CultureInfo.InvariantCulture)},{voucher.Host}," +
+                         $"{voucher.PaymentWay},{voucher.Provider},'{Escape(voucher.Printing)}','{Escape(voucher.DigitalSign)}',{Convert.ToString(voucher.TaxAmount, CultureInfo.InvariantCulture)},{voucher.MerchandID},{voucher.Lot}) " +
                          "RETURNING CODIGO::integer AS ID";
             sql = sql.Replace('\u202F', ' ').Replace('\u00A0', ' ');
 
