@@ -465,6 +465,7 @@ namespace BusinessLayer.Repositories.POS
 
                 var cashBalancing = new CashboxBalancing
                 {
+                    Sequence = sequence,
                     CashAmount = gruoped.ToList()[0].CashAmount,
                     CardAmount = gruoped.ToList()[0].CardAmount,
                     BonusAmount = bonus,
