@@ -26,8 +26,8 @@ namespace BusinessLayer.Repositories.POS
                 return response;
 
             // The error check above already reads response, so a null result fails there first and
-            // this branch can only run on a non-null response.
-            if (response == null)
+            // this branch can only run on a non-null response; it also catches a missing register.
+            if (response == null || response.ReturnedObject == null)
             {
                 response = new Response<Cashbox>();
                 response.Error = true;
@@ -86,7 +86,7 @@ namespace BusinessLayer.Repositories.POS
 
             if (response.ReturnedObject.UseNoteCode.Trim().Length > 0)
             {
-                Response<CashboxSettings> responseGetCashboxSettings = await GetCashboxSettings(response.ReturnedObject.UseNoteCode);
+                Response<CashboxSettings> responseGetCashboxSettings = await GetCashboxSettings(companyCode, response.ReturnedObject.UseNoteCode);
 
                 if (responseGetCashboxSettings.Error)
                 {
@@ -127,7 +127,7 @@ namespace BusinessLayer.Repositories.POS
 
                 if (item.UseNoteCode.Trim().Length > 0)
                 {
-                    Response<CashboxSettings> responseGetCashboxSettings = await GetCashboxSettings(item.UseNoteCode);
+                    Response<CashboxSettings> responseGetCashboxSettings = await GetCashboxSettings(companyCatalogCode, item.UseNoteCode);
 
                     if (responseGetCashboxSettings.Error)
                     {
