@@ -384,8 +384,8 @@ namespace BusinessLayer.Repositories.POS
             // example, taxed 100.004, exempt 0 and tax 18.004 give 100.00 + 18.00 = 118.00 rather
             // than 118.01.
             invoice.totalTaxedAmount = Math.Round((totalCommercialCharge - descuento), 2, MidpointRounding.AwayFromZero);
-            // The exempt total is gross only; exempt discounts are summed but not subtracted here.
-            invoice.totalExemptAmount = Math.Round(totalComercialChargeExempt, 2, MidpointRounding.AwayFromZero);
+            // The exempt total is net of its own discounts, like the taxed total.
+            invoice.totalExemptAmount = Math.Round(totalComercialChargeExempt - descuentoExento, 2, MidpointRounding.AwayFromZero);
             invoice.totalItbisAmount = Math.Round(RecalculatedTotalItbis, 2, MidpointRounding.AwayFromZero);
             invoice.invoiceTotalAmount = Math.Round(invoice.totalTaxedAmount + invoice.totalExemptAmount + invoice.totalItbisAmount, 2, MidpointRounding.AwayFromZero);
             // The amount due always equals the invoice total; no payment or advance is deducted.
@@ -541,7 +541,7 @@ namespace BusinessLayer.Repositories.POS
             invoice.totalItbisRate2 = Math.Round(totalTasa16, 2, MidpointRounding.AwayFromZero);
             invoice.totalItbisRate3 = Math.Round(totalTasa10, 2, MidpointRounding.AwayFromZero);
             invoice.totalTaxedAmount = Math.Round((totalCommercialCharge - descuento), 2, MidpointRounding.AwayFromZero);
-            invoice.totalExemptAmount = Math.Round(totalComercialChargeExempt, 2, MidpointRounding.AwayFromZero);
+            invoice.totalExemptAmount = Math.Round(totalComercialChargeExempt - descuentoExento, 2, MidpointRounding.AwayFromZero);
             invoice.totalItbisAmount = Math.Round(RecalculatedTotalItbis, 2, MidpointRounding.AwayFromZero);
             invoice.invoiceTotalAmount = Math.Round(invoice.totalTaxedAmount + invoice.totalExemptAmount + invoice.totalItbisAmount, 2, MidpointRounding.AwayFromZero);
             invoice.totalDueAmount = Math.Round(invoice.totalTaxedAmount + invoice.totalExemptAmount + invoice.totalItbisAmount, 2, MidpointRounding.AwayFromZero);
