@@ -155,8 +155,8 @@ namespace BusinessLayer.Repositories.POS
 
                 // The working temporary invoice is cleared inside the same transaction, so a
                 // rollback keeps it.
-                await InvoiceTemporaryRepository.Delete();
-                if (responseinvoiceonholddetail == null && responseinvoiceonholddetail.Error)
+                var responseinvoicetemporary = await InvoiceTemporaryRepository.Delete();
+                if (responseinvoicetemporary == null || responseinvoicetemporary.Error)
                 {
                     BaseModel.RollBack();
                     responseinvoiceonhold.Error = true;
