@@ -603,7 +603,7 @@ namespace BusinessLayer.Repositories.POS
                     while (!generatedSequence && sequenceCounter > 0)
                     {
                         response = await SetInvoiceSequence();
-                        if (response.Error || response.ReturnedObject == null) return response;
+                        if (response.Error || response.ReturnedObject == null) { BaseModel.RollBack(); return response; }
                         // The header returned by SetInvoiceSequence becomes the current sale,
                         // carrying the new InvoiceCode.
                         invoiceHeaderTemporary = response.ReturnedObject;
