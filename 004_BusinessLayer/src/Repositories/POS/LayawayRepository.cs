@@ -157,10 +157,11 @@ namespace BusinessLayer.Repositories.POS
                 if (!invoiceHeaderTemporary.Layaway.Customer.NewCustomer && invoiceHeaderTemporary.Layaway.Customer.UpdatePhone)
                 {
                     var customerUpdate = await CustomerRepository.UpdatePhone(invoiceHeaderTemporary.Layaway.Customer);
-                    // This return and the lookup-failure return below leave without RollBack or
-                    // Commit, so the transaction stays open on those paths.
+                    // This return and the lookup-failure return below roll back the transaction
+                    // before leaving.
                     if (customerUpdate.Error)
                     {
+                        BaseModel.RollBack();
                         response.Error = customerUpdate.Error;
                         response.MessageType = customerUpdate.MessageType;
                         response.ResponseError = customerUpdate.ResponseError;
@@ -174,6 +175,7 @@ namespace BusinessLayer.Repositories.POS
                     var responseCustomer = await CustomerRepository.GetByPhone(invoiceHeaderTemporary.Layaway.Customer.Phones);
                     if (responseCustomer.Error)
                     {
+                        BaseModel.RollBack();
                         response.Error = responseCustomer.Error;
                         response.MessageType = responseCustomer.MessageType;
                         response.ResponseError = responseCustomer.ResponseError;
@@ -486,10 +488,10 @@ namespace BusinessLayer.Repositories.POS
 
                 // Agregar el pago al apartado #VER_level3
                 var responseLayaway = await AddPayment(response.ReturnedObject);
-                // Returning here skips both RollBack and Commit, so the written payment stays in
-                // an open transaction.
+                // Returning here rolls back first, so the written payment is not kept.
                 if (responseLayaway.Error)
                 {
+                    BaseModel.RollBack();
                     response.Error = responseLayaway.Error;
                     response.MessageType = responseLayaway.MessageType;
                     response.ResponseError = responseLayaway.ResponseError;
