@@ -92,14 +92,15 @@ namespace BusinessLayer.Repositories.POS
         public static async Task<Response<LoyaltyCardTransaction>> SetPreferencialCustomerPoints()
         {
             Response<LoyaltyCardTransaction> responseLoyaltyCardTransaction = new Response<LoyaltyCardTransaction>();
+            invoiceHeaderTemporary.InvoiceEarnedPoints = 0;
 
             if (invoiceHeaderTemporary.LoyaltyCardId != 0)
             {
                 Response<LoyaltyCard> responseloyaltycard = await Get(invoiceHeaderTemporary.LoyaltyCardId);
                 string[] arr = { "A", "E" };
-                // A card lookup with no error but no card throws here, since Status is read
-                // without a null check.
-                if (responseloyaltycard != null && !responseloyaltycard.Error && arr.Any(responseloyaltycard.ReturnedObject.Status.Contains))
+                // A card lookup with no error but no card earns nothing, as for an inactive
+                // card.
+                if (responseloyaltycard != null && !responseloyaltycard.Error && responseloyaltycard.ReturnedObject != null && arr.Any(responseloyaltycard.ReturnedObject.Status.Contains))
                 {
                     await LoyaltyCardRepository.SetInvoiceTemporaryDetailsToGeneratePoints();
 
