@@ -124,12 +124,12 @@ namespace BusinessLayer.Models.POS
         }
 
         /// <summary>
-        /// Subtracts the quantity from the received amount. If item_recibida is null, the result
+        /// Adds the quantity to the received amount. If item_recibida is null, the result
         /// stays null.
         /// </summary>
         public async System.Threading.Tasks.Task<Response<Entities.POS.InvoiceDetail>> UpdateItemReduce(Entities.POS.InvoiceDetail detail)
         {
-            var sql = "UPDATE " + table_name_details + $" SET item_recibida = item_recibida - {detail.Quantity}" +
+            var sql = "UPDATE " + table_name_details + $" SET item_recibida = item_recibida + {detail.Quantity}" +
                       " WHERE cia_codigo = '" + Quote(detail.CompanyCode) + "' AND mov_codigo = '" + Quote(detail.InvoiceCode) + "' AND numcen = '" + Quote(detail.CostCenterCode) + "' AND prod_referencia = '" + Quote(detail.Reference) + "' AND mov_transaccion = '" + transaction + "';";
             return await BaseModel.Get<Entities.POS.InvoiceDetail>(AppRepository.GetSettings(), sql, returnJsonResponse: true);
         }

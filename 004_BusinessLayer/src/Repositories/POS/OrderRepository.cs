@@ -158,10 +158,8 @@ namespace BusinessLayer.Repositories.POS
 
                         if (!order.Error && order.ReturnedObject != null)
                         {
-                            // The order line's Quantity is raised to at least the consumed amount,
-                            // e.g. 4 becomes 6, but it is never lowered.
-                            if (order.ReturnedObject.Quantity < reduce)
-                                order.ReturnedObject.Quantity = reduce;
+                            // The update adds the consumed amount to the line's received amount.
+                            order.ReturnedObject.Quantity = reduce;
 
                             var update = await UpdateItemReduce(order.ReturnedObject);
                             // A failed line update is skipped silently and the remaining lines
