@@ -146,24 +146,35 @@ namespace BusinessLayer.Repositories.POS
                         invoiceHeaderTemporary.CustomerName.Length > 40 ? invoiceHeaderTemporary.CustomerName.Substring(0, 40) :
                         invoiceHeaderTemporary.CustomerName;
 
-                    // The port stays open on this early return.
+                    // The port is closed on this early return.
                     resultado = epsonFiscal.abredocfiscal(GetPrintCopies(invoiceHeaderTemporary.InvoiceType, invoiceHeaderTemporary.CardAmount > 0),
                             (short)cashbox.FiscalLogo, "00" + cashbox.CashboxCode, "00" + cashbox.CashboxCode, invoiceHeaderTemporary.NCF,
                             customerName, invoiceHeaderTemporary.Rnc, "", false, invoiceHeaderTemporary.TaxPercent);
 
                     if (resultado != 0)
                     {
+                        epsonFiscal.cierrapuerto();
                         HideProgressDialog();
                         return false;
                     }
-                    // An item that fails shows a message but the loop goes on with the rest, so
-                    // the receipt can close with fewer lines than the sale.
+                    // An item that fails shows a message and is sent again; if the user declines,
+                    // the port is closed and the print is reported as failed.
                     foreach (var detail in invoiceHeaderTemporary.Details)
                     {
-                        resultado = epsonFiscal.agregaitem(detail.Name, detail.Quantity, detail.ListPrice, detail.DiscountAmount, (short)detail.TaxPercent, 0, "", "", "", "", "", "", "", "", "", 0);
+                        do
+                        {
+                            resultado = epsonFiscal.agregaitem(detail.Name, detail.Quantity, detail.ListPrice, detail.DiscountAmount, (short)detail.TaxPercent, 0, "", "", "", "", "", "", "", "", "", 0);
+                            if (resultado != 0)
+                            {
+                                result = MessageBox.Show(Environment.NewLine + epsonFiscal.impresorafiscal.Error + Environment.NewLine + " ¿Desea intentar nuevamente?", "Error de impresión", MessageBoxButtons.YesNo);
+                            }
+                        } while (resultado != 0 && result == DialogResult.Yes);
+
                         if (resultado != 0)
                         {
-                            MessageBox.Show("Error de impresión", Environment.NewLine + epsonFiscal.impresorafiscal.Error + Environment.NewLine + " ¿Desea intentar nuevamente?");
+                            epsonFiscal.cierrapuerto();
+                            HideProgressDialog();
+                            return false;
                         }
                     }
 
@@ -354,16 +365,26 @@ namespace BusinessLayer.Repositories.POS
 
             if (resultado != 0)
             {
+                vMaxFiscalPrinter.cierrapuerto();
                 return false;
             }
 
             foreach (var detail in invoiceHeaderTemporary.Details)
             {
                 // Sends detail.Amount where the Epson path sends ListPrice.
-                resultado = vMaxFiscalPrinter.agregaitem(detail.Name, detail.Quantity, detail.Amount, detail.DiscountAmount, (short)detail.TaxPercent, 0, 0, "", "", "", "", "", "", "", "", "");
+                do
+                {
+                    resultado = vMaxFiscalPrinter.agregaitem(detail.Name, detail.Quantity, detail.Amount, detail.DiscountAmount, (short)detail.TaxPercent, 0, 0, "", "", "", "", "", "", "", "", "");
+                    if (resultado != 0)
+                    {
+                        result = MessageBox.Show(Environment.NewLine + vMaxFiscalPrinter.Error + Environment.NewLine + " ¿Desea intentar nuevamente?", "Error de impresión", MessageBoxButtons.YesNo);
+                    }
+                } while (resultado != 0 && result == DialogResult.Yes);
+
                 if (resultado != 0)
                 {
-                    MessageBox.Show("Error de impresión", Environment.NewLine + vMaxFiscalPrinter.Error + Environment.NewLine + " ¿Desea intentar nuevamente?");
+                    vMaxFiscalPrinter.cierrapuerto();
+                    return false;
                 }
             }
 
