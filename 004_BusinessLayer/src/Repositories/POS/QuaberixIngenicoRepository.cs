@@ -105,7 +105,7 @@ namespace BusinessLayer.Repositories.POS
                     var response = await VouchersRepository.InsertVoucher(voucher);
                     // The voucher reaches currentVoucher and the invoice only after the database
                     // gives it an ID greater than zero.
-                    if (response != null && response.ReturnedObject.ID > 0)
+                    if (response != null && response.ReturnedObject != null && response.ReturnedObject.ID > 0)
                     {
                         voucher.ID = response.ReturnedObject.ID;
                         VerifoneRepository.currentVoucher = voucher;
