@@ -94,7 +94,7 @@ namespace BusinessLayer.Repositories.POS
                     };
                     voucher.ServerDateTime = Convert.ToDateTime($"{voucher.Date.ToString("yyyy-MM-dd")} {hour}", CultureInfo.InvariantCulture);
                     var response = await VouchersRepository.InsertVoucher(voucher);
-                    if (response != null && response.ReturnedObject.ID > 0)
+                    if (response != null && response.ReturnedObject != null && response.ReturnedObject.ID > 0)
                     {
                         voucher.ID = response.ReturnedObject.ID;
                         VerifoneRepository.currentVoucher = voucher;
