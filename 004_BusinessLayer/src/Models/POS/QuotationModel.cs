@@ -102,7 +102,7 @@ namespace BusinessLayer.Models.POS
 
 		public async Task<Response<InvoiceDetail>> UpdateItemReduce(InvoiceDetail detail)
 		{
-			var query = "UPDATE " + this.table_name_details + string.Format(" SET item_recibida = item_recibida - {0}", detail.Quantity) +
+			var query = "UPDATE " + this.table_name_details + string.Format(" SET item_recibida = item_recibida + {0}", detail.Quantity) +
 				" WHERE cia_codigo = '" + Escape(detail.CompanyCode) + "' AND mov_codigo = '" + Escape(detail.InvoiceCode) +
 				"' AND numcen = '" + Escape(detail.CostCenterCode) + "' AND prod_referencia = '" + Escape(detail.Reference) + "' AND mov_transaccion = '" + this.transaction + "';";
 

@@ -121,12 +121,8 @@ namespace BusinessLayer.Repositories.POS
                     if (!responseDetailQOH.Error && responseDetailQOH.ReturnedObject != null)
                     {
 
-                        // The quotation quantity is raised to the deduction when it is lower, so
-                        // the update never gets less quantity than is being deducted.
-                        if (responseDetailQOH.ReturnedObject.Quantity < reduce)
-                        {
-                            responseDetailQOH.ReturnedObject.Quantity = reduce;
-                        }
+                        // The update adds the invoiced deduction to the line's received amount.
+                        responseDetailQOH.ReturnedObject.Quantity = reduce;
 
                         // The update result is not checked; a failed line leaves the other lines
                         // to continue.
