@@ -137,9 +137,9 @@ namespace CustomLibrary.Controls.User
 
         public void SetEnteredDate()
         {
-            // TryParse uses the current culture, so "30/09/2020" is read day-first only where that
-            // culture orders dates that way. On failure Date is kept.
-            if (!DateTime.TryParse(txtDate.Text.Trim(), out DateTime validDate))
+            // The text is read day-first in the mask's dd/MM/yyyy order, with the box's culture
+            // giving the separator. On failure Date is kept.
+            if (!DateTime.TryParseExact(txtDate.Text.Trim(), "dd/MM/yyyy", txtDate.Culture, DateTimeStyles.None, out DateTime validDate))
                 validDate = Date;
             SetDate(validDate);
             monthCalendar1.Visible = false;
@@ -158,7 +158,7 @@ namespace CustomLibrary.Controls.User
             {
                 Parent.Controls.Add(monthCalendar1);
             };
-            Point p = control.PointToScreen(Point.Empty);
+            Point p = parentForm != null ? parentForm.PointToClient(control.PointToScreen(Point.Empty)) : Point.Empty;
             Point displayPoint = new Point(parentForm != null ? p.X : control.Location.X,
                                            parentForm != null ? p.Y + control.Height : control.Location.Y + control.Height);
             monthCalendar1.Location = displayPoint;
