@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace CustomLibrary.Controls.User
@@ -148,9 +149,9 @@ namespace CustomLibrary.Controls.User
 
         public void SetEnteredDate()
         {
-            // Parsed with the current culture. An incomplete or unreadable entry keeps the
-            // previous date.
-            if (!DateTime.TryParse(txtDate.Text.Trim(), out DateTime validDate))
+            // Parsed as day-month-year to match the edit mask. An incomplete or unreadable entry
+            // keeps the previous date.
+            if (!DateTime.TryParseExact(txtDate.Text.Trim(), "dd-MM-yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime validDate))
                 validDate = Date;
             SetDate(validDate);
             monthCalendar1.Visible = false;
@@ -169,7 +170,7 @@ namespace CustomLibrary.Controls.User
             {
                 Parent.Controls.Add(monthCalendar1);
             };
-            Point p = control.PointToScreen(Point.Empty);
+            Point p = parentForm != null ? parentForm.PointToClient(control.PointToScreen(Point.Empty)) : control.PointToScreen(Point.Empty);
             // Without parentForm the calendar sits just below the control in Parent's coordinates:
             // Location (10, 50) with Height 32 gives (10, 82).
             Point displayPoint = new Point(parentForm != null ? p.X : control.Location.X,
