@@ -49,7 +49,7 @@ namespace CustomLibrary.Controls.User
             {
                 Parent.Controls.Add(flpItems);
             }
-            Point currentCords = control.PointToScreen(Point.Empty);
+            Point currentCords = parentForm != null ? parentForm.PointToClient(control.PointToScreen(Point.Empty)) : control.PointToScreen(Point.Empty);
             Point displayPoint = new Point(parentForm != null ? currentCords.X : control.Location.X,
             parentForm != null ? currentCords.Y + control.Height : control.Location.Y + control.Height);
             flpItems.Location = displayPoint;
