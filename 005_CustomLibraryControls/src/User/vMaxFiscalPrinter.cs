@@ -306,11 +306,12 @@ namespace CustomLibrary.Controls.User
         }
 
         /// <summary>
-        /// Resets only counters and totals. The comment and payment arrays keep their contents
-        /// until they are overwritten.
+        /// Resets counters and totals and empties the payment array. The comment arrays keep their
+        /// contents until they are overwritten.
         /// </summary>
         public void limpiar()
         {
+            arraypagos = new string[11, 5];
             elementoscomentariosfiscales = 0;
             elementospagos = 0;
             elementoscomentarios_nofiscales = 0;
@@ -484,7 +485,7 @@ namespace CustomLibrary.Controls.User
             for (int i = 0; i < 11; i++)
             {
                 num += ((arraypagos[i, 1] == "") ? 0 : System.Convert.ToInt32(arraypagos[i, 1]));
-                num2 = ((arraypagos[i, 1] == "") ? num2 : i);
+                num2 = (string.IsNullOrEmpty(arraypagos[i, 1]) ? num2 : i);
                 if (System.Convert.ToInt64(arraypagos[i, 0]) == tp_tarjetacredito && arraypagos[i, 0] != "")
                 {
                     flag = true;
