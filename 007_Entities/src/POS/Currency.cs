@@ -98,7 +98,7 @@ namespace Entities.POS
                     ? originAmount / currencyRate.Rate
                     : originAmount * currencyRate.Rate;
             else
-                newAmount = Factor.Trim().Equals("D") ? originAmount / Rate : originAmount * destinationCurrency.Rate;
+                newAmount = Factor.Trim().Equals("D") ? originAmount / Rate : originAmount * Rate;
 
             return newAmount;
         }
