@@ -916,8 +916,8 @@ namespace Entities.POS
         {
             // Derived from Tax when it is set, otherwise from the stored value. "N" maps to "E"
             // and everything else to empty. The value passed to the setter is never returned as
-            // is. A null Tax together with a null stored value throws NullReferenceException.
-            get => Tax == null ? (handleTaxes.Equals("N") ? "E" : string.Empty) : (Tax.Equals("N") ? "E" : string.Empty);
+            // is. A null Tax together with a null stored value gives empty.
+            get => Tax == null ? ("N".Equals(handleTaxes) ? "E" : string.Empty) : (Tax.Equals("N") ? "E" : string.Empty);
             set => handleTaxes = value;
         }
 
@@ -1163,10 +1163,10 @@ namespace Entities.POS
             GrossAmount = GrossPrice * Quantity;
             // This is the discount per unit, taken from the gross price and not from the list
             // price. Example: GrossPrice 200 and DiscountPercent 10 give 20 per unit.
-            decimal discount = GrossPrice * (DiscountPercent / 100m);
+            decimal discount = string.IsNullOrEmpty(Net) || (!Net.Equals("N")) ? GrossPrice * (DiscountPercent / 100m) : 0;
             // A discount is applied unless Net is exactly "N". A null or empty Net still gets the
-            // discount. With Net "N" the line keeps no discount amount, but the per-unit discount
-            // is still taken off the tax base below.
+            // discount. With Net "N" the line keeps no discount amount, and the tax base below
+            // is not reduced.
             DiscountAmount = string.IsNullOrEmpty(Net) || (!Net.Equals("N")) ? discount * Quantity : 0;
             DiscountApplied = DiscountAmount > 0;
             decimal taxAmount = 0;
@@ -1346,7 +1346,7 @@ namespace Entities.POS
 
             decimal discountOfPendingGross = 0;
 
-            if (GrossAmount > 0 && !string.IsNullOrEmpty(Net) && !Net.Equals("N"))
+            if (GrossAmount > 0 && (string.IsNullOrEmpty(Net) || !Net.Equals("N")))
             {
                 decimal discountRatio = DiscountAmount / GrossAmount;
                 discountOfPendingGross = pendingGross * discountRatio;
