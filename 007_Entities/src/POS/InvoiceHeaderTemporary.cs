@@ -1156,13 +1156,17 @@ namespace Entities.POS
         public void AddPaymentDocuments(List<PaymentDocument> paymentDocuments)
         {
             // The list is replaced, not appended to. When the new list is null or empty,
-            // DocumentsAmount keeps its old value because SetDocumentsAmount is not called.
+            // DocumentsAmount is reset to zero.
             PaymentDocuments?.Clear();
 
             if (paymentDocuments != null && paymentDocuments.Count > 0)
             {
                 PaymentDocuments.AddRange(paymentDocuments);
                 SetDocumentsAmount();
+            }
+            else
+            {
+                DocumentsAmount = decimal.Zero;
             }
         }
 
