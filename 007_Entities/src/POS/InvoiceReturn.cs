@@ -1075,12 +1075,16 @@ namespace Entities.POS
         public void AddPaymentDocuments(List<PaymentDocument> paymentDocuments)
         {
             // Replaces the list rather than appending; when the new list is null or empty,
-            // DocumentsAmount keeps its previous value.
+            // DocumentsAmount is reset to zero.
             PaymentDocuments?.Clear();
             if (paymentDocuments != null && paymentDocuments.Count > 0)
             {
                 PaymentDocuments.AddRange(paymentDocuments);
                 SetDocumentsAmount();
+            }
+            else
+            {
+                DocumentsAmount = 0;
             }
         }
 
