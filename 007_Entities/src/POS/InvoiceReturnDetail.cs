@@ -24,11 +24,11 @@ namespace Entities.POS
         public string HandleTaxes
         {
             // A non-null Tax takes precedence; the value given to the setter is read only while
-            // Tax is null, and then a null backing field would throw.
+            // Tax is null, and then a null backing field yields an empty value.
             get
             {
                 if (Tax == null)
-                    return handleTaxes.Equals("N") ? "E" : "";
+                    return handleTaxes != null && handleTaxes.Equals("N") ? "E" : "";
 
                 // Both "N" and "=" map to "E"; any other Tax value, including empty, yields "".
                 return Tax.Equals("N") || Tax.Equals("=") ? "E" : "";
