@@ -517,8 +517,8 @@ namespace Devices
                 voucher.AppendLine();
                 voucher.AppendLine(AlignText("Monto", cardNetResponse.DynamicCurrencyConversion.Amount.ToString(), 40));
                 voucher.AppendLine();
-                voucher.AppendLine(AlignText("Int. margen", cardNetResponse.DynamicCurrencyConversion.DisplayRate.ToString(), 40));
-                voucher.AppendLine(AlignText("Tipo de cambio", cardNetResponse.DynamicCurrencyConversion.MarginRate.ToString(), 40));
+                voucher.AppendLine(AlignText("Int. margen", cardNetResponse.DynamicCurrencyConversion.MarginRate.ToString(), 40));
+                voucher.AppendLine(AlignText("Tipo de cambio", cardNetResponse.DynamicCurrencyConversion.DisplayRate.ToString(), 40));
                 voucher.AppendLine(AlignText("Trans. moneda", cardNetResponse.DynamicCurrencyConversion.TransactionCurrency ?? string.Empty, 40));
                 voucher.AppendLine();
             }
