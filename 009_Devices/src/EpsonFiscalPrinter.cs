@@ -228,7 +228,7 @@ namespace Devices
             cantidad_donaciones_encurso = 0;
             cantidad_max_donaciones_encurso = 0;
             FiscalPayments pagos = new FiscalPayments();
-            pagos.FillPaymentList();
+            ListaPagos = pagos.FillPaymentList();
         }
 
         public int abredocfiscal(int pnCopias, short pnLogo, string pcSucursal, string pcCaja, string pcNCF, string pcRazonSocial, string pcRnc, string pcNCFRef, bool plDescSubtotal, decimal pnItbisGlobal)
@@ -552,6 +552,8 @@ namespace Devices
                 if (tipo != 0)
                     return tipo;
             }
+            fiscalFComments.Clear();
+            elementoscomentariosfiscales = 0;
             
             return 0;
 
@@ -910,6 +912,8 @@ namespace Devices
                 lineanofiscal(nofiscal.Texto, nofiscal.Negrita, nofiscal.DobleAlto, nofiscal.DobleAncho, nofiscal.Subrayado, nofiscal.Reducido,
                     nofiscal.CodigoBarra, nofiscal.TipoCodigoBarra, nofiscal.Alto.ToString(), nofiscal.Ancho.ToString(), nofiscal.Imprime);
             }
+            NonFiscalComments.Clear();
+            elementoscomentarios_nofiscales = 0;
             return impresorafiscal.CerrarDNF();
         }
 
