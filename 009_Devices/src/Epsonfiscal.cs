@@ -575,7 +575,8 @@ public class Epsonfiscal
     /// <summary>
     /// Z closing report over a date range. A blank end date reuses the start date, so a single day
     /// can be requested; a null end date throws on Trim. After the request is accepted the loop
-    /// keeps asking for the next block, command 0x09 0x20, until reply field 7 reads "N". A final
+    /// keeps asking for the next block, command 0x09 0x20, until reply field 7 reads "N" or a
+    /// continuation command fails. A final
     /// 0x09 '!' command then ends the report.
     /// </summary>
     public int InformeCierreZPorRangoFecha(long iTipo, string fechaInicio, string fechaFin)
@@ -627,7 +628,7 @@ public class Epsonfiscal
             // follow.
             str2 = Epsonfiscal.ByteToString(this.sCampoFiscal) == "N" ? "N" : "S";
         }
-        while (str2 == "S");
+        while (str2 == "S" && num1 == 0);
         sMessage = Convert.ToString('\t') + Convert.ToString('!');
         this.AgregaCampo(sMessage);
         sMessage = Convert.ToString('\0') + Convert.ToString('\0');
@@ -678,7 +679,7 @@ public class Epsonfiscal
             Epsonfiscal.GetMessageField(this.sCampoFiscal, ref lFieldLength, 7);
             str2 = Epsonfiscal.ByteToString(this.sCampoFiscal) == "N" ? "N" : "S";
         }
-        while (str2 == "S");
+        while (str2 == "S" && num == 0);
         string sMessage2 = Convert.ToString('\t') + Convert.ToString('!');
         this.AgregaCampo(sMessage2);
         string sMessage3 = Convert.ToString('\0') + Convert.ToString('\0');
@@ -944,7 +945,7 @@ public class Epsonfiscal
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber);
         this.Doevents();
-        this.pago = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.pago = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 1);
         this.Doevents();
@@ -984,6 +985,7 @@ public class Epsonfiscal
         this.AgregaCampo("3");
         this.AgregaCampo("");
         int num = this.EjecutaComando();
+        this.codigo_barra = "";
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         this.lAux = Epsonfiscal.GetFieldCounter();
         this.Doevents();
@@ -996,7 +998,7 @@ public class Epsonfiscal
         this.Doevents();
         this.montoTotal = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
-        Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 1);
+        Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 2);
         this.Doevents();
         this.cambio = Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         return num;
@@ -1104,63 +1106,63 @@ public class Epsonfiscal
         this.lAux = Epsonfiscal.GetFieldCounter();
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber);
         this.Doevents();
-        this.infPago_TotalPago = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_TotalPago = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 1);
         this.Doevents();
-        this.infPago_MontoDonaciones = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoDonaciones = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 2);
         this.Doevents();
-        this.infPago_MontoAPagar = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoAPagar = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 3);
         this.Doevents();
-        this.infPago_MontoCambio = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoCambio = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 5);
         this.Doevents();
-        this.infPago_MontoEfectivo = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoEfectivo = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 7);
         this.Doevents();
-        this.infPago_MontoCheque = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoCheque = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 9);
         this.Doevents();
-        this.infPago_MontoTC = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoTC = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 11);
         this.Doevents();
-        this.infPago_MontoTD = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoTD = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
-        Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 11);
+        Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 13);
         this.Doevents();
-        this.infPago_MontoTP = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoTP = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 15);
         this.Doevents();
-        this.infPago_MontoCupon = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoCupon = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 17);
         this.Doevents();
-        this.infPago_MontoOtros_1 = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoOtros_1 = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 19);
         this.Doevents();
-        this.infPago_MontoOtros_2 = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoOtros_2 = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 21);
         this.Doevents();
-        this.infPago_MontoOtros_3 = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoOtros_3 = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 23);
         this.Doevents();
-        this.infPago_MontoOtros_4 = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoOtros_4 = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref this.lAux, this.fld_xnumber + 25);
         this.Doevents();
-        this.infPago_MontoNC = (Decimal)(Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100);
+        this.infPago_MontoNC = (Decimal)Convert.ToInt32(Epsonfiscal.ByteToString(this.sCampoFiscal)) / 100;
         return num;
     }
 

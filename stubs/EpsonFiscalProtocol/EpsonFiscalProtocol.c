@@ -244,13 +244,14 @@ static void fiscal(unsigned char command)
         put_number(paid > due() ? paid - due() : 0);
         return;
     }
-    case 0x06: /* close: answers the document number and its total */
+    case 0x06: /* close: answers the document number, its total and the change */
         if (document != FISCAL) { fail(2, 1); return; }
         close_document();
         journal("CerrarCF ncf=%s total=%ld itbis=%ld pagado=%ld cambio=%ld codigoBarra=%s", last_ncf, last_total, tax, paid, last_change, printable(3));
         start_reply(0, 0);
         put_ncf(last_ncf);
         put_number(last_total);
+        put_number(last_change);
         return;
     case 0x07: /* cancel the open fiscal document */
         if (document == FISCAL) {
