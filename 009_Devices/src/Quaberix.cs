@@ -326,8 +326,8 @@ namespace Devices
                         // so these lines depend on the client returning fields in that exact
                         // order. The "SGN" lookup is done by name instead. If Find returns null,
                         // or an index is out of range, the exception goes to the catch below. The
-                        // catch then replaces ResponseCode and ResponseMessage with the error
-                        // text.
+                        // catch then takes ResponseCode and ResponseMessage from the response
+                        // itself.
                         var _aux = (BaseMCMResponse)Res;
                         CardType = _aux.ResponseFields[12].Value;
                         CardNumber = GetCardNumber(_aux.ResponseFields[40].Value, _aux.ResponseFields[9].Value);
@@ -391,12 +391,14 @@ namespace Devices
             }
             catch (Exception ex)
             {
-                // After this, ResponseMessage holds the exception text. It can never equal
-                // ApprovedText, so Sale, Refund and Annulment return false. It also differs from
-                // NotFoundText, so VerifyLastTransaction returns true.
+                // After this, ResponseMessage holds the host's message when the response is a
+                // BaseMCMResponse, so the approval check still follows the host. Otherwise it holds
+                // the exception text, which differs from NotFoundText, so VerifyLastTransaction
+                // returns true.
                 new LogHelper("Error al guardar la respuesta quaberix", ex, LogHelper.LogType.Error);
-                ResponseCode = "Error al guardar la respuesta quaberix";
-                ResponseMessage = ex.Message;
+                var baseRes = Res as BaseMCMResponse;
+                ResponseCode = baseRes != null ? baseRes.ResponseCode : "Error al guardar la respuesta quaberix";
+                ResponseMessage = baseRes != null ? baseRes.ResponseMessage : ex.Message;
             }
         }
         /// <summary>
