@@ -132,9 +132,9 @@ namespace Devices
             CreateLog("Preparando peticion - ANULACION");
             VoidRequest Request = new VoidRequest(orderId) { Amount = Convert.ToDouble(amount) };
 
-            // The void does not set Tax, so its receipt subtotal uses the tax from the previous
-            // sale or refund on this instance, or zero.
+            // The void sets Tax from its argument, so its receipt subtotal uses the tax given here.
             Amount = Convert.ToDecimal(Request.Amount);
+            Tax = tax;
             BaseResponse response = client.Send(Request);
 
             XmlSerializer x = new XmlSerializer(response.GetType());
@@ -184,6 +184,33 @@ namespace Devices
                 CreateLog("Tipo de peticion -> " + requestType);
                 string voucher = "";
 
+                // Only the close is approved by TransactionOverallStatus "00"; sale, refund and
+                // void are approved only when TerminalResponse is exactly "Success". The public
+                // methods compare against this "APROBADA" text, so both spellings have to stay in
+                // step with ApprovedText.
+                ResponseMessage = (requestType.Equals(QuaberixOperation.CloseTotals) && baseResponse.TransactionOverallStatus == "00") || (!string.IsNullOrEmpty(baseResponse.TerminalResponse) && baseResponse.TerminalResponse == "Success") ? "APROBADA" : "DENEGADA";
+
+                CardType = baseResponse.RangeName;
+                // CardType, card number, batch and the other fields are overwritten on every
+                // call, so after a call they always describe the last response received; a
+                // caller has to read them before starting the next operation.
+                TransactionMode = GetEntryMode(baseResponse.EntryMode);
+                AuthorizationNumber = baseResponse.HostAuthorizationCode;
+                ReferenceNumber = baseResponse.TransactionReference;
+                HolderName = baseResponse.CardHolderName;
+                Date = baseResponse.Date;
+                Hour = baseResponse.Time;
+                RetrievalReferenceNumber = baseResponse.InvoiceNumber;
+                ErrorMessage = baseResponse.HostResponse;
+                TerminalID = baseResponse.TerminalId;
+                MerchantID = baseResponse.MerchantId;
+                ApplicationID = baseResponse.AID;
+                Printing = voucher;
+                CardNumber = GetCardNumber(baseResponse.BIN, baseResponse.MaskedPAN);
+                // An empty batch number is stored as 0; a non-numeric value throws and is
+                // handled by the catch below.
+                BatchNumber = string.IsNullOrEmpty(baseResponse.BatchNumber) ? 0 : Convert.ToInt32(baseResponse.BatchNumber);
+
                 if (requestType.Equals(QuaberixOperation.SaleRequest) || requestType.Equals(QuaberixOperation.RefundRequest) || requestType.Equals(QuaberixOperation.VoidRequest))
                 {
                     CreateLog("Generando voucher. "+ baseResponse.TransactionOverallStatus);
@@ -212,33 +239,8 @@ namespace Devices
 
                 CreateLog("Leyendo respuesta de la peticion");
 
-                // Only the close is approved by TransactionOverallStatus "00"; sale, refund and
-                // void are approved only when TerminalResponse is exactly "Success". The public
-                // methods compare against this "APROBADA" text, so both spellings have to stay in
-                // step with ApprovedText.
-                ResponseMessage = (requestType.Equals(QuaberixOperation.CloseTotals) && baseResponse.TransactionOverallStatus == "00") || (!string.IsNullOrEmpty(baseResponse.TerminalResponse) && baseResponse.TerminalResponse == "Success") ? "APROBADA" : "DENEGADA";
-
                 using (StreamWriter sw = File.CreateText(path))
                 {
-                    CardType = baseResponse.RangeName;
-                    // CardType, card number, batch and the other fields are overwritten on every
-                    // call, so after a call they always describe the last response received; a
-                    // caller has to read them before starting the next operation.
-                    CardNumber = GetCardNumber(baseResponse.BIN, baseResponse.MaskedPAN);
-                    TransactionMode = GetEntryMode(baseResponse.EntryMode);
-                    AuthorizationNumber = baseResponse.HostAuthorizationCode;
-                    ReferenceNumber = baseResponse.TransactionReference;
-                    HolderName = baseResponse.CardHolderName;
-                    // An empty batch number is stored as 0; a non-numeric value throws and is
-                    // handled by the catch below.
-                    BatchNumber = string.IsNullOrEmpty(baseResponse.BatchNumber) ? 0 : Convert.ToInt32(baseResponse.BatchNumber);
-                    Date = baseResponse.Date;
-                    Hour = baseResponse.Time;
-                    RetrievalReferenceNumber = baseResponse.InvoiceNumber;
-                    ErrorMessage = baseResponse.HostResponse;
-                    TerminalID = baseResponse.TerminalId;
-                    MerchantID = baseResponse.MerchantId;
-                    ApplicationID = baseResponse.AID;
                     Printing = voucher;
 
                     sw.WriteLine("<ControlText>" + string.Empty + "</ControlText>");
@@ -276,7 +278,7 @@ namespace Devices
             {
                 LogHelper exLog = new LogHelper("Error al guardar la respuesta quaberix", ex, LogHelper.LogType.Error);
                 ResponseCode = "Error al guardar la respuesta quaberix";
-                ResponseMessage = ex.Message;
+                if (ResponseMessage != ApprovedText) ResponseMessage = ex.Message;
                 CreateLog("Error al guardar la respuesta: " + ex.Message);
             }
         }
