@@ -110,7 +110,7 @@ namespace DataLayer
                             Environment.NewLine,
                             response2.ReasonPhrase,
                             Environment.NewLine,
-                            (object) response2.RequestMessage
+                            (object) (response2.RequestMessage?.Method + " " + response2.RequestMessage?.RequestUri)
                         });
                         response.ResponseError.Code = response2.StatusCode.ToString();
                     }
