@@ -249,8 +249,7 @@ namespace DorneRo.Dialogos
         {
             if(sender == this.countryCardAmountTxt)
             {
-                // Only digits, control keys and a single dot reach the amount box, which keeps the
-                // text parseable by Convert.ToDecimal.
+                // Only digits, control keys and a single dot reach the amount box.
                 if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && (e.KeyChar != '.'))
                 {
                     e.Handled = true;
@@ -286,7 +285,9 @@ namespace DorneRo.Dialogos
                     // The typed local amount is rounded to cents before conversion, so 10.005
                     // becomes 10.01. card_amount is then derived from that rounded value in the
                     // working currency.
-                    this.country_currency_card_amount = Convert.ToDecimal(this.countryCardAmountTxt.Text.ToString().Trim());
+                    decimal typedAmount;
+                    decimal.TryParse(this.countryCardAmountTxt.Text.ToString().Trim(), out typedAmount);
+                    this.country_currency_card_amount = typedAmount;
                     this.country_currency_card_amount = Math.Round(this.country_currency_card_amount, 2, MidpointRounding.AwayFromZero);
                     // card_amount is the value applied against pending_amount. The local amount is
                     // kept only as the sum that is charged or recorded.
@@ -434,13 +435,12 @@ namespace DorneRo.Dialogos
                 return;
             }
 
-            // Share of tax in the invoice total after discount, e.g. TaxAmount 16 over (116 - 0)
-            // gives a rate of about 0.1379. With no tax the rate is 0, so the terminal gets no tax
-            // part.
+            // Tax rate on the taxed base after discount, e.g. TaxAmount 16 over (100 - 0) gives
+            // 0.16. With no tax the rate is 0, so the terminal gets no tax part.
             decimal tax_rate = AppRepository.invoiceHeaderTemporary.TaxAmount > decimal.Zero ? AppRepository.invoiceHeaderTemporary.TaxAmount / (AppRepository.invoiceHeaderTemporary.AmountWithTax - AppRepository.invoiceHeaderTemporary.DiscountAmountWithTax) : 0;
             // Tax part contained in the local amount sent to the terminal, e.g. 116 collected at
-            // rate 0.1379 gives 116 - 116 / 1.1379, which is about 14.06. It is rounded to 2
-            // places, halves away from zero.
+            // rate 0.16 gives 116 - 116 / 1.16 = 16. It is rounded to 2 places, halves away from
+            // zero.
             decimal big_tip = Math.Round(amountToBeCollected - (amountToBeCollected / (1 + tax_rate)), 2, MidpointRounding.AwayFromZero);
 
             CustomLibrary.Controls.Dialogs.ProgressDialogFunTest progressDialog = new CustomLibrary.Controls.Dialogs.ProgressDialogFunTest();
