@@ -110,7 +110,7 @@ namespace DorneRo.Forms
             pendingAmountLbl.Text = $"{AppRepository.functionalCurrency.Symbol}${pending_amount.ToString(repository.AmountDecimalFormat)}";
 
             amountTxt.Text = paymentDetail.Amount.ToString("0.00");
-            totalAmountTxt.Text = paymentDetail.Amount.ToString("0.00");
+            SetCurrencyAmount();
             referenceTxt.Text = paymentDetail.Reference.Trim();
 
             // Account numbers are compared trimmed on both sides. If no account matches, the
@@ -216,8 +216,10 @@ namespace DorneRo.Forms
         {
             Currency currency = GetSelectedCurrency();
             if (currency == null) return;
-            // decimal.Parse throws on text that is not a number. Nothing here catches it.
-            currency.Amount = decimal.Parse(amountTxt.Text.ToString().Trim());
+            // Text that is empty or not a number is taken as 0.
+            decimal amount;
+            decimal.TryParse(amountTxt.Text.ToString().Trim(), out amount);
+            currency.Amount = amount;
 
             SetTransferTotal();
         }
