@@ -159,6 +159,7 @@ namespace DorneRo.Forms {
         private async void Refund() {
             // With no operation to act on, accepting does nothing and the dialog stays open.
             if (cardReaderOperation == null) return;
+            btnAccept.Enabled = false;
             ProgressDialogFunTest progressDialog = new ProgressDialogFunTest();
             progressDialog.Show(this);
             bool response = await VerifoneRepository.Refund(cardReaderOperation);
@@ -166,6 +167,7 @@ namespace DorneRo.Forms {
             // runs while the progress dialog is still open.
             if (response && VerifoneRepository.refundVoucher !=null) PrintUtils.PrintVoucher(VerifoneRepository.refundVoucher);
             progressDialog.Close();
+            btnAccept.Enabled = true;
             if (!response) {
                 new MessageDialogV1("Error en devolución", VerifoneRepository.returnMessage, DialogType.Error).ShowDialog();
                 return;
@@ -178,11 +180,13 @@ namespace DorneRo.Forms {
 
         private async void Annulment() {
             if (cardReaderOperation == null) return;
+            btnAccept.Enabled = false;
             ProgressDialogFunTest progressDialog = new ProgressDialogFunTest();
             progressDialog.Show(this);
             bool response = await VerifoneRepository.Annulment(cardReaderOperation);
             if (response && VerifoneRepository.annulmentVoucher != null) PrintUtils.PrintVoucher(VerifoneRepository.annulmentVoucher);
             progressDialog.Close();
+            btnAccept.Enabled = true;
             if (!response) {
                 new MessageDialogV1("Error en anulación", VerifoneRepository.returnMessage, DialogType.Error).ShowDialog();
                 return;
@@ -196,11 +200,13 @@ namespace DorneRo.Forms {
         /// none was passed.
         /// </summary>
         private async void Closure() {
+            btnAccept.Enabled = false;
             ProgressDialogFunTest progressDialog = new ProgressDialogFunTest();
             progressDialog.Show(this);
             bool response = await VerifoneRepository.Closure();
             if (response && VerifoneRepository.closureVoucher != null) PrintUtils.PrintVoucher(VerifoneRepository.closureVoucher);
             progressDialog.Close();
+            btnAccept.Enabled = true;
             if (!response) {
                 new MessageDialogV1("Error en cierre de transacciones", VerifoneRepository.returnMessage, DialogType.Error).ShowDialog();
                 return;
