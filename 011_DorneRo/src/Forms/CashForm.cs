@@ -237,7 +237,7 @@ namespace DorneRo.Forms
                     // The caret is moved to the end so each new keystroke appends rather than
                     // inserting mid-text.
                     cashAmountTxt.Select(cashAmountTxt.Text.Length, 0);
-                    cash_amount = Convert.ToDecimal(cashAmountTxt.Text.ToString().Trim());
+                    decimal.TryParse(cashAmountTxt.Text.ToString().Trim(), out cash_amount);
                     // Midpoint values round up in size. For example, 12.345 becomes 12.35 and
                     // -0.125 becomes -0.13.
                     cash_amount = Math.Round(cash_amount, 2, MidpointRounding.AwayFromZero);
@@ -425,7 +425,12 @@ namespace DorneRo.Forms
 
             // The amount is written onto the same Currency instance the grid shows, so a refresh
             // is enough to redraw it.
-            currency.Amount = decimal.Parse(currencyAmountTxt.Text.ToString().Trim());
+            decimal parsedAmount;
+            if (!decimal.TryParse(currencyAmountTxt.Text.ToString().Trim(), out parsedAmount))
+            {
+                return;
+            }
+            currency.Amount = parsedAmount;
             (dgvOtherCurrencies.BindingContext[dgvOtherCurrencies.DataSource] as CurrencyManager).Refresh();
 
             SetCurrencyTotal();
