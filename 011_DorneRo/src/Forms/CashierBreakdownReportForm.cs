@@ -260,8 +260,12 @@ namespace DorneRo.Forms
 
             // This prints one uncollated copy. A start page and end page of 0 print every page.
             reportDocument.PrintToPrinter(1, false, 0, 0);
-            reportDocument.Dispose();
-            reportDocument.Close();
+            // The viewer keeps using the report until the form closes, so it is released then.
+            FormClosed += (s, args) =>
+            {
+                reportDocument.Close();
+                reportDocument.Dispose();
+            };
         }
 
         private static void SetFormulaField(ReportDocument reportDocument, string formulaFieldName, string value)
