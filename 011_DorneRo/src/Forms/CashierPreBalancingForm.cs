@@ -287,6 +287,8 @@ namespace DorneRo.Forms
         /// </summary>
         private void Txt_TextChanged(object sender, EventArgs e)
         {
+            if (cashierPreBalancing == null)
+                return;
             Recalculate();
         }
 
@@ -344,7 +346,7 @@ namespace DorneRo.Forms
         private async void Print()
         {
             // Nothing is saved or printed when the total is zero or negative.
-            if (cashierPreBalancing.Total <= 0)
+            if (cashierPreBalancing == null || cashierPreBalancing.Total <= 0)
                 return;
 
             // Guards against a second click while the insert is awaited, which would save the
