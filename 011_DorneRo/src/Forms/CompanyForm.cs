@@ -124,6 +124,8 @@ namespace DorneRo.Forms
         /// </summary> 
         private void SetCompany()
         {
+            if (companyCb.SelectedItem == null)
+                return;
             AppRepository.company = (Company)companyCb.SelectedItem;
             // Only this path returns OK, after the shared company has been set.
             DialogResult = DialogResult.OK;
