@@ -400,7 +400,7 @@ namespace DorneRo.Forms
             };
 
             // The currency picked in the dialog overrides the currency and rate copied from the
-            // return. The text in the rate box overrides the currency's stored rate in turn. That
+            // return. Edited text in the rate box overrides the currency's stored rate in turn. That
             // box is parsed with the current culture, so a "0.00" shown by the rate handler must
             // be readable in the same culture.
             var currency = (Currency)currencyCb.SelectedItem;
@@ -413,12 +413,13 @@ namespace DorneRo.Forms
 
                 if (!string.IsNullOrWhiteSpace(currencyRateTxt.Text) && decimal.TryParse(currencyRateTxt.Text, out rate))
                 {
-                    creditNote.ExchangeRate = rate;
+                    if (currencyRateTxt.Text != currency.Rate.ToString(repository.AmountDecimalFormat))
+                        creditNote.ExchangeRate = rate;
                 }
                 else
                 {
                     System.Windows.Forms.MessageBox.Show("Ingrese un valor numérico válido para la tasa de cambio.", "Tasa inválida", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-                    currencyRateTxt.Text = "0";
+                    currencyRateTxt.Text = currency.Rate.ToString(repository.AmountDecimalFormat);
                     return;
                 }
             }
