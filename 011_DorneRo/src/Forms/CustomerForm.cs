@@ -44,13 +44,14 @@ namespace DorneRo.Forms
         {
             await LoadCustomer();
 
-            customerPhoneTxt.Enabled =
-                customerNameTxt.Enabled =
-                customerAddressTxt.Enabled =
-                customerCityTxt.Enabled =
-                customerRncTxt.Enabled =
-                customerIdCardTxt.Enabled =
-                customerEmailTxt.Enabled = AppRepository.generalSettings.CreateCustomersCrm;
+            if (selectedCustomer == null)
+                customerPhoneTxt.Enabled =
+                    customerNameTxt.Enabled =
+                    customerAddressTxt.Enabled =
+                    customerCityTxt.Enabled =
+                    customerRncTxt.Enabled =
+                    customerIdCardTxt.Enabled =
+                    customerEmailTxt.Enabled = AppRepository.generalSettings.CreateCustomersCrm;
         }
 
         private void Func_Click(object sender, EventArgs e)
@@ -230,7 +231,7 @@ namespace DorneRo.Forms
             string customerName = (selectedCustomer != null) ? selectedCustomer.Name.Trim() : customerNameTxt.Text.Trim();
             // A stored phone wins, and the text box counts only when the stored phone is empty, so
             // a blank stored phone can still be supplied here.
-            string customerPhone = (selectedCustomer != null && !string.IsNullOrEmpty(selectedCustomer.Phones))
+            string customerPhone = (selectedCustomer != null && !string.IsNullOrWhiteSpace(selectedCustomer.Phones))
                 ? selectedCustomer.Phones.Trim()
                 : customerPhoneTxt.Text.Trim();
 
@@ -253,10 +254,11 @@ namespace DorneRo.Forms
             if (selectedCustomer != null)
             {
                 // Actualiza el número de telefono del cliente
-                if (string.IsNullOrEmpty(selectedCustomer.Phones) && AppRepository.generalSettings.ValidateNameAndPhoneInPos && !string.IsNullOrEmpty(customerPhoneTxt.Text.Trim()))
+                if (string.IsNullOrWhiteSpace(selectedCustomer.Phones) && AppRepository.generalSettings.ValidateNameAndPhoneInPos && !string.IsNullOrEmpty(customerPhoneTxt.Text.Trim()))
                 {
-                    // The phone is assigned to selectedCustomer before the request and is kept on
-                    // it if the request fails.
+                    // The phone is assigned to selectedCustomer before the request and the previous
+                    // value is restored if the request fails.
+                    string previousPhone = selectedCustomer.Phones;
                     selectedCustomer.Phones = customerPhoneTxt.Text.Trim();
                     selectedCustomer.UpdatePhone = true;
 
@@ -264,6 +266,7 @@ namespace DorneRo.Forms
 
                     if (updateCustomer.Error)
                     {
+                        selectedCustomer.Phones = previousPhone;
                         new MessageDialogV2(repository.UnexpectedErrorTittle, updateCustomer.ResponseError.Message ?? "", DialogType.Error, updateCustomer.ResponseError.Exception).ShowDialog();
                         return;
                     }
