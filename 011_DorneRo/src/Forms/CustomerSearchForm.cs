@@ -67,6 +67,8 @@ namespace DorneRo.Forms
 
             SetResponsive();
 
+            costCenter = AppRepository.costCenter;
+
             var AccountRecivableSettingsRequest = await AccountRecivableSettingsRepository.Get();
             if (AccountRecivableSettingsRequest.Error)
             {
