@@ -190,13 +190,13 @@ namespace DorneRo.Forms
 
         void TxtFromAmount_TextChanged(object sender, EventArgs e)
         {
-            // Empty or blank text counts as 0. Any other text is parsed with the current culture.
-            fromAmount = fromAmountTxt.Text.Trim().Length > 0 ? double.Parse(fromAmountTxt.Text.Trim()) : 0;
+            // Empty, blank or unparsable text counts as 0. Any other text is parsed with the current culture.
+            fromAmount = fromAmountTxt.Text.Trim().Length > 0 && double.TryParse(fromAmountTxt.Text.Trim(), out double parsedFrom) ? parsedFrom : 0;
         }
 
         void TxtToAmount_TextChanged(object sender, EventArgs e)
         {
-            toAmount = toAmountTxt.Text.Trim().Length > 0 ? double.Parse(toAmountTxt.Text.Trim()) : 0;
+            toAmount = toAmountTxt.Text.Trim().Length > 0 && double.TryParse(toAmountTxt.Text.Trim(), out double parsedTo) ? parsedTo : 0;
         }
 
         void DgData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
