@@ -244,6 +244,8 @@ namespace DorneRo.Forms
         /// </summary>
         private async void SetReturnBonuses()
         {
+            if (customComboCostCenter.SelectedItem == null)
+                return;
             Response<PaymentDocument> response = await PaymentDocumentsRepository.GetReturnBonus(new Filter
             {
                 CompanyCode = AppRepository.company.CompanyCode,
@@ -289,6 +291,8 @@ namespace DorneRo.Forms
 
         private async void SetDocument()
         {
+            if (customComboCostCenter.SelectedItem == null)
+                return;
             Response<PaymentDocument> response = await PaymentDocumentsRepository.GetDocument(new Filter
             {
                 CompanyCode = AppRepository.company.CompanyCode,
@@ -341,11 +345,10 @@ namespace DorneRo.Forms
                     paymentDocument.Currency.CurrencyId != paymentDocument.CurrencyConverted.CurrencyId
                         ? CurrencyRepository.CurrencyConverter(paymentDocument.Balance, paymentDocument.Currency, paymentDocument.CurrencyConverted)
                         : paymentDocument.Balance;
-                // AmountToApply is converted with the same rule as Amount and Balance. When the
-                // document currency differs from the invoice currency, the stored value is
-                // converted again each time the document passes through here.
+                // AmountToApply is converted with the same rule as Amount and Balance. A document
+                // already in the list holds it in the invoice currency, so it is not converted again.
                 paymentDocument.AmountToApply =
-                    paymentDocument.Currency.CurrencyId != paymentDocument.CurrencyConverted.CurrencyId
+                    paymentDocument.Currency.CurrencyId != paymentDocument.CurrencyConverted.CurrencyId && !paymentDocumentsList.Contains(paymentDocument)
                         ? CurrencyRepository.CurrencyConverter(paymentDocument.AmountToApply, paymentDocument.Currency, paymentDocument.CurrencyConverted)
                         : paymentDocument.AmountToApply;
 
