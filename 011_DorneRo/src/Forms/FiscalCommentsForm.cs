@@ -97,6 +97,8 @@ namespace DorneRo.Forms
                         cashboxNameTxt.Text = cashboxEntity.Name;
                     }
                 }
+
+                LoadFiscalComments();
             }
 
         }
