@@ -383,6 +383,7 @@ namespace DorneRo.Forms
             {
                 FillData(new List<Invoice>());
                 pbSearch.Visible = false;
+                searching = false;
                 return;
             }
 
@@ -465,6 +466,8 @@ namespace DorneRo.Forms
                 }
 
             }
+
+            if (invoice == null) { return; }
 
             var response = await InvoiceRepository.GetDetails(invoice);
 
