@@ -295,8 +295,8 @@ namespace DorneRo.Forms
         private async void GetRncRequestCloud(string criteria, bool bySocialReason = false)
         {
             // One flag guards this lookup and GetRncRequest, so only one remote request runs at a
-            // time. It is cleared only after the using block ends. Only TaskCanceledException is
-            // caught here.
+            // time. It is cleared only after the using block ends. Timeouts, network failures and
+            // unreadable replies are caught here.
             if (loading) { return; }
 
             loading = true;
@@ -353,6 +353,10 @@ namespace DorneRo.Forms
                     var cancel = ex.CancellationToken.IsCancellationRequested ? "RNC/Cédula no encontrado. Se agotó el tiempo de espera." : "RNC/Cédula no encontrado.";
 
                     var dr = new SmallMessageDialogV1("Sin resultado", cancel, DialogType.Info).ShowDialog();
+                }
+                catch (Exception ex) when (ex is HttpRequestException || ex is System.Text.Json.JsonException)
+                {
+                    var dr = new SmallMessageDialogV1("Sin resultado", "RNC/Cédula no encontrado: error inesperado.", DialogType.Info).ShowDialog();
                 }
             }
 
