@@ -79,11 +79,10 @@ namespace DorneRo.Forms
             txtCustomerName.Text = AppRepository.invoiceHeaderTemporary.CustomerName;
 
             // A criteria string passed in from the caller becomes the document number filter, and
-            // the search runs straight away with the other default filters.
+            // the search runs with the other default filters once the cost-centre combo is filled.
             if (!string.IsNullOrEmpty(criteria))
             {
                 txtDocumentNumber.Text = criteria;
-                SearchInvoices();
             }
         }
 
@@ -464,6 +463,9 @@ namespace DorneRo.Forms
             // If the current cost centre is not an item in the fetched list, the selection stays
             // as it is.
             cbCostCenter.SelectedItem = AppRepository.costCenter;
+
+            if (!string.IsNullOrEmpty(criteria))
+                SearchInvoices();
         }
 
         private void FillTypeCombo()
