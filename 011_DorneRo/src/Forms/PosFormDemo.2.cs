@@ -296,7 +296,7 @@ namespace DorneRo.Forms
             // total replaces any earlier cash row.
             foreach (PaymentCashRow paymentCashRow in paymentPanelControl.paymentDetailsListFlowLayout.Controls.OfType<PaymentCashRow>().ToList())
             {
-                paymentPanelControl.paymentDetailsListFlowLayout.Controls.RemoveAt(paymentCashRow.GetIndex());
+                paymentPanelControl.paymentDetailsListFlowLayout.Controls.Remove(paymentCashRow);
             }
 
             PaymentCashRow cashRow = new PaymentCashRow(AppRepository.invoiceHeaderTemporary);
