@@ -164,6 +164,10 @@ namespace DorneRo.Forms {
             }
         }
         private void AddBonusPayment() {
+            foreach (var bonusPayment in paymentPanelControl.paymentDetailsListFlowLayout.Controls.OfType<PaymentBonusRow>().ToList()) {
+                paymentPanelControl.paymentDetailsListFlowLayout.Controls.Remove(bonusPayment);
+            }
+
             // The bonus row is built from the whole invoice header, unlike the other rows, which
             // take a single payment detail.
             PaymentBonusRow paymentBonusRow = new PaymentBonusRow(AppRepository.invoiceHeaderTemporary);
