@@ -239,7 +239,10 @@ namespace DorneRo.Forms
         void FillData(List<POSProductSearch> products)
         {
             dgData.DataSource = null;
+            var oldCards = new Control[this.flpThumbnails.Controls.Count];
+            this.flpThumbnails.Controls.CopyTo(oldCards, 0);
             this.flpThumbnails.Controls.Clear();
+            foreach (var oldCard in oldCards) { oldCard.Dispose(); }
 
             dgData.DataSource = products;
             
