@@ -181,6 +181,8 @@ namespace DorneRo.Forms
             {
                 // Old cards are cleared only when a response arrives. A null response keeps the
                 // previous list on screen.
+                for (int i = productsListFlowPanel.Controls.Count - 1; i >= 0; i--)
+                    productsListFlowPanel.Controls[i].Dispose();
                 productsListFlowPanel.Controls.Clear();
                 products = response.ReturnedObjectList;
                 AddProducts();
@@ -201,6 +203,8 @@ namespace DorneRo.Forms
 
         private void SearchFilter(string filter)
         {
+            for (int i = productsListFlowPanel.Controls.Count - 1; i >= 0; i--)
+                productsListFlowPanel.Controls[i].Dispose();
             productsListFlowPanel.Controls.Clear();
 
             // The text box is checked for content, but matching uses the trimmed filter. Contains
