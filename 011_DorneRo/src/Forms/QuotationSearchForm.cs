@@ -67,12 +67,11 @@ namespace DorneRo.Forms
             txtCustomerCode.Text = AppRepository.invoiceHeaderTemporary.CustomerCode;
             txtCustomerName.Text = AppRepository.invoiceHeaderTemporary.CustomerName;
 
-            // A criterion passed by the caller is used as the document number and searched at
-            // once.
+            // A criterion passed by the caller is used as the document number and searched once
+            // the cost center combo is filled.
             if (!string.IsNullOrEmpty(this.criteria))
             {
                 txtDocumentNumber.Text = criteria;
-                SearchInvoices();
             }
         }
 
@@ -339,6 +338,7 @@ namespace DorneRo.Forms
             else
             {
                 new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, "Error al consultar los detalles:\n\n" + detailsResponse.ResponseError.Message, DialogType.Error, detailsResponse.ResponseError.Exception).ShowDialog();
+                return;
             }
 
             // The quotation is restamped with the current session's cost center, invoice date,
@@ -461,6 +461,9 @@ namespace DorneRo.Forms
 
             // Preselects the session cost center. ComboBox matches it against the list items.
             cbCostCenter.SelectedItem = AppRepository.costCenter;
+
+            if (!string.IsNullOrEmpty(this.criteria))
+                SearchInvoices();
         }
 
         private void FillTypeCombo()
