@@ -694,6 +694,7 @@ namespace DorneRo.Forms
 		private void ClearReturn()
 		{
 			InvoiceReturnRepository.InitializeTemporaryReturn();
+			ReturningInvoice = false;
 			ClearInvoiceInfo();
 			ClearCustomerInfo();
 			HideEcfModificationTypes();
