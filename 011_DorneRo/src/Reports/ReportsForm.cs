@@ -168,6 +168,12 @@ namespace DorneRo.Reports
             // matching.
             formulaFieldName = "{@" + formulaFieldName + "}";
 
+            // Values arrive wrapped in double quotes; quotes inside are doubled so the literal stays whole.
+            if (value.Length >= 2 && value.StartsWith("\"") && value.EndsWith("\""))
+            {
+                value = "\"" + value.Substring(1, value.Length - 2).Replace("\"", "\"\"") + "\"";
+            }
+
             foreach (FormulaFieldDefinition item in reportDocument.DataDefinition.FormulaFields)
             {
                 //Let's check if the field name is the same as the one that we are using
