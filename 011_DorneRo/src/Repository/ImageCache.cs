@@ -28,7 +28,10 @@ namespace DorneRo.Repository
 
                 using (var fs = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
-                    var img = Image.FromStream(fs);
+                    var ms = new MemoryStream();
+                    fs.CopyTo(ms);
+                    ms.Position = 0;
+                    var img = Image.FromStream(ms);
                     _cache[path] = img;
                     return img;
                 }
