@@ -20,7 +20,7 @@ namespace DorneRo.Repository
             {
                 // Ruta por defecto del teclado virtual de Windows 10
                 string defaultKeyboardPath64 = @"C:\Program Files\Common Files\microsoft shared\ink\tabtip.exe";
-                string defaultKeyboardPath32 = @"C:\Program Files (x86)\Common Files\Microsoft Shared\ink\tabtip32.exe";
+                string defaultKeyboardPath32 = @"C:\Program Files\Common Files\microsoft shared\ink\tabtip.exe";
 
                 string keyboardPath = Environment.Is64BitOperatingSystem ? defaultKeyboardPath64 : defaultKeyboardPath32;
 
@@ -56,16 +56,15 @@ namespace DorneRo.Repository
 
         private static bool IsTabTipRunning()
         {
-            // The process name to look for follows the same bitness rule as the executable that
-            // StartTabTip launches.
-            return Process.GetProcessesByName(Environment.Is64BitOperatingSystem ? "TabTip" : "TabTip32").Length > 0;
+            // StartTabTip launches TabTip.exe on either bitness, so that is the process looked for.
+            return Process.GetProcessesByName("TabTip").Length > 0;
         }
 
         private static void StartTabTip()
         {
             try
             {
-                Process.Start(Environment.Is64BitOperatingSystem ? Path.Combine(@"C:\Program Files\Common Files\microsoft shared\ink", "TabTip.exe") : Path.Combine(@"C:\Program Files (x86)\Common Files\Microsoft Shared\ink", "TabTip32.exe"));
+                Process.Start(Path.Combine(@"C:\Program Files\Common Files\microsoft shared\ink", "TabTip.exe"));
                 Console.WriteLine("TabTip iniciado correctamente.");
             }
             catch (Exception ex)
@@ -79,7 +78,7 @@ namespace DorneRo.Repository
         {
             try
             {
-                var processes = Process.GetProcessesByName(Environment.Is64BitOperatingSystem ? "TabTip" : "TabTip32");
+                var processes = Process.GetProcessesByName("TabTip");
 
                 // Every matching instance is ended before one new instance starts. If any kill
                 // throws, the restart is skipped and only the log records it.
