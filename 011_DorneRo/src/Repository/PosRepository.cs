@@ -422,12 +422,6 @@ namespace DorneRo.Repository
             }
 
 
-            if (AppRepository.invoiceHeaderTemporary.Details.Count > 0)
-            {
-                await InvoiceTemporaryRepository.Delete();
-            }
-
-
             DialogResult dialogResult = new YesNoCancelDialogV1(
                 "Cierre de caja",
                 "¿Desea realizar el cierre de caja?",
@@ -435,6 +429,16 @@ namespace DorneRo.Repository
                 "Salir sin cerrar",
                 "Cerrar caja",
                 "Cancelar").ShowDialog();
+
+            if (dialogResult != DialogResult.Yes && dialogResult != DialogResult.No)
+            {
+                return;
+            }
+
+            if (AppRepository.invoiceHeaderTemporary.Details.Count > 0)
+            {
+                await InvoiceTemporaryRepository.Delete();
+            }
 
             if (dialogResult == DialogResult.Yes)
             {
@@ -1109,11 +1113,14 @@ namespace DorneRo.Repository
 
                     if (responseDealusage.ReturnedObjectList != null && responseDealusage.ReturnedObjectList.Count > 0)
                     {
-                        if (responseDealusage.ReturnedObjectList[0].Available - detail.Quantity < 0 && OfferID > 0)
+                        if (responseDealusage.ReturnedObjectList[0].Available - detail.Quantity < 0)
                         {
-                            detail.ListPrice = detail.OriginalListPrice;
-                            detail.GrossPrice = detail.OriginalGrossPrice;
-                            detail.DealId = 0;
+                            if (OfferID > 0)
+                            {
+                                detail.ListPrice = detail.OriginalListPrice;
+                                detail.GrossPrice = detail.OriginalGrossPrice;
+                                detail.DealId = 0;
+                            }
                             return;
 
                         }
@@ -1281,18 +1288,9 @@ namespace DorneRo.Repository
                 return;
             }
 
-            if (string.IsNullOrEmpty(detail.Kit))
-            {
-                AppRepository.invoiceHeaderTemporary.DeleteDetail(detail);
-            }
-            else
-            {
-                AppRepository.invoiceHeaderTemporary.DeleteDetails(AppRepository.invoiceHeaderTemporary.Details.Where(combo => combo.Kit.Equals(detail.Kit)).ToList());
-            }
-
             if (!string.IsNullOrEmpty(detail.Kit))
             {
-                AppRepository.invoiceHeaderTemporary.DeleteDetails(AppRepository.invoiceHeaderTemporary.Details.Where(combo => combo.Kit.Equals(detail.Kit)).ToList());
+                AppRepository.invoiceHeaderTemporary.DeleteDetails(AppRepository.invoiceHeaderTemporary.Details.Where(combo => detail.Kit.Equals(combo.Kit)).ToList());
             }
             else if (detail.BonificationCode > 0)
             {
