@@ -44,24 +44,32 @@ namespace DorneRo.Repository
                 // A fresh report is loaded and bound for each voucher, so every voucher prints
                 // from its own text.
                 var reportDocument = SetReportDocumentVoucher($"{reportFormat.ReportName}.RPT", voucher);
-                var pageMargins = reportDocument.PrintOptions.PageMargins;
-                pageMargins.bottomMargin = 0;
-                pageMargins.leftMargin = 0;
-                pageMargins.rightMargin = 0;
-                pageMargins.topMargin = 1;
-                reportDocument.PrintOptions.ApplyPageMargins(pageMargins);
-                // An empty printer name sends output to the default printer.
-                reportDocument.PrintOptions.PrinterName = "";
-                reportDocument.PrintOptions.PaperSize = CrystalDecisions.Shared.PaperSize.DefaultPaperSize;
-
-                // The copy count is looked up once per voucher; zero or a negative value prints
-                // nothing for that voucher.
-                var copies = PrinterRepository.GetPrintCopies(Convert.ToInt32(invoiceType), cardPayment);
-                for (int i = 1; i <= copies; i++)
+                try
                 {
-                    // Each call prints a single copy, so the loop controls how many copies come
-                    // out.
-                    reportDocument.PrintToPrinter(1, false, 0, 0);
+                    var pageMargins = reportDocument.PrintOptions.PageMargins;
+                    pageMargins.bottomMargin = 0;
+                    pageMargins.leftMargin = 0;
+                    pageMargins.rightMargin = 0;
+                    pageMargins.topMargin = 1;
+                    reportDocument.PrintOptions.ApplyPageMargins(pageMargins);
+                    // An empty printer name sends output to the default printer.
+                    reportDocument.PrintOptions.PrinterName = "";
+                    reportDocument.PrintOptions.PaperSize = CrystalDecisions.Shared.PaperSize.DefaultPaperSize;
+
+                    // The copy count is looked up once per voucher; zero or a negative value prints
+                    // nothing for that voucher.
+                    var copies = PrinterRepository.GetPrintCopies(Convert.ToInt32(invoiceType), cardPayment);
+                    for (int i = 1; i <= copies; i++)
+                    {
+                        // Each call prints a single copy, so the loop controls how many copies come
+                        // out.
+                        reportDocument.PrintToPrinter(1, false, 0, 0);
+                    }
+                }
+                finally
+                {
+                    reportDocument.Close();
+                    reportDocument.Dispose();
                 }
             }
         }
@@ -83,16 +91,24 @@ namespace DorneRo.Repository
                 return;
 
             var reportDocument = SetReportDocumentVoucher($"{reportFormat.ReportName}.RPT", voucher);
-            var pageMargins = reportDocument.PrintOptions.PageMargins;
-            pageMargins.bottomMargin = 0;
-            pageMargins.leftMargin = 0;
-            pageMargins.rightMargin = 0;
-            pageMargins.topMargin = 1;
-            reportDocument.PrintOptions.ApplyPageMargins(pageMargins);
-            reportDocument.PrintOptions.PrinterName = "";
-            reportDocument.PrintOptions.PaperSize = CrystalDecisions.Shared.PaperSize.DefaultPaperSize;
+            try
+            {
+                var pageMargins = reportDocument.PrintOptions.PageMargins;
+                pageMargins.bottomMargin = 0;
+                pageMargins.leftMargin = 0;
+                pageMargins.rightMargin = 0;
+                pageMargins.topMargin = 1;
+                reportDocument.PrintOptions.ApplyPageMargins(pageMargins);
+                reportDocument.PrintOptions.PrinterName = "";
+                reportDocument.PrintOptions.PaperSize = CrystalDecisions.Shared.PaperSize.DefaultPaperSize;
 
-            reportDocument.PrintToPrinter(1, false, 0, 0);
+                reportDocument.PrintToPrinter(1, false, 0, 0);
+            }
+            finally
+            {
+                reportDocument.Close();
+                reportDocument.Dispose();
+            }
         }
 
         /// <summary>
