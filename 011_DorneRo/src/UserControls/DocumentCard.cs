@@ -38,7 +38,7 @@ namespace DorneRo.UserControls
 
             // When a type code is present it goes before the code, for example "FAC" and " 001 "
             // give "FAC - 001".
-            documentCodeLabel.Text = paymentDocument.TransactionType != null && paymentDocument.DocumentTypeCode.Trim().Length > 0
+            documentCodeLabel.Text = paymentDocument.DocumentTypeCode != null && paymentDocument.DocumentTypeCode.Trim().Length > 0
                 ? paymentDocument.DocumentTypeCode.Trim() + " - " + paymentDocument.DocumentCode.Trim()
                 : paymentDocument.DocumentCode.Trim();
 
