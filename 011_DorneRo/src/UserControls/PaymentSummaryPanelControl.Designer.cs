@@ -68,11 +68,11 @@ namespace DorneRo.UserControls
             // 
             resources.ApplyResources(this.tableLayoutPanel6, "tableLayoutPanel6");
             this.tableLayoutPanel6.Controls.Add(this.discountLabel, 0, 1);
-            this.tableLayoutPanel6.Controls.Add(this.discountTxt, 0, 1);
-            this.tableLayoutPanel6.Controls.Add(this.taxLabel, 0, 1);
-            this.tableLayoutPanel6.Controls.Add(this.taxTxt, 0, 2);
-            this.tableLayoutPanel6.Controls.Add(this.totalLabel, 0, 2);
-            this.tableLayoutPanel6.Controls.Add(this.totalTxt, 0, 3);
+            this.tableLayoutPanel6.Controls.Add(this.discountTxt, 1, 1);
+            this.tableLayoutPanel6.Controls.Add(this.taxLabel, 0, 2);
+            this.tableLayoutPanel6.Controls.Add(this.taxTxt, 1, 2);
+            this.tableLayoutPanel6.Controls.Add(this.totalLabel, 0, 3);
+            this.tableLayoutPanel6.Controls.Add(this.totalTxt, 1, 3);
             this.tableLayoutPanel6.Controls.Add(this.subtotalLabel, 0, 0);
             this.tableLayoutPanel6.Controls.Add(this.subtotalTxt, 1, 0);
             this.tableLayoutPanel6.Name = "tableLayoutPanel6";
