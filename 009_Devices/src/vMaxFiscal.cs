@@ -342,7 +342,7 @@ namespace Devices
                 lnPagado += ((arraypagos[i, 1] == "") ? 0 : System.Convert.ToInt32(arraypagos[i, 1]));
                 // Keeps the index of the last slot that has an amount. The card branch below
                 // adjusts that slot.
-                lnUltimoPagoAutoriz = ((arraypagos[i, 1] == "") ? lnUltimoPagoAutoriz : i);
+                lnUltimoPagoAutoriz = (string.IsNullOrEmpty(arraypagos[i, 1]) ? lnUltimoPagoAutoriz : i);
                 if (System.Convert.ToInt64(arraypagos[i, 0]) == tp_tarjetacredito && arraypagos[i, 0] != "")
                 {
                     lbExisteTarjetaCredito = true;
