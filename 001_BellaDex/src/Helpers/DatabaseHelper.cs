@@ -302,7 +302,7 @@ namespace BellaDex.Helpers
                     // case, so lowercase SQL aliases still map to PascalCase properties.
                     if (dataTable.Columns.Contains(columnName) && row[columnName] != DBNull.Value)
                     {
-                        property.SetValue(item, Convert.ChangeType(row[columnName], property.PropertyType));
+                        property.SetValue(item, Convert.ChangeType(row[columnName], Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType));
                     }
                 }
                 list.Add(item);
