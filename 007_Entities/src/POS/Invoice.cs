@@ -1310,10 +1310,9 @@ namespace Entities.POS
 
             decimal discountedPendingGross = 0;
 
-            // Uses the same Net rule as Recalculate, except that a null or empty Net gets no
-            // discount ratio here, while Recalculate does apply a discount to it. The GrossAmount
-            // check keeps the ratio from dividing by zero.
-            if (GrossAmount > 0 && !string.IsNullOrEmpty(Net) && !Net.Equals("N"))
+            // Uses the same Net rule as Recalculate. The GrossAmount check keeps the ratio from
+            // dividing by zero.
+            if (GrossAmount > 0 && (string.IsNullOrEmpty(Net) || !Net.Equals("N")))
             {
                 // Proporción del monto bruto pendiente que sigue teniendo el descuento original
                 decimal discountRatio = DiscountAmount / GrossAmount;

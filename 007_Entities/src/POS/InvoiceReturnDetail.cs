@@ -201,9 +201,8 @@ namespace Entities.POS
             // Example: GrossPrice 100, Quantity 2, DiscountPercent 10, TaxPercent 18 gives
             // GrossAmount 200, DiscountAmount 20, TaxAmount 32.4 and Amount 212.4.
             GrossAmount = GrossPrice * Quantity;
-            var discount = GrossPrice * (DiscountPercent / 100);
-            // A Net value of "N" blocks the discount total, but the per-unit discount still lowers
-            // the taxable base below.
+            var discount = !string.IsNullOrEmpty(Net) && Net.Equals("N") ? 0 : GrossPrice * (DiscountPercent / 100);
+            // A Net value of "N" blocks the discount, so the taxable base below is not lowered.
             DiscountAmount = !string.IsNullOrEmpty(Net) && Net.Equals("N") ? 0 : discount * Quantity;
             DiscountApplied = DiscountAmount > 0;
             // Tax is charged on the price after the per-unit discount.
