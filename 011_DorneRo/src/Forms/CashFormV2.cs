@@ -152,9 +152,14 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
         Currency selectedCurrency = GetSelectedCurrency();
         if (selectedCurrency != null)
         {
-            // The parsed value replaces the currency's amount; it is not added to it.
-            // decimal.Parse throws FormatException on empty or non-numeric text.
-            selectedCurrency.Amount = decimal.Parse(((Control)amountTxt).Text.ToString().Trim());
+            // The parsed value replaces the currency's amount; it is not added to it. Empty or
+            // non-numeric text leaves the amount as it was.
+            decimal parsedAmount;
+            if (!decimal.TryParse(((Control)amountTxt).Text.ToString().Trim(), out parsedAmount))
+            {
+                return;
+            }
+            selectedCurrency.Amount = parsedAmount;
             SetCashTotal();
         }
     }
