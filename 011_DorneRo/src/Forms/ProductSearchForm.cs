@@ -87,6 +87,8 @@ namespace DorneRo.Forms
                 Classification = classification
             });
 
+            for (int i = productsPanel.Controls.Count - 1; i >= 0; i--)
+                productsPanel.Controls[i].Dispose();
             productsPanel.Controls.Clear();
 
             if (response != null && response.Error)
