@@ -154,6 +154,13 @@ namespace DorneRo.Repository
             // Crystal stores formula names in the form {@Name}, so the plain name is wrapped to
             // match; an unknown name is silently ignored.
             formulaFieldName = "{@" + formulaFieldName + "}";
+
+            // Values arrive wrapped in double quotes; quotes inside are doubled so the literal stays whole.
+            if (value.Length >= 2 && value.StartsWith("\"") && value.EndsWith("\""))
+            {
+                value = "\"" + value.Substring(1, value.Length - 2).Replace("\"", "\"\"") + "\"";
+            }
+
             foreach (FormulaFieldDefinition formula in reportDocument.DataDefinition.FormulaFields)
             {
                 if (formula.FormulaName.Equals(formulaFieldName))
