@@ -53,7 +53,7 @@ namespace Database.Tests
             try
             {
                 var first = await CashboxBalancingRepository.OpenCashboxBalancing(
-                    new CashboxBalancing("01", "01", "CAJERO PRINCIPAL", DateTime.Today, 500m, "PC1", "tester", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "01"));
+                    new CashboxBalancing("01", "01", "CAJERO O'NEIL", DateTime.Today, 500m, "PC1", "tester", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "01"));
                 Assert.False(first.Error, first.ResponseError?.Message);
                 Assert.Equal(1L, Scalar("SELECT count(*) FROM inv_cuadres WHERE caja_cod = '01' AND cuad_cierre = 'A'"));
 
@@ -85,6 +85,47 @@ namespace Database.Tests
             finally
             {
                 Scalar("UPDATE dgii.d_secuenciancf_02 SET secuencia_actual = 1");
+            }
+        }
+
+        [Fact]
+        public async Task NcfGenerate_ForARangeSharedByCashbox_SkipsTheNumberAlreadyIssued()
+        {
+            var core = new Core("localhost", "5432", "postgres", "postgres", "dornero");
+            core.Initialize();
+            try
+            {
+                Scalar("UPDATE dgii.h_secuenciancf SET distribuir_por_caja = true WHERE id = 2; UPDATE dgii.d_secuenciancf_caja_01 SET secuencia_actual = 1 WHERE tipo_ncf = '02'; " +
+                       "INSERT INTO vtas.h_ventas (cia_codigo, mov_codigo, numcen, mov_fecha, mov_ncf) VALUES ('0001', 'NCFTEST', '01', CURRENT_DATE, 'B0200000001')");
+
+                var next = await core.NcfUtils.Generate("0001", "01", "02", DateTime.Today, true);
+
+                Assert.True(next.IsSuccess, next.ErrorMessage);
+                Assert.Equal("B0200000002", next.Data.NcfNumber);
+            }
+            finally
+            {
+                Scalar("DELETE FROM vtas.h_ventas WHERE mov_codigo = 'NCFTEST'; UPDATE dgii.d_secuenciancf_caja_01 SET secuencia_actual = 0 WHERE tipo_ncf = '02'; UPDATE dgii.h_secuenciancf SET distribuir_por_caja = false WHERE id = 2");
+            }
+        }
+
+        [Fact]
+        public async Task Currencies_TakeEachOneItsLatestRateFromTheHistory()
+        {
+            await LogIn();
+            try
+            {
+                Scalar("INSERT INTO inv_hist_mone (cia_codigo, mon_datetime, mon_factor, mon_fecha, mon_id, mon_tasa) VALUES " +
+                       "('0001', 'TEST', '*', CURRENT_DATE, 1, 1), ('0001', 'TEST', '*', CURRENT_DATE, 2, 58.25)");
+
+                var currencies = await CurrencyRepository.GetCurrencies();
+
+                Assert.False(currencies.Error, currencies.ResponseError?.Message);
+                Assert.Equal(58.25m, Assert.Single(currencies.ReturnedObjectList, c => c.CurrencyId == 2).Rate);
+            }
+            finally
+            {
+                Scalar("DELETE FROM inv_hist_mone WHERE mon_datetime = 'TEST'");
             }
         }
 

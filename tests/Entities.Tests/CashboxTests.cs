@@ -115,5 +115,21 @@ namespace Entities.Tests
             Assert.True(bold.Imprime);
             Assert.False(plain.Negrita);
         }
+
+        /// <summary>
+        /// A net-priced line (Net "N") takes no discount, so its tax is charged, and refunded, on
+        /// the whole price.
+        /// </summary>
+        [Fact]
+        public void NetPricedLineIsTaxedOnItsWholePriceOnTheSaleAndTheReturn()
+        {
+            var sold = new InvoiceDetailTemporary { GrossPrice = 200m, Quantity = 1, DiscountPercent = 10, TaxPercent = 18, Net = "N", Tax = "S" };
+            var returned = new InvoiceReturnDetail { GrossPrice = 200m, Quantity = 1, DiscountPercent = 10, TaxPercent = 18, Net = "N", Tax = "S" };
+            sold.Recalculate();
+            returned.Recalculate();
+
+            Assert.Equal(36m, sold.TaxAmount);
+            Assert.Equal(36m, returned.TaxAmount);
+        }
     }
 }
