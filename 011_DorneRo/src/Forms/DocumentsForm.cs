@@ -470,7 +470,7 @@ namespace DorneRo.Forms
         /// The row index is used without a check, so a header click, which gives -1, would index
         /// outside the rows.
         /// </summary>
-        private void DgData_CelldecimalClick(object sender, DataGridViewCellEventArgs e)
+        private void DgData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             FillDocument(dgData.Rows[e.RowIndex].DataBoundItem as PaymentDocument);
         }

@@ -179,7 +179,7 @@ namespace DorneRo.Forms
         /// Applies the same rule as a single click: the last row stays selected unless the item
         /// list is active.
         /// </summary>
-        private void DgvProducts_CelldecimalClick(object sender, DataGridViewCellEventArgs e)
+        private void DgvProducts_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (!BusinessLayer.Repositories.POS.AppRepository.ActivateItemList)
             {
