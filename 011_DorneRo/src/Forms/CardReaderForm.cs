@@ -573,14 +573,14 @@ namespace DorneRo.Forms
 
             dgData.DataSource = cardReaderOperations;
 
-            foreach (CardReaderOperation cludInvoice in cardReaderOperations)
+            foreach (CardReaderOperation operation in cardReaderOperations)
             {
-                CardReaderOperationCard inv = new CardReaderOperationCard(cludInvoice);
-                thumbnailsFlowLayoutPanel.Controls.Add(inv);
+                CardReaderOperationCard card = new CardReaderOperationCard(operation);
+                thumbnailsFlowLayoutPanel.Controls.Add(card);
                 // The click handler is wired on the tile and on every nested child. A click
                 // anywhere inside a tile then selects its operation.
-                inv.Click += Controls_Click;
-                WireChildControls(inv);
+                card.Click += Controls_Click;
+                WireChildControls(card);
             }
 
             ((CurrencyManager)dgData.BindingContext[dgData.DataSource]).Refresh();

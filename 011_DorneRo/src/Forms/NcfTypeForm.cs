@@ -492,21 +492,21 @@ namespace DorneRo.Forms
 
             searching = true;
 
-            Entities.Response<CustomerRnc> customerRnecesponse = await CustomerRepository.GetCustomerRnc(rnc, socialReason, phone);
+            Entities.Response<CustomerRnc> customerRncResponse = await CustomerRepository.GetCustomerRnc(rnc, socialReason, phone);
 
-            if (customerRnecesponse.Error)
+            if (customerRncResponse.Error)
             {
-                var dialog = new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, customerRnecesponse.ResponseError.Message ?? "", DialogType.Error, customerRnecesponse.ResponseError.Exception);
+                var dialog = new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, customerRncResponse.ResponseError.Message ?? "", DialogType.Error, customerRncResponse.ResponseError.Exception);
                 dialog.ShowDialog();
             }
             else
             {
-                if (customerRnecesponse.ReturnedObjectList != null && customerRnecesponse.ReturnedObjectList.Count > 0)
+                if (customerRncResponse.ReturnedObjectList != null && customerRncResponse.ReturnedObjectList.Count > 0)
                 {
                     // One local match fills the form directly. Several matches open a picker.
-                    if (customerRnecesponse.ReturnedObjectList.Count.Equals(1))
+                    if (customerRncResponse.ReturnedObjectList.Count.Equals(1))
                     {
-                        var customerRncReturned = customerRnecesponse.ReturnedObjectList[0];
+                        var customerRncReturned = customerRncResponse.ReturnedObjectList[0];
 
                         if (customerRncReturned != null)
                         {
@@ -517,7 +517,7 @@ namespace DorneRo.Forms
                     }
                     else
                     {
-                        ChooseRncForm(customerRnecesponse.ReturnedObjectList);
+                        ChooseRncForm(customerRncResponse.ReturnedObjectList);
                     }
                 }
                 else

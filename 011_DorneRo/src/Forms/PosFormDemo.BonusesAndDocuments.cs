@@ -126,11 +126,11 @@ namespace DorneRo.Forms
                 foreach (Entities.POS.ProductBonificationDetail p in product.ProductBonificationDetails)
                 {
                     // Truncates to whole bundles, then scales each component's quantity by that
-                    // count. For example, quantity 7 with HeaderQuantity 3 gives b = 2, so a
+                    // count. For example, quantity 7 with HeaderQuantity 3 gives multiples = 2, so a
                     // component of 1 becomes 2. This overwrites p.Quantity in place, so the
                     // product's detail list now holds the scaled amounts.
-                    var b = (int)((bonificationQuantity > 0) ? (bonificationQuantity / p.HeaderQuantity) : (quantity / p.HeaderQuantity));
-                    p.Quantity = p.Quantity * System.Convert.ToDecimal(b);
+                    var multiples = (int)((bonificationQuantity > 0) ? (bonificationQuantity / p.HeaderQuantity) : (quantity / p.HeaderQuantity));
+                    p.Quantity = p.Quantity * System.Convert.ToDecimal(multiples);
                 }
 
                 // The progress indicator is shown only around the insert and is hidden again after

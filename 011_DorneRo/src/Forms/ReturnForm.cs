@@ -759,15 +759,15 @@ namespace DorneRo.Forms
 		{
 			try
 			{
-				Response<InvoiceReturnType> repsonse = await InvoiceReturnTypeRepository.Get();
+				Response<InvoiceReturnType> response = await InvoiceReturnTypeRepository.Get();
 
-				if (repsonse.Error)
+				if (response.Error)
 				{
-					new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, repsonse.ResponseError.Message ?? "", DialogType.Error, repsonse.ResponseError.Exception).ShowDialog();
+					new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
 					return;
 				}
 
-				invoiceReturnTypeCb.DataSource = repsonse.ReturnedObjectList;
+				invoiceReturnTypeCb.DataSource = response.ReturnedObjectList;
 				invoiceReturnTypeCb.ValueMember = InvoiceReturnType.GetValueMember();
 				invoiceReturnTypeCb.DisplayMember = InvoiceReturnType.GetDisplayMember();
 				// Binding selects the first item by default, so the index is reset to -1 to start
@@ -785,15 +785,15 @@ namespace DorneRo.Forms
 		{
 			try
 			{
-				Response<EcfModificationType> repsonse = await EcfModificationTypeRepository.Get();
+				Response<EcfModificationType> response = await EcfModificationTypeRepository.Get();
 
-				if (repsonse.Error)
+				if (response.Error)
 				{
-					new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, repsonse.ResponseError.Message ?? "", DialogType.Error, repsonse.ResponseError.Exception).ShowDialog();
+					new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
 					return;
 				}
 
-				ecfModificationTypeCb.DataSource = repsonse.ReturnedObjectList;
+				ecfModificationTypeCb.DataSource = response.ReturnedObjectList;
 				ecfModificationTypeCb.ValueMember = EcfModificationType.GetValueMember();
 				ecfModificationTypeCb.DisplayMember = EcfModificationType.GetDisplayMember();
 				ecfModificationTypeCb.SelectedIndex = -1;

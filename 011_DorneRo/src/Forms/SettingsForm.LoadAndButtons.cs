@@ -66,7 +66,7 @@ namespace DorneRo.Forms
             {
                 ApplyGeneralSettings();
                 ApplyGeneralOptionsSettingsChanges();
-                ApplyRightSIdeOptionsSettingsChanges();
+                ApplyRightSideOptionsSettingsChanges();
                 ApplyOtherOptionsSettingsChanges();
                 ApplyQuaberixSettings();
                 ApplyCardNetSettings();

@@ -112,7 +112,7 @@ namespace DorneRo.Forms
         }
 
         /// <summary>
-        /// Each Tag receives the saved order as a boxed int. ApplyRightSIdeOptionsSettingsChanges
+        /// Each Tag receives the saved order as a boxed int. ApplyRightSideOptionsSettingsChanges
         /// turns it back with int.Parse on its string form, so whatever ends up in a Tag must print
         /// as plain digits.
         /// </summary>
@@ -159,7 +159,7 @@ namespace DorneRo.Forms
         /// line here, in PutRightSideOptionsPositionInTags and in
         /// LoadRightSideOptionsSettingsByTag, or its position is not kept.
         /// </summary>
-        private void ApplyRightSIdeOptionsSettingsChanges()
+        private void ApplyRightSideOptionsSettingsChanges()
         {
             CustomLibrary.Properties.Settings.Default.RightSideOptionsMoreOptionsButtonOrder =
                 int.Parse(moreOptionsBtn.Tag.ToString());

@@ -103,9 +103,9 @@ namespace BusinessLayer.Models.POS
         {
             string query = "";
 
-            foreach (Currency currencie in currencies)
+            foreach (Currency currency in currencies)
             {
-                query += $"INSERT INTO inv_cuadre_monedas (CIA_CODIGO,CAJE_CODIGO,CUAD_CODIGO,MON_CODIGO,MON_TASA,MONTO) VALUES('{cashboxBalancing.CompanyCode?.Replace("'", "''")}', '{cashboxBalancing.CashierCode?.Replace("'", "''")}', '{cashboxBalancing.CashboxBalancingCode?.Replace("'", "''")}', '{currencie.CurrencyCode?.Replace("'", "''")}', {currencie.Rate.ToString(CultureInfo.InvariantCulture)}, {currencie.Amount.ToString(CultureInfo.InvariantCulture)}); ";
+                query += $"INSERT INTO inv_cuadre_monedas (CIA_CODIGO,CAJE_CODIGO,CUAD_CODIGO,MON_CODIGO,MON_TASA,MONTO) VALUES('{cashboxBalancing.CompanyCode?.Replace("'", "''")}', '{cashboxBalancing.CashierCode?.Replace("'", "''")}', '{cashboxBalancing.CashboxBalancingCode?.Replace("'", "''")}', '{currency.CurrencyCode?.Replace("'", "''")}', {currency.Rate.ToString(CultureInfo.InvariantCulture)}, {currency.Amount.ToString(CultureInfo.InvariantCulture)}); ";
             }
 
             Response<Currency> Resp = await BaseModel.Insert<Currency>(GetSettings(), query, true);

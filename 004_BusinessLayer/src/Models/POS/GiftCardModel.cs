@@ -49,7 +49,7 @@ namespace BusinessLayer.Models.POS
         {
             string fieldList = "cia_codigo, numero_giftcard, estado_giftcard";
             // GiftCardId is inserted unquoted, so it must render as a plain SQL number.
-            string whereCaluse = $" codigo_giftcard = {giftCard.GiftCardId}";
+            string whereClause = $" codigo_giftcard = {giftCard.GiftCardId}";
             // Values pass through FN_EDITAR as strings nested in quotes, so they are escaped
             // twice: O'Neil becomes O''''Neil, and inside the outer literal the function receives
             // O''Neil, still valid SQL once it is embedded.
@@ -59,7 +59,7 @@ namespace BusinessLayer.Models.POS
 
             // FN_EDITAR takes the table, the SET list, the WHERE clause, the column list and the
             // values; the empty arguments are left blank.
-            string sqlComand = $"SELECT FN_EDITAR('{table_name}','{fieldNames}','','','{whereCaluse}','{fieldList}','{fieldValues}','','')";
+            string sqlComand = $"SELECT FN_EDITAR('{table_name}','{fieldNames}','','','{whereClause}','{fieldList}','{fieldValues}','','')";
             return await BaseModel.Insert<GiftCard>(AppRepository.GetSettings(), sqlComand, true);
         }
 

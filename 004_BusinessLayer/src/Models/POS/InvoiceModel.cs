@@ -659,7 +659,7 @@ namespace BusinessLayer.Models.POS
                     itbis = "=";
                 }
 
-                bool val100 = detail.DiscountPercent > 0;
+                bool productWithDiscount = detail.DiscountPercent > 0;
 
                 string fieldsToInsert = "cia_codigo, mov_transaccion, mov_codigo, prod_referencia, fact_codigo, costous, tasa, item_precio, item_preciov, item_recibida," +
                     " item_conduce, item_cantrma, item_cantidad, item_nombre, item_fecha, prod_precio, item_garantia, item_mdgarantia, item_costo, alma_codigo, item_interes, " +
@@ -746,7 +746,7 @@ namespace BusinessLayer.Models.POS
                      $" {detail.UnitId}," +
                      $" {detail.TaxPercent}," +
                      $" {invoiceHeaderTemporary.InvoiceId}," +
-                     $" {val100}," +
+                     $" {productWithDiscount}," +
                      $" ''{EscapeNested(detail.Kit)}''," +
                      $" {detail.ComboQuantity}," +
                      $" ''{EscapeNested(detail.KitName)}''," +

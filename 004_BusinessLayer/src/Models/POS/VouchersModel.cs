@@ -29,13 +29,13 @@ namespace BusinessLayer.Models.POS
             return await BaseModel.Get<Vouchers>(AppRepository.GetSettings(), sql);
         }
 
-        public async Task<Response<Vouchers>> InsertVoucher(string companyCode, Vouchers voucher, string casxhBoxCode, int UserID, string UserName)
+        public async Task<Response<Vouchers>> InsertVoucher(string companyCode, Vouchers voucher, string cashboxCode, int UserID, string UserName)
         {
             string sql = "INSERT INTO vouchers_tarjetas (tipo_tarjeta,numero_tarjeta,modo_transaccion,identificador_aplicacion,fecha_hora,numero_autorizacion,id_terminal,numero_referencia,referencia_recuperacion,id_transaccion,version_aplicacion,cia_codigo,caja_cod,usua_item,usua_nombre,nombre_propietario,monto_aplicado,host,forma_pago,proveedor,impresion,firma_digital,monto_itbis,id_comercio,lote) " +
                          "VALUES('" + Escape(voucher.CardType) + "','" + Escape(voucher.CardNumber) + "','" + Escape(voucher.TransactionMode) + "','" + Escape(voucher.ApplicationID) + "'," +
                          $"'{voucher.ServerDateTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)}'," +
                          $"'{Escape(voucher.AuthorizationNumber)}',{voucher.TerminalID},{voucher.ReferenceNumber},'{Escape(voucher.ReferenceRecoveringID)}',{voucher.TransactionID}," +
-                         $"'{Escape(voucher.ApplicationVersion)}','{companyCode?.Replace("'", "''")}','{casxhBoxCode?.Replace("'", "''")}',{UserID},'{UserName?.Replace("'", "''")}'," +
+                         $"'{Escape(voucher.ApplicationVersion)}','{companyCode?.Replace("'", "''")}','{cashboxCode?.Replace("'", "''")}',{UserID},'{UserName?.Replace("'", "''")}'," +
                          $"'{Escape(voucher.OwnerName)}',{Convert.ToString(voucher.AppliedAmount, CultureInfo.InvariantCulture)},{voucher.Host}," +
                          $"{voucher.PaymentWay},{voucher.Provider},'{Escape(voucher.Printing)}','{Escape(voucher.DigitalSign)}',{Convert.ToString(voucher.TaxAmount, CultureInfo.InvariantCulture)},{voucher.MerchandID},{voucher.Lot}) " +
                          "RETURNING CODIGO::integer AS ID";

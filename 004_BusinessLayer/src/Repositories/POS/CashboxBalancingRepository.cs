@@ -198,11 +198,11 @@ namespace BusinessLayer.Repositories.POS
                 // cashbox. The date it shows is the requested date.
                 if (response != null && response.ReturnedObjectList.Where(x => x.Status == "A" || x.Status == "P").Count() > 0)
                 {
-                    var itemcashaBalancing = response.ReturnedObjectList.Where(x => x.Status == "A" || x.Status == "P")
+                    var activeBalancing = response.ReturnedObjectList.Where(x => x.Status == "A" || x.Status == "P")
                         .FirstOrDefault();
                     response.Error = true;
                     response.MessageType = MessageType.Error;
-                    response.ResponseError.Message = "La caja [" + cashboxBalancing.CashboxCode + "] tiene un turno activo en fecha [" + cashboxBalancing.Date.ToString("yyyy-MM-dd") + "] para el cajero [" + itemcashaBalancing.CashierCode + " - " + itemcashaBalancing.CashierName + "].";
+                    response.ResponseError.Message = "La caja [" + cashboxBalancing.CashboxCode + "] tiene un turno activo en fecha [" + cashboxBalancing.Date.ToString("yyyy-MM-dd") + "] para el cajero [" + activeBalancing.CashierCode + " - " + activeBalancing.CashierName + "].";
                     return response;
                 }
 
@@ -214,11 +214,11 @@ namespace BusinessLayer.Repositories.POS
 
                 if (response != null && response.ReturnedObjectList.Where(x => x.Status == "A" || x.Status == "P").Count() > 0)
                 {
-                    var itemcashaBalancing = response.ReturnedObjectList.Where(x => x.Status == "A" || x.Status == "P")
+                    var activeBalancing = response.ReturnedObjectList.Where(x => x.Status == "A" || x.Status == "P")
                         .FirstOrDefault();
                     response.Error = true;
                     response.MessageType = MessageType.Error;
-                    response.ResponseError.Message = "El cajero [" + itemcashaBalancing.CashierCode + " - " + itemcashaBalancing.CashierName + "] tiene un turno activo en fecha [" + cashboxBalancing.Date.ToString("yyyy-MM-dd") + "] en la caja [" + itemcashaBalancing.CashboxCode + "].";
+                    response.ResponseError.Message = "El cajero [" + activeBalancing.CashierCode + " - " + activeBalancing.CashierName + "] tiene un turno activo en fecha [" + cashboxBalancing.Date.ToString("yyyy-MM-dd") + "] en la caja [" + activeBalancing.CashboxCode + "].";
                     return response;
                 }
 
@@ -447,7 +447,7 @@ namespace BusinessLayer.Repositories.POS
             {
                 // Grouping on a constant key yields exactly one group, so Single() and [0] both
                 // read the same sums.
-                var gruoped = responsereceivable.ReturnedObjectList.GroupBy(x => 1)
+                var grouped = responsereceivable.ReturnedObjectList.GroupBy(x => 1)
                     .Select(r =>
                         new
                         {
@@ -460,19 +460,19 @@ namespace BusinessLayer.Repositories.POS
 
                 // Adds net cash, card, cheque, amount and other receipts. For example, cash 80,
                 // card 50, cheque 0, amount 30 and others 10 give a DifferenceAmount of 180.
-                var total = gruoped.Single().CashAmount + gruoped.Single().CardAmount + gruoped.Single().ChequeAmount +
-                            gruoped.Single().Amount + gruoped.Single().OthersAmount;
+                var total = grouped.Single().CashAmount + grouped.Single().CardAmount + grouped.Single().ChequeAmount +
+                            grouped.Single().Amount + grouped.Single().OthersAmount;
 
                 var cashBalancing = new CashboxBalancing
                 {
                     Sequence = sequence,
-                    CashAmount = gruoped.ToList()[0].CashAmount,
-                    CardAmount = gruoped.ToList()[0].CardAmount,
+                    CashAmount = grouped.ToList()[0].CashAmount,
+                    CardAmount = grouped.ToList()[0].CardAmount,
                     BonusAmount = bonus,
                     ReturnsAmount = devBal,
-                    ChequeAmount = gruoped.ToList()[0].ChequeAmount,
+                    ChequeAmount = grouped.ToList()[0].ChequeAmount,
                     CreditAmount = creditBal,
-                    IncomeAmount = gruoped.ToList()[0].Amount,
+                    IncomeAmount = grouped.ToList()[0].Amount,
                     ExpensesAmount = texpense,
                     DifferenceAmount = total,
                     SalesNoAmount = sN,

@@ -286,9 +286,9 @@ namespace BusinessLayer.Repositories.POS
 
         /// <summary>
         /// Fills each fiscal comment from the entity named by IdentifierEntity, padded or laid out
-        /// to lineLengt characters; a comment whose lookup throws keeps its old value.
+        /// to lineLength characters; a comment whose lookup throws keeps its old value.
         /// </summary>
-        private static void SetFiscalComments(int lineLengt)
+        private static void SetFiscalComments(int lineLength)
         {
             // A null list becomes empty so the caller can still send it.
             if (fiscalComments == null) fiscalComments = new BindingList<FiscalComment>();
@@ -299,12 +299,12 @@ namespace BusinessLayer.Repositories.POS
                 {
                     // Line rule
                     if (item.IdentifierEntity.Equals("Dashes"))
-                        item.Value = new string('-', lineLengt);
+                        item.Value = new string('-', lineLength);
                     else if (item.IdentifierEntity.Equals("SignatureLine") && invoiceHeaderTemporary.InvoiceType.Equals(1))
-                        item.SetValue(new string('_', lineLengt / 2), lineLengt);
+                        item.SetValue(new string('_', lineLength / 2), lineLength);
                     else if (item.IdentifierEntity.Equals("CustomerSignature") && invoiceHeaderTemporary.InvoiceType.Equals(1))
                     {
-                        item.SetValue(item.IdentifierLabel, lineLengt);
+                        item.SetValue(item.IdentifierLabel, lineLength);
                         // The label is cleared once it has been moved into the value, so it does
                         // not print twice.
                         item.IdentifierLabel = "";
@@ -312,22 +312,22 @@ namespace BusinessLayer.Repositories.POS
 
                     // Blank Line
                     if (item.IdentifierEntity.Equals("BlankLine"))
-                        item.Value = new string(' ', lineLengt);
+                        item.Value = new string(' ', lineLength);
                     // Invoice Header Temporary
                     else if (item.IdentifierEntity.Equals("InvoiceHeaderTemporary"))
-                        item.SetValue(invoiceHeaderTemporary.GetValue(item.Identifier).ToString(), lineLengt);
+                        item.SetValue(invoiceHeaderTemporary.GetValue(item.Identifier).ToString(), lineLength);
                     // Company Seetings
                     else if (item.IdentifierEntity.Equals("CompanySettings"))
-                        item.SetValue(companySettings.GetValue(item.Identifier).ToString(), lineLengt);
+                        item.SetValue(companySettings.GetValue(item.Identifier).ToString(), lineLength);
                     // Cashier
                     else if (item.IdentifierEntity.Equals("Cashier"))
-                        item.SetValue(cashier.GetValue(item.Identifier).ToString(), lineLengt);
+                        item.SetValue(cashier.GetValue(item.Identifier).ToString(), lineLength);
                     // User
                     else if (item.IdentifierEntity.Equals("User"))
-                        item.SetValue(user.GetValue(item.Identifier).ToString(), lineLengt);
+                        item.SetValue(user.GetValue(item.Identifier).ToString(), lineLength);
                     // CostCenter
                     else if (item.IdentifierEntity.Equals("CostCenter"))
-                        item.SetValue(costCenter.GetValue(item.Identifier).ToString(), lineLengt);
+                        item.SetValue(costCenter.GetValue(item.Identifier).ToString(), lineLength);
                 }
                 catch
                 {
