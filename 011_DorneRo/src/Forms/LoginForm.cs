@@ -63,7 +63,7 @@ namespace DorneRo.Forms
         /// remembered user name is filled in, because a culture change rebuilds every control and
         /// would discard text written earlier.
         /// </summary>
-        private void LoginFormNew_Load(object sender, EventArgs e)
+        private void LoginForm_Load(object sender, EventArgs e)
         {
             SettingsRepository.SetSettings();
             PosRepository.SetLogHelper();
@@ -1137,7 +1137,7 @@ namespace DorneRo.Forms
             this.Controls.Add(this.panelLeft);
             this.KeyPreview = true;
             this.Name = "LoginForm";
-            this.Load += new System.EventHandler(this.LoginFormNew_Load);
+            this.Load += new System.EventHandler(this.LoginForm_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Func_KeyDown);
             this.panelLeft.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pbMainImage)).EndInit();

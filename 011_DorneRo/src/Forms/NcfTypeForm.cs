@@ -104,7 +104,7 @@ namespace DorneRo.Forms
             }
         }
 
-        private void NCFTypeFormNew_Load(object sender, EventArgs e)
+        private void NcfTypeForm_Load(object sender, EventArgs e)
         {
             FillNcfTypes();
 
@@ -150,7 +150,7 @@ namespace DorneRo.Forms
             DialogResult = DialogResult.Cancel;
         }
 
-        private void NCFTypeFormNew_KeyDown(object sender, KeyEventArgs e)
+        private void NcfTypeForm_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
@@ -756,8 +756,8 @@ namespace DorneRo.Forms
             this.Controls.Add(this.acceptBtn);
             this.Name = "NCFTypeForm";
             this.ShowInTaskbar = false;
-            this.Load += new EventHandler(this.NCFTypeFormNew_Load);
-            this.KeyDown += new KeyEventHandler(this.NCFTypeFormNew_KeyDown);
+            this.Load += new EventHandler(this.NcfTypeForm_Load);
+            this.KeyDown += new KeyEventHandler(this.NcfTypeForm_KeyDown);
             this.Controls.SetChildIndex(this.acceptBtn, 0);
             this.Controls.SetChildIndex(this.exitBtn, 0);
             this.Controls.SetChildIndex(this.cLabel1, 0);

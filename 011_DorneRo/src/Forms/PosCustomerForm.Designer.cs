@@ -493,7 +493,7 @@ namespace DorneRo.Forms
             this.Name = "PosCustomerForm";
             this.ShowInTaskbar = false;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.PosCustomerFormNew_Load);
+            this.Load += new System.EventHandler(this.PosCustomerForm_Load);
             this.statusBarTL.ResumeLayout(false);
             this.promoPanel.ResumeLayout(false);
             this.promoPanel.PerformLayout();

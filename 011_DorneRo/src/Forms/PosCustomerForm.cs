@@ -46,7 +46,7 @@ namespace DorneRo.Forms
             InitializeComponent();
         }
 
-        private void PosCustomerFormNew_Load(object sender, EventArgs e)
+        private void PosCustomerForm_Load(object sender, EventArgs e)
         {
             try
             {

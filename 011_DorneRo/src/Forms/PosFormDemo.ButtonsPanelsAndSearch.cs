@@ -328,7 +328,7 @@ namespace DorneRo.Forms
                 {
                     Dock = DockStyle.Top
                 };
-                numpadPanelDemo.ucQuantityChange1.txtQuantity.KeyDown += EditDetail_Enter;
+                numpadPanelDemo.ucQuantityChange1.txtQuantity.KeyDown += QuantityTxt_KeyDown;
                 numpadPanelDemo.ucQuantityChange1.txtQuantity.Enabled = false;
                 numpadPanelDemo.discountTypeGB.Enabled = false;
                 // The first payment row and the quantity text row are collapsed to zero height,

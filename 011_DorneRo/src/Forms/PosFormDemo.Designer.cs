@@ -1518,8 +1518,8 @@ namespace DorneRo.Forms
             this.KeyPreview = true;
             this.Name = "PosFormDemo";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Deactivate += new System.EventHandler(this.PosFormNew_Deactivate);
-            this.Load += new System.EventHandler(this.PosFormTest_Load);
+            this.Deactivate += new System.EventHandler(this.PosFormDemo_Deactivate);
+            this.Load += new System.EventHandler(this.PosFormDemo_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Func_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.dgvProducts)).EndInit();
             this.tlpGeneralOptions.ResumeLayout(false);

@@ -439,7 +439,7 @@ namespace DorneRo.Forms {
         /// <summary>
         /// Evento para editar la cantidad de un producto en el datagridview cuando se presione Enter
         /// </summary>
-        private void EditDetail_Enter(object sender, KeyEventArgs eventArgs)
+        private void QuantityTxt_KeyDown(object sender, KeyEventArgs eventArgs)
         {
             if (eventArgs.KeyCode == Keys.Return)
             {

@@ -463,7 +463,7 @@ namespace DorneRo.Forms
         }
         #endregion
 
-        private void PosFormNew_Deactivate(object sender, EventArgs e)
+        private void PosFormDemo_Deactivate(object sender, EventArgs e)
         {
             DorneRo.Repository.PosRepository.CloseKeyboard();
         }

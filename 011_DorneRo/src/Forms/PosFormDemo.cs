@@ -150,7 +150,7 @@ namespace DorneRo.Forms
         #endregion
 
         #region Load
-        private void PosFormTest_Load(object sender, EventArgs e)
+        private void PosFormDemo_Load(object sender, EventArgs e)
         {
             this.Text = "ADG POS";
 

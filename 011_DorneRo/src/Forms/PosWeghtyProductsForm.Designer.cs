@@ -228,7 +228,7 @@ namespace DorneRo.Forms
             this.Name = "PosWeghtyProductsForm";
             this.ShowInTaskbar = false;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.POSWeghtyProductsFormNew_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PosWeghtyProductsForm_KeyDown);
             this.producstPanel.ResumeLayout(false);
             this.productsScrollPanel.ResumeLayout(false);
             this.tlpSearch.ResumeLayout(false);

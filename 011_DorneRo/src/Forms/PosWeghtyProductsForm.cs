@@ -268,7 +268,7 @@ namespace DorneRo.Forms
             }
         }
 
-        private void POSWeghtyProductsFormNew_KeyDown(object sender, KeyEventArgs e)
+        private void PosWeghtyProductsForm_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is on, so Escape cancels from any focused control.
             if (e.KeyCode == Keys.Escape)

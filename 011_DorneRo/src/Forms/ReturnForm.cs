@@ -160,7 +160,7 @@ namespace DorneRo.Forms
                 numpadPanelDemo.Dock = DockStyle.Top;
 
                 // Enter in the numpad quantity box applies the edit through EditDetailEvent.
-                numpadPanelDemo.ucQuantityChange1.txtQuantity.KeyDown += EditDetail_Enter;
+                numpadPanelDemo.ucQuantityChange1.txtQuantity.KeyDown += QuantityTxt_KeyDown;
                 numpadPanelDemo.ucQuantityChange1.txtQuantity.Enabled = false;
                 numpadPanelDemo.discountTypeGB.Enabled = false;
                 numpadPanelDemo.paymentPanel.RowStyles[0].Height = 0f;
@@ -613,7 +613,7 @@ namespace DorneRo.Forms
 			}
 		}
 
-		private void EditDetail_Enter(object sender, KeyEventArgs eventArgs)
+		private void QuantityTxt_KeyDown(object sender, KeyEventArgs eventArgs)
 		{
 			if (eventArgs.KeyCode == Keys.Return)
 			{
