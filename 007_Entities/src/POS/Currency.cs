@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using T = System.String;
 
 
 namespace Entities.POS
@@ -12,19 +11,19 @@ namespace Entities.POS
     {
         public List<CurrencyRate> CurrencyRates;
 
-        public T CurrencyCode { get; set; }
+        public string CurrencyCode { get; set; }
 
-        public T Name { get; set; }
+        public string Name { get; set; }
 
-        public T ShortDescription { get; set; }
+        public string ShortDescription { get; set; }
 
-        public T Status { get; set; }
+        public string Status { get; set; }
 
         public decimal Rate { get; set; }
 
-        public T Symbol { get; set; }
+        public string Symbol { get; set; }
 
-        public T Factor { get; set; }
+        public string Factor { get; set; }
 
         public int CurrencyId { get; set; }
 
@@ -48,13 +47,13 @@ namespace Entities.POS
 
         public decimal Total { get; set; }
 
-        public T CompanyCode { get; set; }
+        public string CompanyCode { get; set; }
 
-        public T InvoiceCode { get; set; }
+        public string InvoiceCode { get; set; }
 
-        public T CostCenterCode { get; set; }
+        public string CostCenterCode { get; set; }
 
-        public T TransactionCode { get; set; }
+        public string TransactionCode { get; set; }
 
         public decimal Amount
         {
@@ -68,9 +67,9 @@ namespace Entities.POS
             }
         }
 
-        public static T GetValueMember() => "CurrencyCode";
+        public static string GetValueMember() => "CurrencyCode";
 
-        public static T GetDisplayMember() => "Name";
+        public static string GetDisplayMember() => "Name";
 
         /// <summary>
         /// Converts originAmount from this currency into destinationCurrency. A zero amount and an

@@ -1,5 +1,4 @@
 using System;
-using T = System.String;
 
 namespace Entities.POS
 {
@@ -15,7 +14,7 @@ namespace Entities.POS
 
         public int DestinationCurrencyId { get; set; }
 
-        public T Factor { get; set; }
+        public string Factor { get; set; }
 
         public decimal Rate { get; set; }
 

@@ -1,5 +1,4 @@
 using System;
-using T = System.String;
 
 namespace Entities.POS
 {
@@ -42,21 +41,21 @@ namespace Entities.POS
             UpdatePhone = false;
         }
 
-        public T CompanyCode { get; set; }
+        public string CompanyCode { get; set; }
 
-        public T CustomerCode { get; set; }
+        public string CustomerCode { get; set; }
 
-        public T Phones { get; set; }
+        public string Phones { get; set; }
 
-        public T Name { get; set; }
+        public string Name { get; set; }
 
-        public T Address { get; set; }
+        public string Address { get; set; }
 
-        public T IdentificationCard { get; set; }
+        public string IdentificationCard { get; set; }
 
-        public T Rnc { get; set; }
+        public string Rnc { get; set; }
 
-        public T NcfType { get; set; }
+        public string NcfType { get; set; }
 
         public int LoyaltyCardId { get; set; }
 
@@ -64,11 +63,11 @@ namespace Entities.POS
 
         public int CreditConditions { get; set; }
 
-        public T CityName { get; set; }
+        public string CityName { get; set; }
 
-        public T BusinessName { get; set; }
+        public string BusinessName { get; set; }
 
-        public T Status { get; set; }
+        public string Status { get; set; }
 
         public int AuthorizationType { get; set; }
 
@@ -78,21 +77,21 @@ namespace Entities.POS
 
         public DateTime AuthorizationDate { get; set; }
 
-        public T ClosedCredit { get; set; }
+        public string ClosedCredit { get; set; }
 
-        public T DebtCollectorCode { get; set; }
+        public string DebtCollectorCode { get; set; }
 
-        public T ValidationMessage { get; set; }
+        public string ValidationMessage { get; set; }
 
-        public T PropietaryName { get; set; }
+        public string PropietaryName { get; set; }
 
-        public T SellerCode { get; set; }
+        public string SellerCode { get; set; }
 
-        public T ZoneCode { get; set; }
+        public string ZoneCode { get; set; }
 
-        public T FaxNumber { get; set; }
+        public string FaxNumber { get; set; }
 
-        public T CustomerEmail { get; set; }
+        public string CustomerEmail { get; set; }
 
         public bool NewCustomer { get; set; }
 

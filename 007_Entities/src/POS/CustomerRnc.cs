@@ -1,5 +1,4 @@
 using System;
-using T = System.String;
 
 namespace Entities.POS
 {
@@ -16,8 +15,8 @@ namespace Entities.POS
         /// Only rnc and name are required. The other strings default to empty and NcfTypeId to 0,
         /// while Address is never set here and stays null.
         /// </summary>
-        public CustomerRnc(T rnc, T name, T tradeName = "", T category = "", T paymentRegime = "", T status = "", T phone = "", 
-            int ncfTypeId = 0, T ncfTypeCode = "", T ncfTypeMessage = "")
+        public CustomerRnc(string rnc, string name, string tradeName = "", string category = "", string paymentRegime = "", string status = "", string phone = "", 
+            int ncfTypeId = 0, string ncfTypeCode = "", string ncfTypeMessage = "")
         {
             Rnc = rnc;
             Name = name;
@@ -30,16 +29,16 @@ namespace Entities.POS
             NcfTypeCode = ncfTypeCode;
             NcfTypeMessage = ncfTypeMessage;
         }
-        public T Rnc { get; set; }
-        public T Name { get; set; }
-        public T TradeName { get; set; }
-        public T Category { get; set; }
-        public T PaymentRegime { get; set; }
-        public T Status { get; set; }
-        public T Phone { get; set; }
-        public T Address { get; set; }
+        public string Rnc { get; set; }
+        public string Name { get; set; }
+        public string TradeName { get; set; }
+        public string Category { get; set; }
+        public string PaymentRegime { get; set; }
+        public string Status { get; set; }
+        public string Phone { get; set; }
+        public string Address { get; set; }
         public int NcfTypeId { get; set; }
-        public T NcfTypeCode { get; set; }
-        public T NcfTypeMessage { get; set; }
+        public string NcfTypeCode { get; set; }
+        public string NcfTypeMessage { get; set; }
     }
 }

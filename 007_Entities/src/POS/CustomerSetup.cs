@@ -1,4 +1,3 @@
-using T = System.String;
 
 namespace Entities.POS
 {
@@ -8,7 +7,7 @@ namespace Entities.POS
     /// </summary>
     public class CustomerSetup
     {
-        public T CompanyCode { get; set; }
+        public string CompanyCode { get; set; }
 
         public int Sequence { get; set; }
 
@@ -20,22 +19,22 @@ namespace Entities.POS
 
         public int SectorId { get; set; }
 
-        public T AreaCode { get; set; }
+        public string AreaCode { get; set; }
 
-        public T ReceivableTypeCode { get; set; }
+        public string ReceivableTypeCode { get; set; }
 
-        public T SellerCode { get; set; }
+        public string SellerCode { get; set; }
 
-        public T CollectorCode { get; set; }
+        public string CollectorCode { get; set; }
 
         public double CreditLimit { get; set; }
 
         public double Conditions { get; set; }
 
-        public T PriceType { get; set; }
+        public string PriceType { get; set; }
 
         public int NcfType { get; set; }
 
-        public T CustomerCode { get; set; }
+        public string CustomerCode { get; set; }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using T = System.String;
 
 namespace Entities.POS
 {
@@ -12,33 +11,33 @@ namespace Entities.POS
     {
         public int DealID { get; set; }
 
-        public T CompanyCode { get; set; }
+        public string CompanyCode { get; set; }
 
-        public T DealName { get; set; }
+        public string DealName { get; set; }
 
         public System.DateTime EndDate { get; set; }
 
         public int DealType { get; set; }
 
-        public T DealStatus { get; set; }
+        public string DealStatus { get; set; }
 
-        public T Referecence { get; set; }
+        public string Referecence { get; set; }
 
         public decimal ProductQuantity { get; set; }
 
         public DateTime StartDate { get; set; }
 
-        public T ProductName { get; set; }
+        public string ProductName { get; set; }
 
-        public T Reference2 { get; set; }
+        public string Reference2 { get; set; }
 
-        public T ProductName2 { get; set; }
+        public string ProductName2 { get; set; }
 
         public decimal DealQuantity { get; set; }
 
         public decimal DealPrice { get; set; }
 
-        public T DealTypeDescription { get; set; }
+        public string DealTypeDescription { get; set; }
 
         public decimal QuantityLimit { get; set; }
 
@@ -46,7 +45,7 @@ namespace Entities.POS
 
         public int UnitID { get; set; }
 
-        public T UnitDescription { get; set; }
+        public string UnitDescription { get; set; }
 
         /// <summary>
         /// No constructor initializes this list, so it is null until assigned.

@@ -1,5 +1,4 @@
 using System;
-using T = System.String;
 
 
 namespace Entities.POS
@@ -10,13 +9,13 @@ namespace Entities.POS
     /// </summary>
     public class Expense {
 
-        public T CompanyCode { get; set; }
+        public string CompanyCode { get; set; }
 
 
-        public T ExpenseCode { get; set; }
+        public string ExpenseCode { get; set; }
 
 
-        public T Beneficiary { get; set; }
+        public string Beneficiary { get; set; }
 
 
         public DateTime Date { get; set; }
@@ -28,31 +27,31 @@ namespace Entities.POS
         public double CashboxBalancingSequence { get; set; }
 
 
-        public T CashierCode { get; set; }
+        public string CashierCode { get; set; }
 
-        public T ExpenseType { get; set; }
+        public string ExpenseType { get; set; }
 
-        public T NoteOne { get; set; }
+        public string NoteOne { get; set; }
 
-        public T NoteTwo { get; set; }
-
-
-        public T Status { get; set; }
+        public string NoteTwo { get; set; }
 
 
-        public T User { get; set; }
+        public string Status { get; set; }
 
 
-        public T CashboxCode { get; set; }
+        public string User { get; set; }
 
 
-        public T Advance { get; set; }
+        public string CashboxCode { get; set; }
 
-        public T DateAndTime { get; set; }
 
-        public T CostCenterCode { get; set; }
+        public string Advance { get; set; }
 
-        public T TypeCode { get; set; }
+        public string DateAndTime { get; set; }
+
+        public string CostCenterCode { get; set; }
+
+        public string TypeCode { get; set; }
 
         public int Sequence { get; set; }
 

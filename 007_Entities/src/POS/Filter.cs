@@ -1,5 +1,4 @@
 using System;
-using T = System.String;
 
 namespace Entities.POS
 {
@@ -51,21 +50,21 @@ namespace Entities.POS
             SearchByCodeOrId = 0;
         }
 
-        public T CompanyCode { get; set; }
+        public string CompanyCode { get; set; }
 
-        public T CompanyCatalogCode { get; set; }
+        public string CompanyCatalogCode { get; set; }
 
-        public T CompanyCustomerCatalogCode { get; set; }
+        public string CompanyCustomerCatalogCode { get; set; }
 
-        public T TransactionCode { get; set; }
+        public string TransactionCode { get; set; }
 
-        public T CostCenterCode { get; set; }
+        public string CostCenterCode { get; set; }
 
-        public T DocumentCode { get; set; }
+        public string DocumentCode { get; set; }
 
-        public T CustomerCode { get; set; }
+        public string CustomerCode { get; set; }
 
-        public T CustomerName { get; set; }
+        public string CustomerName { get; set; }
 
         public DateTime FromDate { get; set; }
 
@@ -75,7 +74,7 @@ namespace Entities.POS
 
         public double ToAmount { get; set; }
 
-        public T Status { get; set; }
+        public string Status { get; set; }
 
         public int SearchByCodeOrId { get; set; }
 

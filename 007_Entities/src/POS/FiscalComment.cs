@@ -1,27 +1,26 @@
 using System;
-using T = System.String;
 
 namespace Entities.POS
 {
     public class FiscalComment
     {
 
-        public T CompanyCode { get; set; }
+        public string CompanyCode { get; set; }
 
 
-        public T CashboxCode { get; set; }
+        public string CashboxCode { get; set; }
 
 
-        public T CommentType { get; set; }
+        public string CommentType { get; set; }
 
 
-        public T Identifier { get; set; }
+        public string Identifier { get; set; }
 
 
-        public T IdentifierLabel { get; set; }
+        public string IdentifierLabel { get; set; }
 
 
-        public T Style { get; set; }
+        public string Style { get; set; }
 
         public bool IsBarcode { get; set; }
 
@@ -31,14 +30,14 @@ namespace Entities.POS
 
         public int Order { get; set; }
 
-        public T IdentifierDescription { get; set; }
+        public string IdentifierDescription { get; set; }
 
-        public T IdentifierEntity { get; set; }
+        public string IdentifierEntity { get; set; }
 
 
-        public T Alignment { get; set; }
+        public string Alignment { get; set; }
 
-        public T Value { get; set; }
+        public string Value { get; set; }
 
         /// <summary>
         /// Pads Value for a fixed-width line. "R" right-aligns, "C" pads by half of the free space,

@@ -1,4 +1,3 @@
-using T = System.String;
 
 namespace Entities.POS
 {
@@ -15,7 +14,7 @@ namespace Entities.POS
         /// The parameters share the property names, which is why this. is needed. IdentifierLabel
         /// is optional and defaults to empty.
         /// </summary>
-        public FiscalCommentIdentifier(T Identifier, T IdentifierDescription, T IdentifierEntity,T IdentifierLabel = "")
+        public FiscalCommentIdentifier(string Identifier, string IdentifierDescription, string IdentifierEntity,string IdentifierLabel = "")
         {
             this.Identifier = Identifier;
             this.IdentifierDescription = IdentifierDescription;
@@ -23,20 +22,20 @@ namespace Entities.POS
             this.IdentifierLabel = IdentifierLabel;
         }
 
-        public T Identifier { get; set; }
+        public string Identifier { get; set; }
 
-        public T IdentifierDescription { get; set; }
+        public string IdentifierDescription { get; set; }
 
-        public T IdentifierEntity { get; set; }
+        public string IdentifierEntity { get; set; }
 
-        public T IdentifierLabel { get; set; }
+        public string IdentifierLabel { get; set; }
 
         /// <summary>
         /// These return binding member names, which must match the property names.
         /// </summary>
-        public static T GetValueMember() => "Identifier";
+        public static string GetValueMember() => "Identifier";
 
-        public static T GetDisplayMember() => "IdentifierDescription";
+        public static string GetDisplayMember() => "IdentifierDescription";
 
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using T = System.String;
 
 namespace Entities.POS
 {
@@ -12,22 +11,22 @@ namespace Entities.POS
         /// <summary>
         /// The parameters share the property names, so this. is needed to assign the properties.
         /// </summary>
-        public FiscalCommentStyle(T CommentStyle, T CommentStyleDescription)
+        public FiscalCommentStyle(string CommentStyle, string CommentStyleDescription)
         {
             this.CommentStyle = CommentStyle;
             this.CommentStyleDescription = CommentStyleDescription;
         }
 
-        public T CommentStyle { get; set; }
+        public string CommentStyle { get; set; }
 
-        public T CommentStyleDescription { get; set; }
+        public string CommentStyleDescription { get; set; }
 
         /// <summary>
         /// These return binding member names, which must match the property names.
         /// </summary>
-        public static T GetValueMember() => "CommentStyle";
+        public static string GetValueMember() => "CommentStyle";
 
-        public static T GetDisplayMember() => "CommentStyleDescription";
+        public static string GetDisplayMember() => "CommentStyleDescription";
 
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using T = System.String;
 
 namespace Entities.POS
 {
@@ -12,22 +11,22 @@ namespace Entities.POS
         /// <summary>
         /// The parameters share the property names, so this. is needed to assign the properties.
         /// </summary>
-        public FiscalCommentType(T CommentType, T CommentTypeDescription)
+        public FiscalCommentType(string CommentType, string CommentTypeDescription)
         {
             this.CommentType = CommentType;
             this.CommentTypeDescription = CommentTypeDescription;
         }
 
-        public T CommentType { get; set; }
+        public string CommentType { get; set; }
 
-        public T CommentTypeDescription { get; set; }
+        public string CommentTypeDescription { get; set; }
 
         /// <summary>
         /// These return binding member names, which must match the property names.
         /// </summary>
-        public static T GetValueMember() => "CommentType";
+        public static string GetValueMember() => "CommentType";
 
-        public static T GetDisplayMember() => "CommentTypeDescription";
+        public static string GetDisplayMember() => "CommentTypeDescription";
 
     }
 }

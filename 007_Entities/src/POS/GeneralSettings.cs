@@ -1,5 +1,4 @@
 using System;
-using T = System.String;
 
 namespace Entities.POS
 {
@@ -13,7 +12,7 @@ namespace Entities.POS
     {
         #region General Settings
 
-        public T CompanyCode { get; set; }
+        public string CompanyCode { get; set; }
 
 
         public int ValidateSellerInPos { get; set; }
@@ -103,7 +102,7 @@ namespace Entities.POS
         /// <summary>
         /// This is a string, not a bool like most other flags here.
         /// </summary>
-        public T ControlPricesUnderMinimun { get; set; }
+        public string ControlPricesUnderMinimun { get; set; }
 
 
         public bool UseAsteriskSearchProduct { get; set; }

@@ -1,5 +1,4 @@
 using System;
-using T = System.String;
 
 namespace Entities.POS
 {
@@ -22,7 +21,7 @@ namespace Entities.POS
             AdvancePayment = null;
         }
 
-        public T Addressee { get; set; }
+        public string Addressee { get; set; }
 
         public decimal Amount { get; set; }
 
@@ -30,15 +29,15 @@ namespace Entities.POS
 
         public DateTime Expirationdate { get; set; }
 
-        public T CompanyCode { get; set; }
+        public string CompanyCode { get; set; }
 
 
         public int GiftCardId { get; set; }
 
-        public T GiftCardCode { get; set; }
+        public string GiftCardCode { get; set; }
 
 
-        public T GiftCardStatus { get; set; }
+        public string GiftCardStatus { get; set; }
 
         public AdvancePayment AdvancePayment { get; set; }
     }
