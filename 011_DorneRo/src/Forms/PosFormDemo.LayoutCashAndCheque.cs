@@ -17,12 +17,7 @@ namespace DorneRo.Forms
     using CustomLibrary.Controls.User;
     using CustomLibrary;
     using Newtonsoft.Json;
-    using SysIo = System.IO;
     using DorneRo.Strings;
-
-    using SD = System.Drawing;
-    using SWF = System.Windows.Forms;
-    using SviBaseForm = CustomLibrary.Controls.Forms.BaseForm;
 
     public partial class PosFormDemo : BaseForm
     {
