@@ -213,7 +213,7 @@ namespace Devices
                             response = Convert.ToChar(sp.ReadByte());
                             stringBuilder.Append(response);
                         }
-                        while (!response.Equals('\u0003') && !response.Equals(CardNetHelper.ControlCharacters.EOT));
+                        while (!response.Equals(CardNetHelper.ControlCharacters.ETX) && !response.Equals(CardNetHelper.ControlCharacters.EOT));
                     }
                     catch (TimeoutException EX) { throw new Exception(CardNetHelper.Messages.Warnings.TimeoutPOS(this.ComReadWriteTimeout), EX); }
 

@@ -319,7 +319,7 @@ namespace Devices
             int precio = (int)(pnprecio * 100);
             pnitbis = (short)(pnitbis * 100);
             int cantidad = (int)(pncantidad * 100);
-            int tt = (int)(100);
+            int oneUnit = 100;
 
             int rres = 0;
             
@@ -349,7 +349,7 @@ namespace Devices
                 int pndes = (int)pndescuento;
                 // The discount goes out as a separate type 2 line with quantity 1.00 (100) and the
                 // discounted amount in hundredths, reusing the tax rate already scaled by 100.
-                rres = impresorafiscal.ItemCF(2, pcdesext1, pcdesext2, pcdesext3, pcdesext4, pcdesext5, pcdesext6, pcdesext7, pcdesext8, pcdesext9, pcdescripcion, tt, pndes, pnitbis);
+                rres = impresorafiscal.ItemCF(2, pcdesext1, pcdesext2, pcdesext3, pcdesext4, pcdesext5, pcdesext6, pcdesext7, pcdesext8, pcdesext9, pcdescripcion, oneUnit, pndes, pnitbis);
 
                 return rres;
             }

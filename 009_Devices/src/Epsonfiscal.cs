@@ -125,7 +125,7 @@ public class Epsonfiscal
         this.Initialize();
         return x;
     }
-    public int CerrarPuerto() { return (int)CloseSerialPort(); }
+    public int CerrarPuerto() { return CloseSerialPort(); }
     /// <summary>
     /// Reads the printer status. Reply fields 0..3 after fld_xnumber are parsed as integers, so a
     /// blank field throws FormatException.
@@ -633,8 +633,7 @@ public class Epsonfiscal
         this.AgregaCampo(sMessage);
         sMessage = Convert.ToString('\0') + Convert.ToString('\0');
         this.AgregaCampo(sMessage);
-        int num2 = this.EjecutaComando();
-        return num2;
+        return this.EjecutaComando();
     }
 
     /// <summary>

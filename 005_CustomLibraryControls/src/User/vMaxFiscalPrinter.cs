@@ -449,7 +449,7 @@ namespace CustomLibrary.Controls.User
                 // Until then the field is empty and no gross-up happens.
                 if (num > 0.0 && if_discriminaritbis == "S")
                 {
-                    pndescuento *= 1.0 + (double)Math.Round(num / 100.0, 2);
+                    pndescuento *= 1.0 + Math.Round(num / 100.0, 2);
                 }
 
                 pcdescripcion = "Descuento";

@@ -62,7 +62,7 @@ namespace Entities.POS
             CustomerName = invoice.CustomerName;
             // A blank invoice type string falls back to Cash; a non-numeric one throws from
             // Convert.ToInt32, and a null one throws on Trim.
-            InvoiceType = !string.IsNullOrEmpty(invoice.InvoiceType.Trim()) ? Convert.ToInt32(invoice.InvoiceType.Trim()) : Convert.ToInt32(((int)Constants.InvoiceType.Cash));
+            InvoiceType = !string.IsNullOrEmpty(invoice.InvoiceType.Trim()) ? Convert.ToInt32(invoice.InvoiceType.Trim()) : (int)Constants.InvoiceType.Cash;
             CustomerAddress = invoice.CustomerAddress;
             CustomerCity = invoice.CustomerCity;
             CustomerPhone = invoice.CustomerPhone;

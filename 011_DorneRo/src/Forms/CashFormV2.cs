@@ -63,15 +63,15 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
 
     private void CashFormV2_Load(object sender, EventArgs eventArgs)
     {
-        ((Control)ucNumericKeyBoard1.btnEnter).Click += delegate
+        ucNumericKeyBoard1.btnEnter.Click += delegate
         {
             // The keypad's Enter behaves the same as pressing Enter in the amount box.
             SetCurrencyAmount();
         };
         SetCurrencies(AppRepository.currencies);
-        ((Control)pendingAmountLbl).Text = AppRepository.functionalCurrency.Symbol + "$" + pending_amount.ToString(repository.AmountDecimalFormat);
-        ((Control)amountTxt).Focus();
-        ((Control)amountTxt).Select();
+        pendingAmountLbl.Text = AppRepository.functionalCurrency.Symbol + "$" + pending_amount.ToString(repository.AmountDecimalFormat);
+        amountTxt.Focus();
+        amountTxt.Select();
     }
 
     public void Cancelar()
@@ -99,7 +99,7 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
                     Tag = currency.CurrencyCode.Trim(),
                     ForeColor = System.Drawing.Color.White
                 };
-                ((Control)cRadioButton).Click += delegate
+                cRadioButton.Click += delegate
                 {
                     SetCurrency();
                 };
@@ -142,9 +142,9 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
         // A negative value means money is still owed. The label then shows 0.00 and stays hidden
         // until the change is above zero. Example: 500 owed and 600 paid gives 100.
         cashback = cash_total - pending_amount;
-        ((Control)cashTotalLbl).Text = "Efectivo: " + AppRepository.functionalCurrency.Symbol + "$" + cash_total.ToString(repository.AmountDecimalFormat);
-        ((Control)cashbackLbl).Text = "Devuelta: - " + AppRepository.functionalCurrency.Symbol + "$" + ((cashback < 0m) ? "0.00" : cashback.ToString(repository.AmountDecimalFormat));
-        ((Control)cashbackLbl).Visible = cashback > 0m;
+        cashTotalLbl.Text = "Efectivo: " + AppRepository.functionalCurrency.Symbol + "$" + cash_total.ToString(repository.AmountDecimalFormat);
+        cashbackLbl.Text = "Devuelta: - " + AppRepository.functionalCurrency.Symbol + "$" + ((cashback < 0m) ? "0.00" : cashback.ToString(repository.AmountDecimalFormat));
+        cashbackLbl.Visible = cashback > 0m;
     }
 
     private void SetCurrencyAmount()
@@ -155,7 +155,7 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
             // The parsed value replaces the currency's amount; it is not added to it. Empty or
             // non-numeric text leaves the amount as it was.
             decimal parsedAmount;
-            if (!decimal.TryParse(((Control)amountTxt).Text.ToString().Trim(), out parsedAmount))
+            if (!decimal.TryParse(amountTxt.Text.ToString().Trim(), out parsedAmount))
             {
                 return;
             }
@@ -205,8 +205,8 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
             text += ((!AppRepository.functionalCurrency.CurrencyCode.Trim().Equals(selectedCurrency.CurrencyCode.Trim()))
                 ? " (" + selectedCurrency.Symbol.Trim() + "$" + pending_amount_functional_currency.ToString(repository.AmountDecimalFormat) + ")"
                 : string.Empty);
-            ((Control)amountToPayLlb).Text = text;
-            ((Control)amountTxt).Text = selectedCurrency.Amount.ToString("0.00");
+            amountToPayLlb.Text = text;
+            amountTxt.Text = selectedCurrency.Amount.ToString("0.00");
             if (selectedCurrency.ShortDescription.Trim().Equals("DOP") || selectedCurrency.ShortDescription.Trim().Equals("USD") || selectedCurrency.ShortDescription.Trim().Equals("EUR"))
             {
                 SetBills(pending_amount_functional_currency, selectedCurrency.ShortDescription.Trim());
@@ -218,18 +218,18 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
                 decimal num = pending_amount - cash_total;
                 if (num > 0m)
                 {
-                    ((Control)btnCashTotal).Enabled = true;
-                    ((Control)btnCashTotal).Text = "$" + num.ToString(repository.AmountDecimalFormat);
+                    btnCashTotal.Enabled = true;
+                    btnCashTotal.Text = "$" + num.ToString(repository.AmountDecimalFormat);
                 }
             }
         }
         else
         {
-            ((Control)amountToPayLlb).Text = "Monto a pagar";
-            ((Control)amountTxt).Text = "0.00";
+            amountToPayLlb.Text = "Monto a pagar";
+            amountTxt.Text = "0.00";
         }
-        ((Control)amountTxt).Focus();
-        ((Control)amountTxt).Select();
+        amountTxt.Focus();
+        amountTxt.Select();
     }
 
     private void AcceptBtn_Click(object sender, EventArgs e)
@@ -260,20 +260,20 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
 
     public void ClearBillsButtons()
     {
-        ((Control)btnCash1).Enabled = false;
-        ((Control)btnCash2).Enabled = false;
-        ((Control)btnCash3).Enabled = false;
-        ((Control)btnCash4).Enabled = false;
-        ((Control)btnCash5).Enabled = false;
-        ((Control)btnCash6).Enabled = false;
-        ((Control)btnCashTotal).Enabled = false;
-        ((Control)btnCash1).Text = "";
-        ((Control)btnCash2).Text = "";
-        ((Control)btnCash3).Text = "";
-        ((Control)btnCash4).Text = "";
-        ((Control)btnCash5).Text = "";
-        ((Control)btnCash6).Text = "";
-        ((Control)btnCashTotal).Text = "";
+        btnCash1.Enabled = false;
+        btnCash2.Enabled = false;
+        btnCash3.Enabled = false;
+        btnCash4.Enabled = false;
+        btnCash5.Enabled = false;
+        btnCash6.Enabled = false;
+        btnCashTotal.Enabled = false;
+        btnCash1.Text = "";
+        btnCash2.Text = "";
+        btnCash3.Text = "";
+        btnCash4.Text = "";
+        btnCash5.Text = "";
+        btnCash6.Text = "";
+        btnCashTotal.Text = "";
     }
 
     public void SetBills(decimal amount, string currency)
@@ -285,38 +285,38 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
         {
             return;
         }
-        ((Control)btnCashTotal).Enabled = true;
-        ((Control)btnCashTotal).Text = "$" + amount.ToString(repository.AmountDecimalFormat);
+        btnCashTotal.Enabled = true;
+        btnCashTotal.Text = "$" + amount.ToString(repository.AmountDecimalFormat);
         if (billsToUse.Count <= 0)
         {
             return;
         }
-        ((Control)btnCash1).Enabled = true;
-        ((Control)btnCash1).Text = "$" + billsToUse[0].ToString(repository.AmountFormat);
+        btnCash1.Enabled = true;
+        btnCash1.Text = "$" + billsToUse[0].ToString(repository.AmountFormat);
         if (billsToUse.Count > 1)
         {
-            ((Control)btnCash2).Enabled = true;
-            ((Control)btnCash2).Text = "$" + billsToUse[1].ToString(repository.AmountFormat);
+            btnCash2.Enabled = true;
+            btnCash2.Text = "$" + billsToUse[1].ToString(repository.AmountFormat);
         }
         if (billsToUse.Count > 2)
         {
-            ((Control)btnCash3).Enabled = true;
-            ((Control)btnCash3).Text = "$" + billsToUse[2].ToString(repository.AmountFormat);
+            btnCash3.Enabled = true;
+            btnCash3.Text = "$" + billsToUse[2].ToString(repository.AmountFormat);
         }
         if (billsToUse.Count > 3)
         {
-            ((Control)btnCash4).Enabled = true;
-            ((Control)btnCash4).Text = "$" + billsToUse[3].ToString(repository.AmountFormat);
+            btnCash4.Enabled = true;
+            btnCash4.Text = "$" + billsToUse[3].ToString(repository.AmountFormat);
         }
         if (billsToUse.Count > 4)
         {
-            ((Control)btnCash5).Enabled = true;
-            ((Control)btnCash5).Text = "$" + billsToUse[4].ToString(repository.AmountFormat);
+            btnCash5.Enabled = true;
+            btnCash5.Text = "$" + billsToUse[4].ToString(repository.AmountFormat);
         }
         if (billsToUse.Count > 5)
         {
-            ((Control)btnCash6).Enabled = true;
-            ((Control)btnCash6).Text = "$" + billsToUse[5].ToString(repository.AmountFormat);
+            btnCash6.Enabled = true;
+            btnCash6.Text = "$" + billsToUse[5].ToString(repository.AmountFormat);
         }
     }
 
@@ -328,7 +328,7 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
         {
             if (billsToUse.Count > 0)
             {
-                ((Control)amountTxt).Text = billsToUse[0].ToString(repository.AmountDecimalFormat);
+                amountTxt.Text = billsToUse[0].ToString(repository.AmountDecimalFormat);
                 SetCurrencyAmount();
             }
         }
@@ -336,7 +336,7 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
         {
             if (billsToUse.Count > 1)
             {
-                ((Control)amountTxt).Text = billsToUse[1].ToString(repository.AmountDecimalFormat);
+                amountTxt.Text = billsToUse[1].ToString(repository.AmountDecimalFormat);
                 SetCurrencyAmount();
             }
         }
@@ -344,7 +344,7 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
         {
             if (billsToUse.Count > 2)
             {
-                ((Control)amountTxt).Text = billsToUse[2].ToString(repository.AmountDecimalFormat);
+                amountTxt.Text = billsToUse[2].ToString(repository.AmountDecimalFormat);
                 SetCurrencyAmount();
             }
         }
@@ -352,7 +352,7 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
         {
             if (billsToUse.Count > 3)
             {
-                ((Control)amountTxt).Text = billsToUse[3].ToString(repository.AmountDecimalFormat);
+                amountTxt.Text = billsToUse[3].ToString(repository.AmountDecimalFormat);
                 SetCurrencyAmount();
             }
         }
@@ -360,7 +360,7 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
         {
             if (billsToUse.Count > 4)
             {
-                ((Control)amountTxt).Text = billsToUse[4].ToString(repository.AmountDecimalFormat);
+                amountTxt.Text = billsToUse[4].ToString(repository.AmountDecimalFormat);
                 SetCurrencyAmount();
             }
         }
@@ -368,13 +368,13 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
         {
             if (billsToUse.Count > 5)
             {
-                ((Control)amountTxt).Text = billsToUse[5].ToString(repository.AmountDecimalFormat);
+                amountTxt.Text = billsToUse[5].ToString(repository.AmountDecimalFormat);
                 SetCurrencyAmount();
             }
         }
         else if (sender == btnCashTotal && pending_amount_functional_currency > 0m)
         {
-            ((Control)amountTxt).Text = pending_amount_functional_currency.ToString(repository.AmountDecimalFormat);
+            amountTxt.Text = pending_amount_functional_currency.ToString(repository.AmountDecimalFormat);
             SetCurrencyAmount();
         }
     }

@@ -1056,8 +1056,6 @@ namespace DorneRo.Repository
                 posCustomer.Top = screen.Bounds.Height;
                 posCustomer.StartPosition = FormStartPosition.Manual;
                 posCustomer.Location = screen.Bounds.Location;
-                Point pptg = new Point(screen.Bounds.Location.X, screen.Bounds.Location.Y);
-                posCustomer.Location = pptg;
                 posCustomer.Show();
 
             }
