@@ -15,7 +15,7 @@ namespace Entities.POS
             // Recalculate and the payment methods run without null checks.
             GrossAmount = TaxAmount = DiscountAmount = Amount = DifferenceAmount = CashAmount = CardAmount = CardAmountCollected = ChequeAmount = BankTransferAmount = BonusAmount = BussinessBonusAmount = AdvancePaymentAmount = TotalCost = ExpenseOne = ExpenseTwo = decimal.Zero;
 
-            InvoiceType = 2;
+            InvoiceType = (int)Constants.InvoiceType.Cash;
 
             Details = new BindingList<InvoiceDetailTemporary>();
             PaymentDocuments = new List<PaymentDocument>();
@@ -177,7 +177,7 @@ namespace Entities.POS
         /// </summary>
         public InvoiceHeaderTemporary(Layaway layaway, Currency destinationCurrency)
         {
-            InvoiceType = 2;
+            InvoiceType = (int)Constants.InvoiceType.Cash;
             CompanyCode = layaway.CompanyCode?.Trim() ?? string.Empty;
             InvoiceCode = string.Empty;
             CustomerCode = layaway.CustomerCode?.Trim() ?? string.Empty;
@@ -677,11 +677,11 @@ namespace Entities.POS
         {
             if (this.PaymentsAmount > decimal.Zero)
             {
-                this.InvoiceType = 2;
+                this.InvoiceType = (int)Constants.InvoiceType.Cash;
             }
             else
             {
-                this.InvoiceType = 1;
+                this.InvoiceType = (int)Constants.InvoiceType.Credit;
             }
         }
 
@@ -825,7 +825,7 @@ namespace Entities.POS
         /// </summary>
         public void SetCreditInvoice(Customer customer)
         {
-            InvoiceType = 1;
+            InvoiceType = (int)Constants.InvoiceType.Credit;
             CustomerCode = customer.CustomerCode;
             CustomerName = customer.Name;
             AuthorizationType = customer.AuthorizationType;

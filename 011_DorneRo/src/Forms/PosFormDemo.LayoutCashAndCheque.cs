@@ -153,7 +153,7 @@ namespace DorneRo.Forms
             otherOptionsPanelControl.editInvoiceBtn.Enabled = !AppRepository.cashbox.EditInvoice;
             // Printer settings is the one option that follows a positive setting: it is enabled
             // only when Fiscal is exactly 1.
-            otherOptionsPanelControl.printerSettingsBtn.Enabled = AppRepository.cashbox.Fiscal == 1;
+            otherOptionsPanelControl.printerSettingsBtn.Enabled = AppRepository.cashbox.Fiscal == (int)Entities.POS.Cashbox.FiscalPrinter.Fiscal;
             otherOptionsPanelControl.salesReturnsBtn.Enabled = !AppRepository.cashbox.SaleReturns;
             otherOptionsPanelControl.layawayBtn.Enabled = !AppRepository.cashbox.SetAsideInquiry;
             otherOptionsPanelControl.collectReceiptBtn.Enabled = !AppRepository.cashbox.IncomeReceipt;

@@ -197,7 +197,7 @@ namespace DorneRo.Repository
 
         public static async void OpenCashDrawer(Form parent)
         {
-            if (AppRepository.cashbox.SetCashDrawer == 2)
+            if (AppRepository.cashbox.SetCashDrawer == (int)Entities.POS.Cashbox.CashDrawer.OnlyWhenAbort)
             {
                 return;
             }
@@ -220,7 +220,7 @@ namespace DorneRo.Repository
 
             if (AppRepository.cashbox.CashDrawerConnection.Equals(1))
             {
-                if (AppRepository.cashbox.Fiscal.Equals(1))
+                if (AppRepository.cashbox.Fiscal == (int)Entities.POS.Cashbox.FiscalPrinter.Fiscal)
                 {
                     PrinterRepository.OpenCashDrawer(parent);
                 }
@@ -1305,7 +1305,7 @@ namespace DorneRo.Repository
 
         public static async Task PrintInvoiceInProcess(Thread clearSaleThread, Form parent)
         {
-            if (AppRepository.cashbox.Fiscal.Equals(1))
+            if (AppRepository.cashbox.Fiscal == (int)Entities.POS.Cashbox.FiscalPrinter.Fiscal)
             {
                 bool printed = PrinterRepository.FiscalPrinting(parent);
 
@@ -1358,7 +1358,7 @@ namespace DorneRo.Repository
 
         public static async Task PrintReturnInProcess(Thread clearThread, Form parent)
         {
-            if (!AppRepository.cashbox.Fiscal.Equals(1))
+            if (AppRepository.cashbox.Fiscal != (int)Entities.POS.Cashbox.FiscalPrinter.Fiscal)
             {
                 try
                 {

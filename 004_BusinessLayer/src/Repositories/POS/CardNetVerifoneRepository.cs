@@ -82,7 +82,7 @@ namespace BusinessLayer.Repositories.POS
                     var voucher = new Vouchers();
                     voucher.ApplicationVersion = "0";
                     voucher.PaymentWay = 1;
-                    voucher.Provider = 1;
+                    voucher.Provider = (int)VerifoneRepository.Provider.CardNET;
                     voucher.DigitalSign = string.Empty;
                     if (cardNet != null)
                     {
@@ -161,7 +161,7 @@ namespace BusinessLayer.Repositories.POS
             // Convert.ToInt32 throws when TransactionId is out of range or not a number, and this
             // method has no catch.
             retvalue = cardNet.Refund(cardReaderOperation.Amount, cardReaderOperation.TaxAmount, 0, Convert.ToInt32(cardReaderOperation.TransactionId));
-            await VouchersRepository.InsertLog(new LogVouchers() { Provider = 1, PetitionType = 1, DataLog = cardNet.XMLResponse ?? string.Empty, OperationType = 2 });
+            await VouchersRepository.InsertLog(new LogVouchers() { Provider = (int)VerifoneRepository.Provider.CardNET, PetitionType = 1, DataLog = cardNet.XMLResponse ?? string.Empty, OperationType = (int)VerifoneRepository.OperationType.Refund });
 
             if (retvalue)
             {
@@ -195,7 +195,7 @@ namespace BusinessLayer.Repositories.POS
                 return retvalue;
             }
             retvalue = cardNet.Annulment(cardReaderOperation);
-            await VouchersRepository.InsertLog(new LogVouchers() { Provider = 1, PetitionType = 1, DataLog = cardNet.XMLResponse ?? string.Empty, OperationType = 4 });
+            await VouchersRepository.InsertLog(new LogVouchers() { Provider = (int)VerifoneRepository.Provider.CardNET, PetitionType = 1, DataLog = cardNet.XMLResponse ?? string.Empty, OperationType = (int)VerifoneRepository.OperationType.Annulment });
 
             if (retvalue)
             {
@@ -236,7 +236,7 @@ namespace BusinessLayer.Repositories.POS
                 return retvalue;
             }
             retvalue = cardNet.Closure();
-            await VouchersRepository.InsertLog(new LogVouchers() { Provider = 1, PetitionType = 1, DataLog = cardNet.XMLResponse ?? string.Empty, OperationType = 3 });
+            await VouchersRepository.InsertLog(new LogVouchers() { Provider = (int)VerifoneRepository.Provider.CardNET, PetitionType = 1, DataLog = cardNet.XMLResponse ?? string.Empty, OperationType = (int)VerifoneRepository.OperationType.Closure });
 
             if (retvalue)
             {

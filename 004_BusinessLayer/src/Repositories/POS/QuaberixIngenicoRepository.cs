@@ -67,7 +67,7 @@ namespace BusinessLayer.Repositories.POS
                 retvalue = quaberixIngenico.Sale(saleAmount, tax);
                 // The raw response is logged before the result is read, so declined and approved
                 // sales both leave a log row.
-                await VouchersRepository.InsertLog(new LogVouchers() { Provider = 2, PetitionType = 1, DataLog = quaberixIngenico.XMLResponse ?? string.Empty, OperationType = 1 });
+                await VouchersRepository.InsertLog(new LogVouchers() { Provider = (int)VerifoneRepository.Provider.Quaberix, PetitionType = 1, DataLog = quaberixIngenico.XMLResponse ?? string.Empty, OperationType = (int)VerifoneRepository.OperationType.Sale });
 
                 if (retvalue)
                 {
@@ -91,7 +91,7 @@ namespace BusinessLayer.Repositories.POS
                         AppliedAmount = quaberixIngenico.Amount,
                         Host = 0,
                         PaymentWay = 1,
-                        Provider = 2,
+                        Provider = (int)VerifoneRepository.Provider.Quaberix,
                         Printing = quaberixIngenico.Printing ?? string.Empty,
                         DigitalSign = quaberixIngenico.Signature ?? string.Empty,
                         TaxAmount = quaberixIngenico.Tax,
@@ -147,7 +147,7 @@ namespace BusinessLayer.Repositories.POS
                     return retvalue;
                 }
                 retvalue = quaberixIngenico.Refund(cardReaderOperation.Amount, cardReaderOperation.TaxAmount);
-                await VouchersRepository.InsertLog(new LogVouchers() { Provider = 2, PetitionType = 1, DataLog = quaberixIngenico.XMLResponse ?? string.Empty, OperationType = 2 });
+                await VouchersRepository.InsertLog(new LogVouchers() { Provider = (int)VerifoneRepository.Provider.Quaberix, PetitionType = 1, DataLog = quaberixIngenico.XMLResponse ?? string.Empty, OperationType = (int)VerifoneRepository.OperationType.Refund });
 
                 if (retvalue)
                 {
@@ -196,7 +196,7 @@ namespace BusinessLayer.Repositories.POS
                 retvalue = quaberixIngenico.Annulment(cardReaderOperation.Amount, cardReaderOperation.TaxAmount, cardReaderOperation.RecoveryReference);
                 // Operation type 4 marks a void in the log; sale, refund and closure use 1, 2 and
                 // 3.
-                await VouchersRepository.InsertLog(new LogVouchers() { Provider = 2, PetitionType = 1, DataLog = quaberixIngenico.XMLResponse ?? string.Empty, OperationType = 4 });
+                await VouchersRepository.InsertLog(new LogVouchers() { Provider = (int)VerifoneRepository.Provider.Quaberix, PetitionType = 1, DataLog = quaberixIngenico.XMLResponse ?? string.Empty, OperationType = (int)VerifoneRepository.OperationType.Annulment });
 
                 if (retvalue)
                 {
@@ -242,7 +242,7 @@ namespace BusinessLayer.Repositories.POS
                     return retvalue;
                 }
                 retvalue = quaberixIngenico.Closure();
-                await VouchersRepository.InsertLog(new LogVouchers() { Provider = 2, PetitionType = 1, DataLog = quaberixIngenico.XMLResponse ?? string.Empty, OperationType = 3 });
+                await VouchersRepository.InsertLog(new LogVouchers() { Provider = (int)VerifoneRepository.Provider.Quaberix, PetitionType = 1, DataLog = quaberixIngenico.XMLResponse ?? string.Empty, OperationType = (int)VerifoneRepository.OperationType.Closure });
 
                 if (retvalue)
                 {

@@ -62,7 +62,7 @@ namespace BusinessLayer.Repositories.POS
                     return retvalue;
                 }
                 retvalue = quaberix.Sale(saleAmount, tax, orderid, 1);
-                await VouchersRepository.InsertLog(new LogVouchers() { Provider = 2, PetitionType = 1, DataLog = quaberix.XMLResponse ?? string.Empty, OperationType = 1 });
+                await VouchersRepository.InsertLog(new LogVouchers() { Provider = (int)VerifoneRepository.Provider.Quaberix, PetitionType = 1, DataLog = quaberix.XMLResponse ?? string.Empty, OperationType = (int)VerifoneRepository.OperationType.Sale });
 
                 if (retvalue)
                 {
@@ -83,7 +83,7 @@ namespace BusinessLayer.Repositories.POS
                         AppliedAmount = quaberix.Amount,
                         Host = 0,
                         PaymentWay = 1,
-                        Provider = 2,
+                        Provider = (int)VerifoneRepository.Provider.Quaberix,
                         Printing = quaberix.Printing ?? string.Empty,
                         ReceiptMerchant = quaberix.ReceiptMerchant ?? string.Empty,
                         DigitalSign = quaberix.Signature ?? string.Empty,
@@ -129,7 +129,7 @@ namespace BusinessLayer.Repositories.POS
                     return retvalue;
                 }
                 retvalue = quaberix.Refund(cardReaderOperation.Amount, cardReaderOperation.TaxAmount, cardReaderOperation.RecoveryReference, 1);
-                await VouchersRepository.InsertLog(new LogVouchers() { Provider = 2, PetitionType = 1, DataLog = quaberix.XMLResponse ?? string.Empty, OperationType = 2 });
+                await VouchersRepository.InsertLog(new LogVouchers() { Provider = (int)VerifoneRepository.Provider.Quaberix, PetitionType = 1, DataLog = quaberix.XMLResponse ?? string.Empty, OperationType = (int)VerifoneRepository.OperationType.Refund });
 
                 if (retvalue)
                 {
@@ -172,7 +172,7 @@ namespace BusinessLayer.Repositories.POS
                 // The whole operation is passed, so the device takes whatever fields it needs from
                 // it.
                 retvalue = quaberix.Annulment(cardReaderOperation, 1);
-                await VouchersRepository.InsertLog(new LogVouchers() { Provider = 2, PetitionType = 1, DataLog = quaberix.XMLResponse ?? string.Empty, OperationType = 4 });
+                await VouchersRepository.InsertLog(new LogVouchers() { Provider = (int)VerifoneRepository.Provider.Quaberix, PetitionType = 1, DataLog = quaberix.XMLResponse ?? string.Empty, OperationType = (int)VerifoneRepository.OperationType.Annulment });
 
                 if (retvalue)
                 {
@@ -215,7 +215,7 @@ namespace BusinessLayer.Repositories.POS
                 }
                 // The batch is settled through the pin pad.
                 retvalue = quaberix.RequestPinPadSettle();
-                await VouchersRepository.InsertLog(new LogVouchers() { Provider = 2, PetitionType = 1, DataLog = quaberix.XMLResponse ?? string.Empty, OperationType = 3 });
+                await VouchersRepository.InsertLog(new LogVouchers() { Provider = (int)VerifoneRepository.Provider.Quaberix, PetitionType = 1, DataLog = quaberix.XMLResponse ?? string.Empty, OperationType = (int)VerifoneRepository.OperationType.Closure });
 
                 if (retvalue)
                 {
