@@ -164,27 +164,8 @@ namespace DorneRo.Reports
         /// <param name="value">The value.</param>
         private static void SetFormulaField(ReportDocument reportDocument, string formulaFieldName, string value)
         {
-            // Report formula names carry the {@...} wrapper, so the bare name is wrapped before
-            // matching.
-            formulaFieldName = "{@" + formulaFieldName + "}";
-
-            // Values arrive wrapped in double quotes; quotes inside are doubled so the literal stays whole.
-            if (value.Length >= 2 && value.StartsWith("\"") && value.EndsWith("\""))
-            {
-                value = "\"" + value.Substring(1, value.Length - 2).Replace("\"", "\"\"") + "\"";
-            }
-
-            foreach (FormulaFieldDefinition item in reportDocument.DataDefinition.FormulaFields)
-            {
-                //Let's check if the field name is the same as the one that we are using
-                if (((FieldDefinition)item).FormulaName.Equals(formulaFieldName))
-                {
-                    //We assign it the value
-                    item.Text = value;
-                    //And we're done
-                    break;
-                }
-            }
+            // The prints set formula fields the same way, quoted values included.
+            Repository.PrintUtils.SetFormulaField(reportDocument, formulaFieldName, value);
         }
         #endregion
     }
