@@ -126,11 +126,12 @@ namespace Devices
             this.MontoTotal = Monto;
             this.Operacion = CardNetHelper.OperacionArchivo.GuardarDatosCobro;
             this.IdentificadorAleatorio = OrderID;
-            // More than one instalment switches to the deferred-sale frame. The instalment count
-            // sent is CantidadCuotas as it stands on this instance.
+            // More than one instalment switches to the deferred-sale frame, which sends the count
+            // in CantidadCuotas.
             if (Installments > 1)
             {
                 this.Operacion = CardNetHelper.OperacionArchivo.VentaCuotas;
+                this.CantidadCuotas = Installments;
             }
 
             GuardarResultado(this.Operacion);
@@ -380,6 +381,9 @@ namespace Devices
             string url = AppDomain.CurrentDomain.BaseDirectory;
             string frame = "";
             string[] fields;
+            // The outcome of this operation alone is read from these two.
+            ResponseMessage = "";
+            XMLResponse = "";
 
             try
             {
@@ -1008,6 +1012,7 @@ namespace Devices
             if (Installments > 1)
             {
                 this.Operacion = CardNetHelper.OperacionArchivo.VentaCuotas;
+                this.CantidadCuotas = Installments;
             }
 
             GuardarResultado(this.Operacion);

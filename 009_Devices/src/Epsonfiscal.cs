@@ -1375,17 +1375,15 @@ public class Epsonfiscal
         this.sCampoFiscal = Epsonfiscal.SizedEmptyString(36);
         // Reads the return field, fld_retorno = 4, into a 36-byte buffer pre-filled with spaces.
         Epsonfiscal.GetMessageField(this.sCampoFiscal, ref num4, this.fld_retorno);
-        // Builds the code from the bytes before the first space, which is where the space padding
-        // begins. Each non-zero byte is appended as its decimal number text. Bytes 1,2 give "12"
-        // and bytes 0,3 give "3".
+        // Builds the code from the two code bytes before the space padding, each as two hex
+        // digits, as FiscalHelper reads it: bytes 8,4 give "0804" and bytes 0,3 give "0003".
         foreach (byte num5 in this.sCampoFiscal)
         {
-            if (num5 == (byte)32)
+            if (num5 == (byte)32 || stringValue.Length == 4)
             {
                 break;
             }
-            if (num5 > (byte)0)
-                stringValue += num5.ToString();
+            stringValue += num5.ToString("X2");
         }
         // An empty reply code counts as "0", meaning no error.
         if (String.IsNullOrEmpty(stringValue))
@@ -1394,10 +1392,8 @@ public class Epsonfiscal
         }
         else
         {
-            // Normalises the code to four characters before the lookup. With two characters each
-            // digit is padded: "12" becomes "0102". With three characters one zero is prepended:
-            // "123" becomes "0123". Any other length, including one digit or more than three, is
-            // collapsed to "0".
+            // Normalises the code to four characters before the lookup. A single byte is padded:
+            // "08" becomes "0008". Four digits are kept as they are.
             switch (stringValue.Length)
             {
                 case 2:
@@ -1407,7 +1403,6 @@ public class Epsonfiscal
                     stringValue = "0" + stringValue;
                     break;
                 default:
-                    stringValue = "0";
                     break;
             }
         }

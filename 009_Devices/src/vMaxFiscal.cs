@@ -143,6 +143,8 @@ namespace Devices
 
         public void limpiar()
         {
+            arraypagos = new string[11, 5];
+            array_comentarios_fiscales = new string[100, 11];
             elementoscomentariosfiscales = 0;
             elementospagos = 0;
             elementoscomentarios_nofiscales = 0;
@@ -330,7 +332,7 @@ namespace Devices
             // would use stale totals.
             if (obtener_informacion_cf_encurso() != 0) return - 1;
 
-            int lnPagado = 0;
+            decimal lnPagado = 0;
             int lnUltimoPagoAutoriz = 0;
             int respuesta = 0;
             bool lbExisteTarjetaCredito = false;
@@ -339,7 +341,7 @@ namespace Devices
             // Slot 0 is scanned as well, even though agrega_pagos starts filling at slot 1.
             for (int i = 0; i < 11; i++)
             {
-                lnPagado += ((arraypagos[i, 1] == "") ? 0 : System.Convert.ToInt32(arraypagos[i, 1]));
+                lnPagado += ((arraypagos[i, 1] == "") ? 0 : System.Convert.ToDecimal(arraypagos[i, 1]));
                 // Keeps the index of the last slot that has an amount. The card branch below
                 // adjusts that slot.
                 lnUltimoPagoAutoriz = (string.IsNullOrEmpty(arraypagos[i, 1]) ? lnUltimoPagoAutoriz : i);
@@ -358,9 +360,9 @@ namespace Devices
                 decimal centavos = Math.Abs((total_neto_encurso) - lnPagado);
                 for (int j = 0; j < 11; j++)
                 {
-                    if (arraypagos[j, 1] != "")
+                    if (!string.IsNullOrEmpty(arraypagos[j, 1]))
                     {
-                        arraypagos[j, 1] += centavos.ToString();
+                        arraypagos[j, 1] = Convert.ToString(Convert.ToDecimal(arraypagos[j, 1]) + centavos);
                         break;
                     }
                 }
@@ -369,7 +371,7 @@ namespace Devices
                 // When card payments exist and the amount paid is at least the total, the excess
                 // is taken off the last filled payment.
                 decimal centavos = Math.Abs((total_neto_encurso) - lnPagado);
-                arraypagos[lnUltimoPagoAutoriz, 1] = Convert.ToString(Convert.ToInt64(arraypagos[lnUltimoPagoAutoriz, 1]) - centavos);
+                arraypagos[lnUltimoPagoAutoriz, 1] = Convert.ToString(Convert.ToDecimal(arraypagos[lnUltimoPagoAutoriz, 1]) - centavos);
             }
 
             // Payments are sent to the printer only for credit notes, meaning types 2, 3, 6 and 7
@@ -379,9 +381,8 @@ namespace Devices
                 for (int i = 0; i < 11; i++)
                 {
                     Int16 lntipoPago = Convert.ToInt16( arraypagos[i, 0] );
-                    // The stored amount is in whole units and is scaled by 100 here. Empty slots
-                    // give 0.
-                    Int32 lnmontoF = ((arraypagos[i, 1] == "") ? 0 : System.Convert.ToInt32(arraypagos[i, 1]) * 100);
+                    // The stored amount is scaled by 100 here, to cents. Empty slots give 0.
+                    Int32 lnmontoF = ((arraypagos[i, 1] == "") ? 0 : System.Convert.ToInt32(System.Convert.ToDecimal(arraypagos[i, 1]) * 100));
                     string lcarraye1 = arraypagos[i, 2];
                     string lcarraye2 = arraypagos[i, 3];
                     string lcarraye3 = arraypagos[i, 4];
@@ -723,12 +724,12 @@ namespace Devices
         }
 
         /// <summary>
-        /// Stores a payment for aplicar_pagos. Slots 1 to 11 are filled, and anything past that is
+        /// Stores a payment for aplicar_pagos. Slots 1 to 10 are filled, and anything past that is
         /// ignored and still returns 0.
         /// </summary>
         public int agrega_pagos(int lntipopago, decimal lnmonto, string lcdescripcionextra1 = "", string lcdescripcionextra2 = "", string lcdescripcionextra3 = "")
         {
-            if (elementospagos > 10) return 0;
+            if (elementospagos >= 10) return 0;
             elementospagos++;
             arraypagos[elementospagos, 0] = Convert.ToString(lntipopago);
             arraypagos[elementospagos, 1] = Convert.ToString(lnmonto);

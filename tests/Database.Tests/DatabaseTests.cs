@@ -110,6 +110,79 @@ namespace Database.Tests
         }
 
         [Fact]
+        public async Task NcfValidation_FindsAPaymentsAbroadNumberAlreadyInPayables()
+        {
+            await LogIn();
+            var core = new Core("localhost", "5432", "postgres", "postgres", "dornero");
+            core.Initialize();
+            try
+            {
+                Scalar("INSERT INTO cxp_facturas (cia_codigo, fact_codigo, fact_fecha, fact_ncf, fact_tipo) VALUES ('0001', 'NCFTEST', CURRENT_DATE, 'B1700000001', 'FP')");
+
+                Assert.NotNull(await Core.NcfModel.ValidateNcf("0001", "B1700000001", "17"));
+                Assert.NotNull((await new BusinessLayer.Models.POS.NcfModel().ValidateNcfSequence("0001", "B1700000001", "17")).ReturnedObject);
+            }
+            finally
+            {
+                Scalar("DELETE FROM cxp_facturas WHERE fact_codigo = 'NCFTEST'");
+            }
+        }
+
+        [Fact]
+        public async Task NcfSequenceUpdate_OfANumberAlreadyAdvancedPastChangesNothing()
+        {
+            await LogIn();
+            try
+            {
+                var model = new BusinessLayer.Models.POS.NcfModel();
+                var first = await model.UpdateCashboxSequence("01", "02", 2, 1);
+                var second = await model.UpdateCashboxSequence("01", "02", 2, 1);
+
+                Assert.Equal(2, first.ReturnedObject.CurrentSequence);
+                Assert.Null(second.ReturnedObject);
+            }
+            finally
+            {
+                Scalar("UPDATE dgii.d_secuenciancf_caja_01 SET secuencia_actual = 0 WHERE tipo_ncf = '02'");
+            }
+        }
+
+        [Fact]
+        public async Task AdvancePayment_KeepsItsCentsUnderACommaDecimalCulture()
+        {
+            await LogIn();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
+                var payment = new AdvancePayment { CompanyCode = "0001", TransactionCode = "AD", DocumentCode = "ADVTEST", DocumentDate = DateTime.Today, Amount = 100.50m, Balance = 100.50m,
+                    CustomerCode = "000003", CustomerName = "JUAN PEREZ", CostCenterCode = "01", CurrencyId = 1, CurrencyRate = 1.25m };
+
+                var response = await new BusinessLayer.Models.POS.AdvancePaymentModel().InsertHeader(payment);
+
+                Assert.False(response.Error, response.ResponseError?.Message);
+                Assert.Equal(100.5m, Scalar("SELECT mov_monto FROM cxc_adelantos WHERE mov_codigo = 'ADVTEST'"));
+                Assert.Equal(1.25m, Scalar("SELECT mov_tasa FROM cxc_adelantos WHERE mov_codigo = 'ADVTEST'"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                Scalar("DELETE FROM cxc_adelantos WHERE mov_codigo = 'ADVTEST'");
+            }
+        }
+
+        [Fact]
+        public async Task ProductLookup_WithoutAPriceColumnFindsTheProduct()
+        {
+            await LogIn();
+
+            var response = await new BusinessLayer.Models.POS.ProductModel().Get("0001", "1001");
+
+            Assert.False(response.Error, response.ResponseError?.Message);
+            Assert.Equal("1001", Assert.Single(response.ReturnedObjectList).Reference);
+        }
+
+        [Fact]
         public async Task Currencies_TakeEachOneItsLatestRateFromTheHistory()
         {
             await LogIn();

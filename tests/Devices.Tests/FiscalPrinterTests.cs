@@ -50,5 +50,52 @@ namespace Devices.Tests
             Assert.Equal("00000000B0200000007", printer.ultimonif_no);
             Assert.Equal(113m, printer.ultimonif_monto);
         }
+
+        [Fact]
+        public void VmaxCreditNotePaysItsWholeTotalFromPaymentsWithCents_AndTakesTenPaymentsAtMost()
+        {
+            var printer = new vMaxFiscal();
+            var journal = new Journal(VMAX_RD.Printer.FiscalPrinter.JournalPath);
+            Assert.Equal(0, printer.inicializa(1));
+
+            Assert.Equal(0, printer.abredocfiscal(1, 0, "1", "1", "B0400000001", "CLIENTE", "", "B0200000007", false, 18));
+            Assert.Equal(0, printer.agregaitem("ARROZ 5 LB", 1, 100m, 0m, 18));
+            printer.agrega_pagos(printer.tp_efectivo, 50.50m);
+            Assert.Equal(0, printer.aplicar_pagos());
+            printer.cancelar();
+            printer.limpiar();
+            for (int i = 0; i < 11; i++)
+                Assert.Equal(0, printer.agrega_pagos(printer.tp_efectivo, 1m));
+            printer.cierrapuerto();
+
+            string written = journal.Written();
+            Assert.Contains("PagoCF tipo=1 monto=10000", written);
+        }
+
+        [Fact]
+        public void VmaxReceiptPrintsOnlyItsOwnFiscalComments()
+        {
+            var printer = new vMaxFiscal();
+            Assert.Equal(0, printer.inicializa(1));
+            Assert.Equal(0, printer.obtener_datos_fiscalizacion());
+
+            Assert.Equal(0, printer.abredocfiscal(1, 0, "1", "1", "B0200000008", "CLIENTE", "", "", false, 18));
+            printer.agrega_comentario_fiscal("PRIMERA NOTA", false, false, false, false, false, false, 0, 0, 0, true);
+            printer.agrega_comentario_fiscal("SEGUNDA NOTA", false, false, false, false, false, false, 0, 0, 0, true);
+            Assert.Equal(0, printer.imprimir_comentarios_fiscales());
+            printer.cancelar();
+            printer.limpiar();
+
+            var journal = new Journal(VMAX_RD.Printer.FiscalPrinter.JournalPath);
+            Assert.Equal(0, printer.abredocfiscal(1, 0, "1", "1", "B0200000009", "CLIENTE", "", "", false, 18));
+            printer.agrega_comentario_fiscal("TERCERA NOTA", false, false, false, false, false, false, 0, 0, 0, true);
+            Assert.Equal(0, printer.imprimir_comentarios_fiscales());
+            printer.cancelar();
+            printer.cierrapuerto();
+
+            string written = journal.Written();
+            Assert.Contains("LineaComentario TERCERA NOTA", written);
+            Assert.DoesNotContain("SEGUNDA NOTA", written);
+        }
     }
 }

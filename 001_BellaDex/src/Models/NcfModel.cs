@@ -207,7 +207,7 @@ namespace BellaDex.Models
                          "AND mov_ncf = '" + Literal(ncfNumber) + "'";
             }
             //cxp_facturas
-            else if (new string[] { "11", "13" }.Contains(type))
+            else if (new string[] { "11", "13", "17" }.Contains(type))
             {
                 sqlCmd = "SELECT fact_ncf as Ncf, fact_tipo||fact_codigo as DocumentCode, ''::text as CostCenterCode, " +
                          "fact_fecha as Date, ''::text as TransactionCode, " +

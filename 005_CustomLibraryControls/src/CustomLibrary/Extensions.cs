@@ -137,7 +137,9 @@ namespace CustomLibrary
             wb.AllowNavigation = true;
             wb.DocumentCompleted += wb_DocumentCompleted;
             wb.Navigate("https://dgii.gov.do/app/WebApps/Consultas/rnc/RncWeb.aspx");
-            while (wb.ReadyState != WebBrowserReadyState.Complete)
+            // The search postback follows the first page, so the wait also lasts while loaded is
+            // set, until the result pass has read it.
+            while (wb.ReadyState != WebBrowserReadyState.Complete || loaded)
             {
                 // The message pump must run for DocumentCompleted to be raised on this thread.
                 Application.DoEvents();
@@ -187,6 +189,13 @@ namespace CustomLibrary
                 if (loaded)
                 {
                     HtmlElement element = webBrowser.Document.GetElementById("pnlResultadoRuc");
+                    // A page without the results panel, such as a number not found, ends the
+                    // lookup empty.
+                    if (element == null)
+                    {
+                        loaded = false;
+                        return;
+                    }
                     HtmlElementCollection elementCollection = element.GetElementsByTagName("tr");
 
                     foreach (HtmlElement item in elementCollection)

@@ -306,12 +306,12 @@ namespace CustomLibrary.Controls.User
         }
 
         /// <summary>
-        /// Resets counters and totals and empties the payment array. The comment arrays keep their
-        /// contents until they are overwritten.
+        /// Resets counters and totals and empties the payment and fiscal comment arrays.
         /// </summary>
         public void limpiar()
         {
             arraypagos = new string[11, 5];
+            array_comentarios_fiscales = new string[100, 11];
             elementoscomentariosfiscales = 0;
             elementospagos = 0;
             elementoscomentarios_nofiscales = 0;
@@ -502,9 +502,9 @@ namespace CustomLibrary.Controls.User
                 double num4 = Math.Abs(total_neto_encurso - (double)num);
                 for (int j = 0; j < 11; j++)
                 {
-                    if (arraypagos[j, 1] != "")
+                    if (!string.IsNullOrEmpty(arraypagos[j, 1]))
                     {
-                        arraypagos[j, 1] += num4;
+                        arraypagos[j, 1] = System.Convert.ToString(System.Convert.ToInt64(arraypagos[j, 1]) + num4);
                         break;
                     }
                 }
@@ -857,7 +857,7 @@ namespace CustomLibrary.Controls.User
 
         public int agrega_pagos(int lntipopago, int lnmonto, string lcdescripcionextra1, string lcdescripcionextra2, string lcdescripcionextra3)
         {
-            if (elementospagos > 10)
+            if (elementospagos >= 10)
             {
                 return 0;
             }

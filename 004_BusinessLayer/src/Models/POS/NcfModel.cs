@@ -43,11 +43,12 @@ namespace BusinessLayer.Models.POS
 
         /// <summary>
         /// Stores the passed value plus one, not the column plus one. For example, passing 41
-        /// leaves 42. Two callers that read the same value will both write the same result.
+        /// leaves 42. Only a row not already past the passed value is updated, so of two callers
+        /// that read the same value the second one updates nothing.
         /// </summary>
         public async System.Threading.Tasks.Task<Response<MiroVia.Ncf.NcfCashboxSequence>> UpdateCashboxSequence(string cashboxCode, string ncfTypeCode, int id, int currentSequence)
         {
-            var sql = string.Format("UPDATE dgii.d_secuenciancf_caja_" + Identifier(cashboxCode) + " SET secuencia_actual = {0} + 1 WHERE id = {1} AND tipo_ncf = '{2}' RETURNING id as Id, cia_codigo as CompanyCode, tipo_ncf as NcfTypeCode, secuencia_inicial as InitialSequence, secuencia_final as FinalSequence, secuencia_actual as CurrentSequence, secuencia_aviso as AlertSequence", currentSequence, id, Quote(ncfTypeCode));
+            var sql = string.Format("UPDATE dgii.d_secuenciancf_caja_" + Identifier(cashboxCode) + " SET secuencia_actual = {0} + 1 WHERE id = {1} AND tipo_ncf = '{2}' AND secuencia_actual <= {0} RETURNING id as Id, cia_codigo as CompanyCode, tipo_ncf as NcfTypeCode, secuencia_inicial as InitialSequence, secuencia_final as FinalSequence, secuencia_actual as CurrentSequence, secuencia_aviso as AlertSequence", currentSequence, id, Quote(ncfTypeCode));
             return await BaseModel.Update<MiroVia.Ncf.NcfCashboxSequence>(AppRepository.GetSettings(), sql, returnJsonResponse: true);
         }
         /// <summary>
@@ -56,7 +57,7 @@ namespace BusinessLayer.Models.POS
         /// </summary>
         public async System.Threading.Tasks.Task<Response<MiroVia.Ncf.NcfCashboxSequence>> UpdateSequenceDetail(string ncfTypeCode, int id, int currentSequence)
         {
-            var sql = string.Format("UPDATE dgii.d_secuenciancf_" + Identifier(ncfTypeCode) + " SET secuencia_actual = {0} + 1 where id = {1}", currentSequence, id);
+            var sql = string.Format("UPDATE dgii.d_secuenciancf_" + Identifier(ncfTypeCode) + " SET secuencia_actual = {0} + 1 where id = {1} AND secuencia_actual <= {0}", currentSequence, id);
             return await BaseModel.Update<MiroVia.Ncf.NcfCashboxSequence>(AppRepository.GetSettings(), sql, returnJsonResponse: true);
         }
 
@@ -76,9 +77,9 @@ namespace BusinessLayer.Models.POS
                           "AND mov_ncf = '" + Quote(lastNcfSequence) + "'";
             }
 
-            // Types 11 and 13 are checked against payables invoices. The document code is the type
-            // and code joined together.
-            if (new string[] { "11", "13" }.Contains(ncfTypeCode))
+            // Types 11, 13 and 17 are checked against payables invoices. The document code is the
+            // type and code joined together.
+            if (new string[] { "11", "13", "17" }.Contains(ncfTypeCode))
             {
                 sql = "SELECT fact_ncf as Ncf, fact_tipo||fact_codigo as DocumentCode, ''::text as CostCenterCode, fact_fecha as Date, ''::text as TransactionCode, 'El NCF: ' || fact_ncf || ' ya existe para la factura: ' || fact_tipo || fact_codigo || ' de fecha: ' || fact_fecha as Message " +
                           "FROM cxp_facturas " +

@@ -32,6 +32,10 @@ namespace BusinessLayer.Models.POS
             if (string.IsNullOrEmpty(date))
                 date = DateTime.Now.ToString("yyyy-MM-dd");
 
+            // Without a price column, the one the sale screen takes when the cashbox names none.
+            if (string.IsNullOrEmpty(posPrice))
+                posPrice = "p.prod_precio4";
+
             var productSearch = await GetProductSearch(companyCatalogCode, criteria);
 
             if (!productSearch.Error && productSearch.ReturnedObject != null && productSearch.ReturnedObject.Quantity > 0 && productSearch.ReturnedObject.IsActive)
