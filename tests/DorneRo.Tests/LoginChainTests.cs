@@ -70,5 +70,48 @@ namespace DorneRo.Tests
 
             Assert.True(reached, "last screen: " + lastScreen);
         }
+
+        /// <summary>
+        /// A sign-in that cannot reach the database server shows the error and gives the login
+        /// screen back, so the cashier can try again.
+        /// </summary>
+        [Fact]
+        public void ASignInThatCannotReachTheServerShowsTheErrorAndGivesTheScreenBack()
+        {
+            bool signedIn = false, told = false, back = false;
+            string port = null;
+            try
+            {
+                Ui.Run(new LoginForm(), top =>
+                {
+                    switch (top)
+                    {
+                        case LoginForm login when !signedIn:
+                            port = BusinessLayer.Repositories.POS.AppRepository.settings.Connection.Port;
+                            BusinessLayer.Repositories.POS.AppRepository.settings.Connection.Port = "1";
+                            Ui.Find<TextBox>(login, "lblUserName").Text = "ADMIN";
+                            Ui.Find<TextBox>(login, "lblUserPass").Text = "1234";
+                            Ui.Click(login, "btnSingIn");
+                            signedIn = true;
+                            break;
+                        case MessageDialogV2 error:
+                            told = true;
+                            Ui.Click(error, "btnOk");
+                            break;
+                        case LoginForm login when told:
+                            back = Ui.Find<Button>(login, "btnSingIn").Enabled && Ui.Find<TextBox>(login, "lblUserPass").Enabled;
+                            return true;
+                    }
+                    return false;
+                });
+            }
+            finally
+            {
+                BusinessLayer.Repositories.POS.AppRepository.settings.Connection.Port = port ?? "5432";
+            }
+
+            Assert.True(told, Ui.LastSeen);
+            Assert.True(back);
+        }
     }
 }

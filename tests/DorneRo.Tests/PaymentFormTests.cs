@@ -90,5 +90,43 @@ namespace DorneRo.Tests
                 Assert.Null(Ui.Find<PictureBox>(unsigned, "signaturePictureBox").Image);
             }
         }
+
+        /// <summary>
+        /// The total button fills the selected currency with what is left to pay, counting the
+        /// other currencies' cash but not its own amount, which the new one replaces: on opening
+        /// with cash taken before, and after an amount is typed and the currency chosen again.
+        /// </summary>
+        [Fact]
+        public void CashFormV2_TotalButtonPaysWhatIsLeft_WhateverTheCurrencyAlreadyHolds()
+        {
+            Session.LogIn();
+            AppRepository.invoiceHeaderTemporary.Currencies = new System.Collections.Generic.List<Currency> { new Currency { CurrencyCode = AppRepository.functionalCurrency.CurrencyCode, Amount = 100m } };
+            var form = new CashFormV2(125m, 100m);
+            decimal onOpening = 0, afterTyping = 0;
+            int step = 0;
+
+            Ui.ShowDialog(form, top =>
+            {
+                if (top != form) return false;
+                var amount = Ui.Find<TextBox>(form, "amountTxt");
+                if (step++ == 0)
+                {
+                    Ui.Click(form, "btnCashTotal");
+                    onOpening = form.cash_total;
+                    amount.Text = "50";
+                    Ui.Key(amount, Keys.Return);
+                    return false;
+                }
+                var functional = Ui.Find<FlowLayoutPanel>(form, "currencyPanel").Controls.Cast<RadioButton>().First(r => r.Checked);
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(functional, new object[] { EventArgs.Empty });
+                Ui.Click(form, "btnCashTotal");
+                afterTyping = form.cash_total;
+                form.Cancelar();
+                return true;
+            });
+
+            Assert.Equal(225m, onOpening);
+            Assert.Equal(225m, afterTyping);
+        }
     }
 }

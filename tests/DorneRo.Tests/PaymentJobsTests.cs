@@ -222,5 +222,37 @@ namespace DorneRo.Tests
                 Session.Sql("DELETE FROM inv_cuadre_monedas WHERE cuad_codigo = 'T0000001'");
             }
         }
+
+        /// <summary>
+        /// Paying a sale in full finishes it; with no shift open the cashier is told so, and the
+        /// progress overlay is gone, leaving the sale screen free.
+        /// </summary>
+        [Fact]
+        public void FinishingASaleWithNoShiftOpenSaysSo_AndLeavesTheScreenFree()
+        {
+            string told = null;
+            bool paid = false, overlay = true;
+            DateTime toldAt = DateTime.MaxValue;
+            Pay((sale, top) =>
+            {
+                if (top is CashFormV2 cash)
+                {
+                    Ui.Find<TextBox>(cash, "amountTxt").Text = "225";
+                    Ui.Key(Ui.Find<TextBox>(cash, "amountTxt"), Keys.Return);
+                    Ui.Click(cash, "acceptBtn");
+                }
+                else if (top is MessageDialogV2 warning) { told = Ui.LastSeen; toldAt = DateTime.Now; Ui.Click(warning, "btnOk"); }
+                else if (top == sale && !paid) { paid = true; Ui.Key(sale, Keys.Alt | Keys.E); }
+                else if (top == sale && DateTime.Now > toldAt.AddSeconds(1))
+                {
+                    overlay = Application.OpenForms.OfType<ProgressDialog>().Any();
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.Contains("Ningún turno abierto", told);
+            Assert.False(overlay);
+        }
     }
 }

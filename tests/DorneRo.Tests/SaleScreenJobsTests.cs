@@ -318,5 +318,55 @@ namespace DorneRo.Tests
 
             Assert.Contains(File.ReadAllLines(journal).Skip(seen), line => line.EndsWith("AbrirGaveta gaveta=0"));
         }
+
+        /// <summary>
+        /// A new quantity for a combo that its products' stock does not cover needs a
+        /// supervisor; when none allows it, the combo stays in the sale as it was.
+        /// </summary>
+        [Fact]
+        public void AComboQuantityBeyondTheStockThatIsNotAllowedLeavesTheComboAsItWas()
+        {
+            Session.LogIn();
+            int step = 0;
+            DateTime refusedAt = DateTime.MaxValue;
+            try
+            {
+                Ui.Run(new PosFormDemo(), top =>
+                {
+                    var lines = AppRepository.invoiceHeaderTemporary.Details;
+                    switch (top)
+                    {
+                        case MessageDialogV1 _: case MessageDialogV2 _: top.Close(); break;
+                        case SupervisorAuthorizationForm supervisor: refusedAt = DateTime.Now; Ui.Click(supervisor, "btnClose"); break;
+                        case CustomLibrary.Controls.Forms.GenericSearchForm combos: Ui.Click(combos, "acceptBtn"); break;
+                        case YesNoDialogV1 question: Ui.Click(question, "btnYes"); break;
+                        case PosFormDemo sale when step == 0: step = 1; Ui.Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.Alt | Keys.Y); break;
+                        case PosFormDemo sale when step == 1 && lines.Count == 2:
+                            step = 2;
+                            var grid = Ui.Find<DataGridView>(sale, "dgvProducts");
+                            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            Ui.Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.F3);
+                            break;
+                        case PosFormDemo sale when step == 2 && Ui.Find<TextBox>(sale, "txtQuantity").Visible:
+                            step = 3;
+                            var quantity = Ui.Find<TextBox>(sale, "txtQuantity");
+                            quantity.Text = "99999";
+                            Ui.Key(quantity, Keys.Return);
+                            break;
+                        case PosFormDemo _ when step == 3:
+                            return DateTime.Now > refusedAt.AddSeconds(2);
+                    }
+                    return false;
+                });
+
+                Assert.NotEqual(DateTime.MaxValue, refusedAt);
+                Assert.Equal(2, AppRepository.invoiceHeaderTemporary.Details.Count(l => l.Kit == "C01" && l.Quantity == 1));
+                Assert.Equal(320m, AppRepository.invoiceHeaderTemporary.Amount);
+            }
+            finally
+            {
+                Session.Sql("DELETE FROM inv_factura_temporal WHERE item_kit = 'C01'");
+            }
+        }
     }
 }

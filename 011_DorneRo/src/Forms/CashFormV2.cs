@@ -110,8 +110,10 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
                     SetCurrency();
                 }
             }
-            // The total is computed once every restored amount is in place.
+            // The total is computed once every restored amount is in place, and the selected
+            // currency's amount to pay again from it.
             SetCashTotal();
+            SetCurrency();
         }
         catch (Exception exc)
         {
@@ -199,8 +201,10 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
         if (selectedCurrency != null)
         {
             // This is the remaining balance, converted from the functional currency into the
-            // selected one. It is negative once the cash exceeds what is owed.
-            pending_amount_functional_currency = CurrencyRepository.CurrencyConverter(pending_amount - cash_total, AppRepository.functionalCurrency, selectedCurrency);
+            // selected one. It is negative once the cash exceeds what is owed. The selected
+            // currency's own amount is left out of the cash, since a new amount replaces it.
+            decimal other_cash = cash_total - CurrencyRepository.CurrencyConverter(selectedCurrency.Amount, selectedCurrency, AppRepository.functionalCurrency);
+            pending_amount_functional_currency = CurrencyRepository.CurrencyConverter(pending_amount - other_cash, AppRepository.functionalCurrency, selectedCurrency);
             string text = "Monto a pagar en " + selectedCurrency.ShortDescription.Trim();
             text += ((!AppRepository.functionalCurrency.CurrencyCode.Trim().Equals(selectedCurrency.CurrencyCode.Trim()))
                 ? " (" + selectedCurrency.Symbol.Trim() + "$" + pending_amount_functional_currency.ToString(repository.AmountDecimalFormat) + ")"
@@ -215,7 +219,7 @@ public class CashFormV2 : CustomLibrary.Controls.Forms.ToolbarForm
             {
                 // The amount stays in the functional currency here; only DOP, USD and EUR get a
                 // converted amount and bill suggestions.
-                decimal num = pending_amount - cash_total;
+                decimal num = pending_amount - other_cash;
                 if (num > 0m)
                 {
                     btnCashTotal.Enabled = true;

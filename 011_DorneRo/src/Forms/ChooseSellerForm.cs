@@ -122,6 +122,7 @@ namespace DorneRo.Forms
             else
             {
                 sellerNameTxt.Text = "";
+                seller = null;
                 new MessageDialogV2("No encontrado!", "Vendedor no encontrado!", DialogType.Alert).ShowDialog();
             }
 

@@ -337,6 +337,7 @@ namespace DorneRo.Forms
             }
             catch (Exception ex)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, ex.Message ?? "", DialogType.Error, ex, Properties.Resources.ic_error_white_96).ShowDialog();
             }
         }
@@ -351,6 +352,7 @@ namespace DorneRo.Forms
             var response = await UserRepository.Get(user, password);
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -397,6 +399,7 @@ namespace DorneRo.Forms
             var response = await CompanyRepository.GetDefault();
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -432,6 +435,7 @@ namespace DorneRo.Forms
             var response = await GeneralSettingsRepository.Get();
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -451,6 +455,7 @@ namespace DorneRo.Forms
             var response = await CompanySettingsRepository.Get();
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -474,6 +479,7 @@ namespace DorneRo.Forms
             var response = await CashboxBalancingRepository.GetByUser();
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -525,6 +531,7 @@ namespace DorneRo.Forms
             var response = await CashierRepository.Get();
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -544,6 +551,7 @@ namespace DorneRo.Forms
             var response = await TicketsSettingsRepository.Get();
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -557,6 +565,7 @@ namespace DorneRo.Forms
             var response = await OrdersSettingsRepository.Get();
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -576,6 +585,7 @@ namespace DorneRo.Forms
             var response = await UserCashboxRepository.Get(AppRepository.user.UserId);
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -595,6 +605,7 @@ namespace DorneRo.Forms
             var response = await CashierCashboxRepository.Get(AppRepository.cashier.CashierCode);
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -614,6 +625,7 @@ namespace DorneRo.Forms
             var response = await CashboxRepository.Get();
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -624,6 +636,7 @@ namespace DorneRo.Forms
                 var responseComents = await CashboxRepository.GetFiscalCommentsForInvoice();
                 if (responseComents.Error)
                 {
+                    ShowProgress(false);
                     new MessageDialogV2(repository.UnexpectedErrorTittle, responseComents.ResponseError.Message ?? "", DialogType.Error, responseComents.ResponseError.Exception).ShowDialog();
                     return;
                 }
@@ -634,6 +647,7 @@ namespace DorneRo.Forms
                 var responseQuaberix = await CashboxRepository.GetQuaberixSettings();
                 if (responseQuaberix.Error)
                 {
+                    ShowProgress(false);
                     new MessageDialogV2(repository.UnexpectedErrorTittle, responseQuaberix.ResponseError.Message ?? "", DialogType.Error, responseQuaberix.ResponseError.Exception).ShowDialog();
                     return;
                 }
@@ -642,6 +656,7 @@ namespace DorneRo.Forms
                 var responsePF = await PrintFormatRepository.GetPrintFormats();
                 if (responsePF.Error)
                 {
+                    ShowProgress(false);
                     new MessageDialogV2(repository.UnexpectedErrorTittle, responsePF.ResponseError.Message ?? "", DialogType.Error, responsePF.ResponseError.Exception).ShowDialog();
                     return;
                 }
@@ -669,6 +684,7 @@ namespace DorneRo.Forms
 
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -688,6 +704,7 @@ namespace DorneRo.Forms
             var response = await SequenceSettingsRepository.Get();
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -713,6 +730,7 @@ namespace DorneRo.Forms
             {
                 if (AppRepository.generalSettings == null)
                 {
+                    ShowProgress(false);
                     new MessageDialogV2(repository.UnexpectedErrorTittle, "565: AppRepository.generalSettings", DialogType.Error).ShowDialog();
                     return;
                 }
@@ -721,6 +739,7 @@ namespace DorneRo.Forms
                     var serverDateTime = await AppRepository.GetServerDateTime();
                     if (serverDateTime == null)
                     {
+                        ShowProgress(false);
                         new MessageDialogV2(repository.UnexpectedErrorTittle, "571: serverDateTime", DialogType.Error).ShowDialog();
                         return;
                     }
@@ -734,6 +753,7 @@ namespace DorneRo.Forms
             }
             catch (Exception ex)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, ex.Message, DialogType.Error, ex).ShowDialog();
             }
         }
@@ -745,6 +765,7 @@ namespace DorneRo.Forms
             var response = await TaxClassificationRepository.GetAll(AppRepository.invoiceDate.ToString("yyyy-MM-dd"));
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -764,6 +785,7 @@ namespace DorneRo.Forms
             var response = await CurrencyRepository.GetCurrencies();
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }
@@ -785,6 +807,7 @@ namespace DorneRo.Forms
             var response = await ProductProgramSettingRepository.GetAll();
             if (response.Error)
             {
+                ShowProgress(false);
                 new MessageDialogV2(repository.UnexpectedErrorTittle, response.ResponseError.Message ?? "", DialogType.Error, response.ResponseError.Exception).ShowDialog();
                 return;
             }

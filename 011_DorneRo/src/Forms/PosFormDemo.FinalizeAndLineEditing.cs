@@ -87,7 +87,7 @@ namespace DorneRo.Forms {
                 return;
             }
 
-            // The progress dialog is not hidden on the cashbox and NCF early returns below.
+            // Every exit below hides the progress dialog before it shows a message or a form.
             PosRepository.ShowProgressDialog(this);
 
             /* Verificar la caja y el turno */
@@ -96,6 +96,7 @@ namespace DorneRo.Forms {
             // cannot retry the sale.
             if (cashboxBalancingResponse.Error)
             {
+                PosRepository.HideProgressDialog();
                 new MessageDialogV2(Strings.repository.UnexpectedErrorTittle, cashboxBalancingResponse.ResponseError.Message ?? "", DialogType.Error, cashboxBalancingResponse.ResponseError.Exception).ShowDialog();
                 paymentPanelControl.finalizePaymentBtn.Enabled = true;
                 return;
@@ -104,6 +105,7 @@ namespace DorneRo.Forms {
             // cannot be finalized without one.
             if (cashboxBalancingResponse.ReturnedObject is null)
             {
+                PosRepository.HideProgressDialog();
                 new MessageDialogV2("Ningún turno abierto", $"El cajero asociado a este usuario [{AppRepository.cashier.CashierCode}] no tiene ningún turno activo.", MessageType.Warning).ShowDialog();
                 paymentPanelControl.finalizePaymentBtn.Enabled = true;
                 return;
@@ -115,6 +117,7 @@ namespace DorneRo.Forms {
             {
                 if (string.IsNullOrWhiteSpace(invoiceHeaderTemporary.Rnc?.Trim()))
                 {
+                    PosRepository.HideProgressDialog();
                     SetNcfType();
                     paymentPanelControl.finalizePaymentBtn.Enabled = true;
                     return;
@@ -133,6 +136,7 @@ namespace DorneRo.Forms {
                 {
                     if (string.IsNullOrWhiteSpace(invoiceHeaderTemporary.Rnc?.Trim()))
                     {
+                        PosRepository.HideProgressDialog();
                         new MessageDialogV2("RNC/Cédula requerido", $"El monto excede los [RD$250,000.00], por favor especifique RNC o cédula del cliente:\n\nMonto: {AppRepository.countryCurrency.Symbol}${saleAmount.ToString(Strings.repository.AmountDecimalFormat)}", MessageType.Warning).ShowDialog();
                         SetNcfType();
                         paymentPanelControl.finalizePaymentBtn.Enabled = true;
@@ -383,13 +387,14 @@ namespace DorneRo.Forms {
             // Uses Kit.Equals on every line, so this expects Kit to be non-null on all details.
             List<InvoiceDetailTemporary> selectedItems = AppRepository.invoiceHeaderTemporary.Details.ToList().Where(combo => combo.Kit.Equals(comboCode)).ToList();
 
-            // Existing lines of this combo are removed before its components are re-added. A
-            // quantity of 0 therefore removes the combo completely, and any other quantity
-            // replaces it rather than adding to it.
-            AppRepository.invoiceHeaderTemporary.DeleteDetails(selectedItems);
-
+            // Existing lines of this combo are removed before its components are re-added, once
+            // the new count is allowed. A quantity of 0 therefore removes the combo completely,
+            // and any other quantity replaces it rather than adding to it.
             if (quantity == 0)
+            {
+                AppRepository.invoiceHeaderTemporary.DeleteDetails(selectedItems);
                 return;
+            }
 
             var ProductList = "";
 
@@ -423,6 +428,8 @@ namespace DorneRo.Forms {
             {
                 return;
             }
+
+            AppRepository.invoiceHeaderTemporary.DeleteDetails(selectedItems);
 
             foreach (InvoiceDetailTemporary items in combos.ReturnedObjectList)
             {
