@@ -1399,11 +1399,6 @@ public class Epsonfiscal
                 case 2:
                     stringValue = "0" + stringValue.Substring(0, 1) + "0" + stringValue.Substring(1, 1);
                     break;
-                case 3:
-                    stringValue = "0" + stringValue;
-                    break;
-                default:
-                    break;
             }
         }
         var error = new FiscalHelper().GetError(stringValue);
