@@ -24,6 +24,22 @@ namespace DorneRo.Tests
             Ui.Key(searchBox, Keys.Enter);
         }
 
+        /// <summary>Selects the sale's first line and opens the quantity editor on it (F3).</summary>
+        private static void EditFirstLineQuantity(PosFormDemo sale)
+        {
+            var grid = Ui.Find<DataGridView>(sale, "dgvProducts");
+            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Ui.Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.F3);
+        }
+
+        /// <summary>Types a quantity in the open quantity editor and presses Enter.</summary>
+        private static void TypeQuantity(PosFormDemo sale, string value)
+        {
+            var quantity = Ui.Find<TextBox>(sale, "txtQuantity");
+            quantity.Text = value;
+            Ui.Key(quantity, Keys.Return);
+        }
+
         /// <summary>The record numbers of the sale's lines on screen and in inv_factura_temporal.</summary>
         private static string[] RecordNumbers() => new[]
         {
@@ -267,18 +283,8 @@ namespace DorneRo.Tests
                         case YesNoDialogV1 question: Ui.Click(question, "btnYes"); break;
                         case PosFormDemo sale when step == 0: step = 1; Ui.Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.Alt | Keys.Y); break;
                         case PosFormDemo sale when step == 1 && lines.Count == 2: step = 2; Scan(sale, "7460000000028"); break;
-                        case PosFormDemo sale when step == 2 && lines.Count == 3:
-                            step = 3;
-                            var grid = Ui.Find<DataGridView>(sale, "dgvProducts");
-                            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                            Ui.Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.F3);
-                            break;
-                        case PosFormDemo sale when step == 3 && Ui.Find<TextBox>(sale, "txtQuantity").Visible:
-                            step = 4;
-                            var quantity = Ui.Find<TextBox>(sale, "txtQuantity");
-                            quantity.Text = "2";
-                            Ui.Key(quantity, Keys.Return);
-                            break;
+                        case PosFormDemo sale when step == 2 && lines.Count == 3: step = 3; EditFirstLineQuantity(sale); break;
+                        case PosFormDemo sale when step == 3 && Ui.Find<TextBox>(sale, "txtQuantity").Visible: step = 4; TypeQuantity(sale, "2"); break;
                         case PosFormDemo _ when step == 4:
                             if (builtAt == DateTime.MaxValue && lines.Where(l => l.Kit == "C01").All(l => l.Quantity == 2)) builtAt = DateTime.Now;
                             return told != null || DateTime.Now > builtAt.AddSeconds(2);
@@ -341,18 +347,8 @@ namespace DorneRo.Tests
                         case CustomLibrary.Controls.Forms.GenericSearchForm combos: Ui.Click(combos, "acceptBtn"); break;
                         case YesNoDialogV1 question: Ui.Click(question, "btnYes"); break;
                         case PosFormDemo sale when step == 0: step = 1; Ui.Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.Alt | Keys.Y); break;
-                        case PosFormDemo sale when step == 1 && lines.Count == 2:
-                            step = 2;
-                            var grid = Ui.Find<DataGridView>(sale, "dgvProducts");
-                            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                            Ui.Key(Ui.Find<TextBox>(sale, "searchTxt"), Keys.F3);
-                            break;
-                        case PosFormDemo sale when step == 2 && Ui.Find<TextBox>(sale, "txtQuantity").Visible:
-                            step = 3;
-                            var quantity = Ui.Find<TextBox>(sale, "txtQuantity");
-                            quantity.Text = "99999";
-                            Ui.Key(quantity, Keys.Return);
-                            break;
+                        case PosFormDemo sale when step == 1 && lines.Count == 2: step = 2; EditFirstLineQuantity(sale); break;
+                        case PosFormDemo sale when step == 2 && Ui.Find<TextBox>(sale, "txtQuantity").Visible: step = 3; TypeQuantity(sale, "99999"); break;
                         case PosFormDemo _ when step == 3:
                             return DateTime.Now > refusedAt.AddSeconds(2);
                     }
