@@ -519,6 +519,7 @@ namespace Devices
 
                                 respXml.Save(url);
 
+                                XMLResponse = respXml.ToString();
                                 return;
                             }
 

@@ -923,17 +923,18 @@ namespace Devices
                 // past 40 lines.
                 if (elementoscomentariosfiscales > if_maxlineasdocfiscal)
                     return 0;
+                // An empty comment adds no line.
                 if (!string.IsNullOrEmpty(comment.Value))
                     texto_a_lineas(comment.Value);
-                // One stored entry is added per wrapped line, but each entry is built from the
-                // whole comment, not the line text; an empty comment reuses the lines left from
-                // the previous call.
+                else
+                    continue;
+                // One stored entry is added per wrapped line, with the comment's style.
                 for (int i = 0; i < atextolineas.Length; i++)
                 {
                     if (atextolineas[i] != "")
                     {
                         elementoscomentariosfiscales++;
-                        fiscalFComments.Add(new FiscalFCommentsList(comment));
+                        fiscalFComments.Add(new FiscalFCommentsList(comment) { Texto = atextolineas[i] });
                     }
                 }
             }

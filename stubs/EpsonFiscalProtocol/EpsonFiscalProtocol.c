@@ -569,14 +569,15 @@ int GetLastCommError(void) { return last_error; }
 
 int GetFieldCounter(void) { return reply_count; }
 
-/* Copies reply field index into the caller's buffer (at most its 36 bytes, NUL-ended when room). */
+/* Copies reply field index into the caller's buffer: *length is its size going in (at most
+   36 bytes are copied) and the bytes copied coming out; NUL-ended when room. */
 int GetMessageField(unsigned char *buffer, int *length, int index)
 {
-    int n;
+    int n, size = *length < REPLY_BUFFER ? (*length < 0 ? 0 : *length) : REPLY_BUFFER;
     if (index < 0 || index >= reply_count) return 11;
-    n = reply[index].len < REPLY_BUFFER ? reply[index].len : REPLY_BUFFER;
+    n = reply[index].len < size ? reply[index].len : size;
     memcpy(buffer, reply[index].data, n);
-    if (n < REPLY_BUFFER) buffer[n] = 0;
+    if (n < size) buffer[n] = 0;
     *length = n;
     return 0;
 }

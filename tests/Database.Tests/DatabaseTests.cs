@@ -202,6 +202,30 @@ namespace Database.Tests
             }
         }
 
+        /// <summary>
+        /// An update or delete that the database refuses comes back as an error, on its own
+        /// connection and inside a transaction, so that a caller rolls back instead of going on.
+        /// </summary>
+        [Fact]
+        public async Task AnUpdateOrDeleteTheDatabaseRefuses_ComesBackAsAnError()
+        {
+            await LogIn();
+            var settings = AppRepository.GetSettings();
+
+            var update = await DataLayer.BaseModel.Update<Product>(settings, "UPDATE inv_productos SET prod_apartado = prod_apartado + 'x' WHERE prod_referencia = '1001'");
+            Assert.True(update.Error);
+            DataLayer.BaseModel.BeginTransacction(settings);
+            try
+            {
+                var delete = await DataLayer.BaseModel.Delete<Product>(settings, "DELETE FROM inv_productos WHERE prod_apartado + 'x' > 0");
+                Assert.True(delete.Error);
+            }
+            finally
+            {
+                DataLayer.BaseModel.RollBack();
+            }
+        }
+
         [Fact]
         public void FnEditar_UpdatesTheRowThatExists_AndInsertsOneThatDoesNot()
         {

@@ -77,6 +77,39 @@ namespace Database.Tests
         }
 
         /// <summary>
+        /// A card type with a permanent discount from a minimum amount never lowers a higher
+        /// global discount already on the sale.
+        /// </summary>
+        [Fact]
+        public async Task ALoyaltyCardDiscountFromAMinimumAmount_KeepsAHigherGlobalDiscount()
+        {
+            await LogIn();
+            var customer = (await CustomerRepository.GetCustomerByLoyaltyCardCode("7000000001")).ReturnedObject;
+            var sale = AppRepository.invoiceHeaderTemporary;
+            var line = (await InvoiceTemporaryRepository.InsertDetail((await ProductRepository.GetByReference("1002")).ReturnedObject, 2)).ReturnedObject;
+            Scalar("UPDATE cxc_config_tarpref SET generar_descuento = true, desc_fijo = true, porc_descfijo = 3, monto_minimo_para_descuento = 100 WHERE codigo_tiptar = 1");
+            try
+            {
+                sale.AddDetail(line);
+                sale.SetPreferencialCustomer(customer, customer.LoyaltyCard);
+                sale.InvoiceCode = "T-LC2";
+                sale.SetGlobalDiscount(10, false);
+                sale.Recalculate();
+
+                var recorded = await LoyaltyCardRepository.SetPreferencialCustomerPoints();
+
+                Assert.False(recorded.Error, recorded.ResponseError?.Message);
+                Assert.Equal(10m, sale.GlobalDiscountPercent);
+            }
+            finally
+            {
+                Scalar("UPDATE cxc_config_tarpref SET generar_descuento = false, desc_fijo = false, porc_descfijo = 0, monto_minimo_para_descuento = 0 WHERE codigo_tiptar = 1");
+                Scalar("DELETE FROM cxc_mov_tarpref WHERE mov_codigo = 'T-LC2'");
+                Scalar("DELETE FROM inv_factura_temporal WHERE item_serial = @serial", ("serial", (int)line.DetailId));
+            }
+        }
+
+        /// <summary>
         /// A sale of the exempt product beside a taxed one is signed for the whole invoice total.
         /// The stand-in signing service keeps every e-NCF it signed, so the test signs a number
         /// taken from the clock.

@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using Entities.POS;
 using Xunit;
 
 namespace Devices.Tests
@@ -27,6 +30,33 @@ namespace Devices.Tests
             Assert.Equal(112.10m, printer.ultimonif_monto);
             Assert.Equal(87, printer.ultimonif_devuelta);
             Assert.Equal("MODO RETAIL", printer.__lsModo);
+        }
+
+        /// <summary>
+        /// A fiscal comment longer than a line prints once, over its wrapped lines; an empty one
+        /// prints nothing.
+        /// </summary>
+        [Fact]
+        public void EpsonFiscalCommentPrintsEachOfItsWrappedLinesOnce()
+        {
+            var printer = new EpsonFiscalPrinter();
+            var journal = new Journal(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "EpsonFiscalProtocol.journal"));
+            Assert.Equal(0, printer.inicializa(1));
+
+            Assert.Equal(0, printer.abredocfiscal(1, 0, "1", "1", "B0100000002", "CLIENTE", "101000000", "", false, 0));
+            Assert.Equal(0, printer.agregaitem("ARROZ 5 LB", 1, 100m, 0m, 18));
+            printer.agrega_pagos(printer.tp_efectivo, 200m);
+            printer.agregarComentariosFiscales(new List<FiscalComment> {
+                new FiscalComment { Value = "GRACIAS POR SU COMPRA, VUELVA PRONTO. ESTE COMPROBANTE ES VALIDO PARA RECLAMOS DURANTE TREINTA DIAS" },
+                new FiscalComment { Value = "" } });
+            Assert.Equal(0, printer.cierradocfiscal(0, 0, "", "Cargo", false));
+            printer.cierrapuerto();
+
+            var comments = journal.Written().Split('\n').Where(line => line.Contains("LineaComentario")).ToList();
+            Assert.Equal(2, comments.Count);
+            Assert.Contains("GRACIAS POR SU COMPRA", comments[0]);
+            Assert.DoesNotContain("TREINTA", comments[0]);
+            Assert.Contains("TREINTA DIAS", comments[1]);
         }
 
         [Fact]

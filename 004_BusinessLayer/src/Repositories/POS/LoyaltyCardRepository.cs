@@ -121,9 +121,9 @@ namespace BusinessLayer.Repositories.POS
 
                             if (responseloyaltycardconfig.ReturnedObject.MinimunAmountForDiscount > 0)
                             {
-                                // With a minimum amount set, the comparison above is dropped and
-                                // the card percent applies whenever the chosen amount reaches the
-                                // minimum, even over a higher global discount.
+                                // With a minimum amount set, the card percent applies only when
+                                // the chosen amount reaches the minimum, and still only over a
+                                // lower global discount (checked below).
                                 // InvoiceGrossOrAmount 1 picks the gross amount; any other value
                                 // the net amount.
                                 permanentDiscountPercent = 0;
@@ -138,7 +138,7 @@ namespace BusinessLayer.Repositories.POS
                                 }
                             }
 
-                            if (permanentDiscountPercent > 0)
+                            if (permanentDiscountPercent > invoiceHeaderTemporary.GlobalDiscountPercent)
                             {
                                 invoiceHeaderTemporary.SetGlobalDiscount(permanentDiscountPercent, false);
                                 // Totals are recalculated after the discount, so the points below

@@ -429,8 +429,12 @@ namespace BusinessLayer.Repositories.POS
                     }
 
                     //Efectivo
-                    if (invoiceHeaderTemporary.CashAmount > 0)
-                        vMaxFiscalPrinter.agrega_pagos(vMaxFiscalPrinter.tp_efectivo, invoiceHeaderTemporary.CashAmount, "", "", "");
+                    if (invoiceHeaderTemporary.PaidWithCashAmount > 0)
+                        vMaxFiscalPrinter.agrega_pagos(vMaxFiscalPrinter.tp_efectivo, invoiceHeaderTemporary.PaidWithCashAmount, "", "", "");
+
+                    // The business bonus goes out as its own payment line after cash.
+                    if (invoiceHeaderTemporary.BussinessBonusAmount > 0)
+                        vMaxFiscalPrinter.agrega_pagos(vMaxFiscalPrinter.tp_otros4, invoiceHeaderTemporary.BussinessBonusAmount, "Bono", "", "");
                     break;
             }
 
