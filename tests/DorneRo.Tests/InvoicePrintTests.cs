@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using BusinessLayer.Repositories.POS;
 using CrystalDecisions.CrystalReports.Engine;
+using DorneRo.Forms;
 using DorneRo.Repository;
 using Entities.POS;
 using Xunit;
@@ -46,6 +48,44 @@ namespace DorneRo.Tests
             Assert.Contains("XTIPF_LABEL = \"Factura de contado\"", print);
             Assert.Contains("Arroz selecto", print);
             Directory.Delete(folder, true);
+        }
+
+        /// <summary>
+        /// The reprint screen finds an invoice by its transaction ID (the one its receipt
+        /// prints) when that option is chosen.
+        /// </summary>
+        [Fact]
+        public void ReprintFindsTheInvoiceByItsTransactionId()
+        {
+            Session.LogIn();
+            var id = Session.Sql("INSERT INTO inv_mov_head (cia_codigo, mov_transaccion, mov_codigo, mov_cliesupl, mov_cliesupln, mov_fecha, mov_ncf, mov_ncftp, mov_monto) VALUES ('0001', '3', 'T-RP1', '000001', 'CLIENTE CONTADO', now(), 'B0200000099', '2', 100) RETURNING mov_secuencia");
+            bool found = false;
+            try
+            {
+                Ui.ShowDialog(new ReprintInvoiceForm(), top =>
+                {
+                    if (!(top is ReprintInvoiceForm reprint))
+                        return false;
+                    found = Ui.Find<Label>(reprint, "invoiceCodeLbl").Text == "# T-RP1";
+                    var byId = Ui.Find<RadioButton>(reprint, "documentIdRb");
+                    if (found)
+                        reprint.Close();
+                    else if (!byId.Checked)
+                    {
+                        byId.Checked = true;
+                        var box = Ui.Find<TextBox>(reprint, "documentCodeTxt");
+                        box.Text = id.ToString();
+                        Ui.Key(box, Keys.Enter);
+                    }
+                    return found;
+                }, 15);
+            }
+            finally
+            {
+                Session.Sql("DELETE FROM inv_mov_head WHERE mov_codigo = 'T-RP1'");
+            }
+
+            Assert.True(found, Ui.LastSeen);
         }
     }
 }

@@ -113,5 +113,95 @@ namespace DorneRo.Tests
             Assert.True(told, Ui.LastSeen);
             Assert.True(back);
         }
+
+        /// <summary>
+        /// With two visible companies the sign-in asks which one; closing that picker without a
+        /// choice gives the login screen back.
+        /// </summary>
+        [Fact]
+        public void ClosingTheCompanyPickerGivesTheLoginScreenBack()
+        {
+            bool signedIn = false, asked = false, back = false;
+            Session.Sql("INSERT INTO sis_companias (cia_codigo, cia_nombre, cia_status, cia_rdatos, cia_visible) VALUES ('T002', 'SEGUNDA DEMO', 'A', 'T002', 'S')");
+            try
+            {
+                Ui.Run(new LoginForm(), top =>
+                {
+                    switch (top)
+                    {
+                        case LoginForm login when !signedIn:
+                            Ui.Find<TextBox>(login, "lblUserName").Text = "ADMIN";
+                            Ui.Find<TextBox>(login, "lblUserPass").Text = "1234";
+                            Ui.Click(login, "btnSingIn");
+                            signedIn = true;
+                            break;
+                        case CompanyForm picker:
+                            asked = true;
+                            picker.Close();
+                            break;
+                        case LoginForm login when asked:
+                            back = Ui.Find<Button>(login, "btnSingIn").Enabled && Ui.Find<TextBox>(login, "lblUserPass").Enabled;
+                            return back;
+                    }
+                    return false;
+                }, 20);
+            }
+            finally
+            {
+                Session.Sql("DELETE FROM sis_companias WHERE cia_codigo = 'T002'");
+            }
+
+            Assert.True(asked, Ui.LastSeen);
+            Assert.True(back);
+        }
+
+        /// <summary>
+        /// Opening a shift on a cashbox that already has one is refused with the reason, and the
+        /// cashier can press Accept again.
+        /// </summary>
+        [Fact]
+        public void OpeningASecondShiftOnACashboxSaysWhy_AndAcceptWorksAgain()
+        {
+            Session.CloseShifts();
+            Session.LogIn();
+            int refusals = 0;
+            try
+            {
+                var opened = System.Threading.Tasks.Task.Run(() => BusinessLayer.Repositories.POS.CashboxBalancingRepository.OpenCashboxBalancing(
+                    new Entities.POS.CashboxBalancing("01", "01", "CAJERO", System.DateTime.Today, 500m, "PC1", "tester", System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "01"))).Result;
+                Assert.False(opened.Error, opened.ResponseError?.Message);
+
+                Ui.ShowDialog(new OpenCashboxForm { cashierCode = "01" }, top =>
+                {
+                    switch (top)
+                    {
+                        case OpenCashboxForm open when open.selectedCashbox == null:
+                            Ui.Find<TextBox>(open, "txtCashboxBalancing").Text = "500";
+                            Ui.Click(open, "btnSearchCashbox");
+                            break;
+                        case GenericSearchForm search when Ui.Find<DataGridView>(search, "dgvData").Rows.Count > 0:
+                            Ui.Click(search, "acceptBtn");
+                            break;
+                        case SmallMessageDialogV1 refusal when Ui.LastSeen.Contains("turno activo"):
+                            refusals++;
+                            Ui.Click(refusal, "btnOk");
+                            break;
+                        case OpenCashboxForm open when refusals < 2:
+                            Ui.Click(open, "btnAccept");
+                            break;
+                        case OpenCashboxForm open:
+                            open.Close();
+                            return true;
+                    }
+                    return false;
+                }, 20);
+            }
+            finally
+            {
+                Session.CloseShifts();
+            }
+
+            Assert.True(2 == refusals, Ui.LastSeen);
+        }
     }
 }

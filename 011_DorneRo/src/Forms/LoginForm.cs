@@ -374,9 +374,9 @@ namespace DorneRo.Forms
 
         /// <summary>
         /// Closing the picker with Abort ends the process. OK resumes the chain at the general
-        /// settings. Any other result leaves the login screen as it is.
+        /// settings. Any other result gives the login screen back.
         /// </summary>
-        private async void ShowCompanyForm()
+        private async Task ShowCompanyForm()
         {
             using (var frmCompanyForm = new CompanyForm())
             {
@@ -392,6 +392,7 @@ namespace DorneRo.Forms
                     return;
                 }
             }
+            ShowProgress(false);
         }
 
         private async Task GetCompany()
@@ -415,7 +416,7 @@ namespace DorneRo.Forms
             // continues from ShowCompanyForm instead of from here.
             if (response.ReturnedObjectList.Where(x => x.Visible == "S").ToList().Count > 1)
             {
-                ShowCompanyForm();
+                await ShowCompanyForm();
                 return;
             }
 

@@ -253,10 +253,10 @@ namespace DorneRo.Forms
                     }
                     else
                     {
-                        if (result.MessageType == MessageType.Fatal)
+                        if (result.Error)
                         {
-                            // Only an exception error clears the flag so that the user can try
-                            // again. Other failures keep further submits blocked.
+                            // Any failure, an exception or a refusal such as a shift already
+                            // open, is shown and clears the flag so that the user can try again.
                             opening = false;
                             new SmallMessageDialogV1(Strings.repository.GenericAlertMessageTitle, result.ResponseError.Message ?? "", DialogType.Error).ShowDialog();
                         }

@@ -49,7 +49,7 @@ namespace DorneRo.Forms {
             if (string.IsNullOrEmpty(documentCodeTxt.Text.Trim()))
                 return;
             searchPb.Visible = true;
-            var result = await InvoiceRepository.Get(documentCodeTxt.Text.Trim());
+            var result = await InvoiceRepository.Get(documentCodeTxt.Text.Trim(), documentIdRb.Checked);
             // On an error the card keeps showing the previously loaded invoice and no message is
             // shown.
             if (!result.Error) {

@@ -161,12 +161,12 @@ namespace BusinessLayer.Models.POS
             return await DataLayer.BaseModel.GetList<Invoice>(AppRepository.GetSettings(), query, true);
         }
 
-        public async Task<Response<Invoice>> Get(string companyCode, string invoiceCode)
+        public async Task<Response<Invoice>> Get(string companyCode, string invoiceCode, bool byId = false)
         {
             string query = $"SELECT {this.fields_header}" +
                             $" FROM {this.table_name_header} h" +
                             $" WHERE cia_codigo = '{Escape(companyCode)}'" +
-                            $" AND mov_codigo = '{Escape(invoiceCode)}'" +
+                            $" AND {(byId ? "mov_secuencia::text" : "mov_codigo")} = '{Escape(invoiceCode)}'" +
                             $" AND mov_transaccion = '3';";
 
             var responseInvoice = await DataLayer.BaseModel.Get<Invoice>(AppRepository.GetSettings(), query, true);

@@ -131,12 +131,13 @@ namespace BusinessLayer.Repositories.POS
         }
 
         /// <summary>
-        /// Fetches one invoice by code and applies the same receipt type, loyalty and currency
-        /// enrichment as the list methods. Keep these four copies in step when changing one.
+        /// Fetches one invoice by code, or by its transaction ID (mov_secuencia) when byId is set,
+        /// and applies the same receipt type, loyalty and currency enrichment as the list methods.
+        /// Keep these four copies in step when changing one.
         /// </summary>
-        public static async Task<Response<Invoice>> Get(string invoiceCode)
+        public static async Task<Response<Invoice>> Get(string invoiceCode, bool byId = false)
         {
-            Response<Invoice> response = await new InvoiceModel().Get(company.CompanyCode, invoiceCode);
+            Response<Invoice> response = await new InvoiceModel().Get(company.CompanyCode, invoiceCode, byId);
 
             // The null checks come before any property access, since the enrichment below
             // dereferences ReturnedObject.
