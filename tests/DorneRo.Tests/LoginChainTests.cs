@@ -8,6 +8,18 @@ namespace DorneRo.Tests
 {
     public class LoginChainTests
     {
+        /// <summary>Types the seeded user's name and password and presses Iniciar sesión.</summary>
+        static void SignIn(LoginForm login)
+        {
+            Ui.Find<TextBox>(login, "lblUserName").Text = "ADMIN";
+            Ui.Find<TextBox>(login, "lblUserPass").Text = "1234";
+            Ui.Click(login, "btnSingIn");
+        }
+
+        /// <summary>The cashier can sign in again: the button and the password box are enabled.</summary>
+        static bool IsGivenBack(LoginForm login) =>
+            Ui.Find<Button>(login, "btnSingIn").Enabled && Ui.Find<TextBox>(login, "lblUserPass").Enabled;
+
         /// <summary>
         /// With no shift open, the seeded user signs in, accepts the offer to open a shift, opens
         /// it on cashbox 01 with a float, and the chain ends on a shown sale screen, where a
@@ -27,9 +39,7 @@ namespace DorneRo.Tests
                     switch (top)
                     {
                         case LoginForm login when !signedIn:
-                            Ui.Find<TextBox>(login, "lblUserName").Text = "ADMIN";
-                            Ui.Find<TextBox>(login, "lblUserPass").Text = "1234";
-                            Ui.Click(login, "btnSingIn");
+                            SignIn(login);
                             signedIn = true;
                             break;
                         case YesNoDialogV1 offer:
@@ -89,9 +99,7 @@ namespace DorneRo.Tests
                         case LoginForm login when !signedIn:
                             port = BusinessLayer.Repositories.POS.AppRepository.settings.Connection.Port;
                             BusinessLayer.Repositories.POS.AppRepository.settings.Connection.Port = "1";
-                            Ui.Find<TextBox>(login, "lblUserName").Text = "ADMIN";
-                            Ui.Find<TextBox>(login, "lblUserPass").Text = "1234";
-                            Ui.Click(login, "btnSingIn");
+                            SignIn(login);
                             signedIn = true;
                             break;
                         case MessageDialogV2 error:
@@ -99,7 +107,7 @@ namespace DorneRo.Tests
                             Ui.Click(error, "btnOk");
                             break;
                         case LoginForm login when told:
-                            back = Ui.Find<Button>(login, "btnSingIn").Enabled && Ui.Find<TextBox>(login, "lblUserPass").Enabled;
+                            back = IsGivenBack(login);
                             return true;
                     }
                     return false;
@@ -130,9 +138,7 @@ namespace DorneRo.Tests
                     switch (top)
                     {
                         case LoginForm login when !signedIn:
-                            Ui.Find<TextBox>(login, "lblUserName").Text = "ADMIN";
-                            Ui.Find<TextBox>(login, "lblUserPass").Text = "1234";
-                            Ui.Click(login, "btnSingIn");
+                            SignIn(login);
                             signedIn = true;
                             break;
                         case CompanyForm picker:
@@ -140,7 +146,7 @@ namespace DorneRo.Tests
                             picker.Close();
                             break;
                         case LoginForm login when asked:
-                            back = Ui.Find<Button>(login, "btnSingIn").Enabled && Ui.Find<TextBox>(login, "lblUserPass").Enabled;
+                            back = IsGivenBack(login);
                             return back;
                     }
                     return false;
