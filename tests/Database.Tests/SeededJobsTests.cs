@@ -55,6 +55,8 @@ namespace Database.Tests
             int points = customer.LoyaltyCard.GeneratedPoints;
             var sale = AppRepository.invoiceHeaderTemporary;
             var line = (await InvoiceTemporaryRepository.InsertDetail((await ProductRepository.GetByReference("1001")).ReturnedObject, 2)).ReturnedObject;
+            // AddDetail numbers the line again, so the serial to delete is kept first.
+            int serial = (int)line.DetailId;
             try
             {
                 sale.AddDetail(line);
@@ -72,7 +74,7 @@ namespace Database.Tests
             finally
             {
                 Scalar("DELETE FROM cxc_mov_tarpref WHERE mov_codigo = 'T-LC1'");
-                Scalar("DELETE FROM inv_factura_temporal WHERE item_serial = @serial", ("serial", (int)line.DetailId));
+                Scalar("DELETE FROM inv_factura_temporal WHERE item_serial = @serial", ("serial", serial));
             }
         }
 
@@ -87,6 +89,8 @@ namespace Database.Tests
             var customer = (await CustomerRepository.GetCustomerByLoyaltyCardCode("7000000001")).ReturnedObject;
             var sale = AppRepository.invoiceHeaderTemporary;
             var line = (await InvoiceTemporaryRepository.InsertDetail((await ProductRepository.GetByReference("1002")).ReturnedObject, 2)).ReturnedObject;
+            // AddDetail numbers the line again, so the serial to delete is kept first.
+            int serial = (int)line.DetailId;
             Scalar("UPDATE cxc_config_tarpref SET generar_descuento = true, desc_fijo = true, porc_descfijo = 3, monto_minimo_para_descuento = 100 WHERE codigo_tiptar = 1");
             try
             {
@@ -105,7 +109,7 @@ namespace Database.Tests
             {
                 Scalar("UPDATE cxc_config_tarpref SET generar_descuento = false, desc_fijo = false, porc_descfijo = 0, monto_minimo_para_descuento = 0 WHERE codigo_tiptar = 1");
                 Scalar("DELETE FROM cxc_mov_tarpref WHERE mov_codigo = 'T-LC2'");
-                Scalar("DELETE FROM inv_factura_temporal WHERE item_serial = @serial", ("serial", (int)line.DetailId));
+                Scalar("DELETE FROM inv_factura_temporal WHERE item_serial = @serial", ("serial", serial));
             }
         }
 

@@ -88,6 +88,10 @@ namespace DorneRo.Tests
                 var top = Top;
                 if (top == null || !top.IsHandleCreated)
                     return;
+                // While the sale screen shows its spinner (loading the held sale, or a search) a
+                // cashier waits; a scan before the held sale is loaded would be dropped with it.
+                if (Find<Control>(top, "progressbarProductSearch")?.Visible == true)
+                    return;
                 LastSeen = top.GetType().Name + " [" + string.Join(" | ", Labels(top)) + "]";
                 timer.Stop();
                 top.BeginInvoke(new Action(() =>
