@@ -64,7 +64,6 @@ namespace DorneRo.Tests
         {
             Session.LogIn();
             Session.Sql($"INSERT INTO cntrebat (activo, cia_codigo, cueban, nomban) VALUES (1, '{AppRepository.company.CompanyCode}', 'T-1', 'BANCO DE PRUEBA')");
-            int step = 0;
             bool listed = false;
             try
             {
@@ -84,14 +83,16 @@ namespace DorneRo.Tests
                         Ui.Find<ComboBox>(transfer, "bankAccountDropDown").SelectedIndex = 0;
                         Ui.Click(transfer, "acceptBtn");
                     }
-                    else if (top == sale && step < 2)
-                        Ui.Key(sale, Keys.Alt | (step++ == 0 ? Keys.E : Keys.C));
+                    else if (top == sale && AppRepository.invoiceHeaderTemporary.PaymentsAmount == 0)
+                        Ui.Key(sale, Keys.Alt | Keys.E);
+                    else if (top == sale && AppRepository.invoiceHeaderTemporary.BankTransferAmount == 0)
+                        Ui.Key(sale, Keys.Alt | Keys.C);
                     else if (top == sale)
                     {
                         // The payment list takes the panel's room and scrolls: each row lies within what it shows or scrolls to,
-                        // and fits beside the vertical scroll bar.
+                        // and fits beside the vertical scroll bar. A list just shown is measured on the next step, once laid out.
                         var list = Ui.Find<FlowLayoutPanel>(sale, "paymentDetailsListFlowLayout");
-                        if (!list.Visible) Ui.Click(sale, "payWithBtn");
+                        if (!list.Visible) { Ui.Click(sale, "payWithBtn"); return false; }
                         listed = list.Controls.Count == 2 && list.Controls.Cast<Control>().All(row => row.Bottom - list.DisplayRectangle.Y <= list.DisplayRectangle.Height
                             && row.Right + row.Margin.Right <= list.Width - SystemInformation.VerticalScrollBarWidth);
                         return true;
